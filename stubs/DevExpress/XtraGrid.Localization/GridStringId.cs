@@ -1,0 +1,47 @@
+// Stand-in for DevExpress: DevExpress.XtraGrid.Localization.GridStringId.
+namespace DevExpress.XtraGrid.Localization
+{
+	public enum GridStringId
+	{
+		ColumnViewExceptionMessage,
+		CustomFilterDialog2FieldCheck,
+		CustomFilterDialogCancelButton,
+		CustomFilterDialogCaption,
+		CustomFilterDialogClearFilter,
+		CustomFilterDialogConditionBlanks,
+		CustomFilterDialogConditionEQU,
+		CustomFilterDialogConditionGT,
+		CustomFilterDialogConditionGTE,
+		CustomFilterDialogConditionLike,
+		CustomFilterDialogConditionLT,
+		CustomFilterDialogConditionLTE,
+		CustomFilterDialogConditionNEQ,
+		CustomFilterDialogConditionNonBlanks,
+		CustomFilterDialogConditionNotLike,
+		CustomFilterDialogFormCaption,
+		CustomFilterDialogOkButton,
+		CustomFilterDialogRadioAnd,
+		CustomFilterDialogRadioOr,
+		CustomizationBands,
+		CustomizationCaption,
+		CustomizationColumns,
+		GridGroupPanelText,
+		MenuColumnBestFit,
+		MenuColumnBestFitAllColumns,
+		MenuColumnClearFilter,
+		MenuColumnColumnCustomization,
+		MenuColumnFilter,
+		MenuColumnGroup,
+		MenuColumnGroupBox,
+		MenuColumnSortAscending,
+		MenuColumnSortDescending,
+		MenuColumnUnGroup,
+		MenuGroupPanelClearGrouping,
+		MenuGroupPanelFullCollapse,
+		MenuGroupPanelFullExpand,
+		PopupFilterAll,
+		PopupFilterBlanks,
+		PopupFilterCustom,
+		PopupFilterNonBlanks
+	}
+}

@@ -1,0 +1,19 @@
+// Stand-in for DevExpress: DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs and its handler.
+using System;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+	public class FocusedRowChangedEventArgs : EventArgs
+	{
+		public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+		{
+			PrevFocusedRowHandle = prevFocusedRowHandle;
+			FocusedRowHandle = focusedRowHandle;
+		}
+
+		public int PrevFocusedRowHandle { get; private set; }
+		public int FocusedRowHandle { get; private set; }
+	}
+
+	public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress: GridView.OptionsSelection; MultiSelect takes effect, the rest only keep
+// their value.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+	public class GridOptionsSelection
+	{
+		public bool EnableAppearanceFocusedCell { get; set; }
+		public bool EnableAppearanceHideSelection { get; set; }
+		public bool InvertSelection { get; set; }
+		public bool MultiSelect { get; set; }
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for DevExpress: DevExpress.XtraGrid.FormatConditionEnum.
+namespace DevExpress.XtraGrid
+{
+	public enum FormatConditionEnum
+	{
+		None,
+		Equal,
+		NotEqual
+	}
+}

@@ -1,0 +1,203 @@
+// Stand-in for DevExpress: DevExpress.XtraGrid.GridControl; a UserControl holding a DataGridView
+// that shows DataSource/DataMember through the columns of MainView.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraPrinting;
+
+namespace DevExpress.XtraGrid
+{
+	public class GridControl : UserControl, ISupportInitialize
+	{
+		internal readonly DataGridView Grid = new DataGridView();
+		internal bool Initializing;
+		object dataSource;
+		string dataMember = "";
+		BaseView mainView;
+		ControlNavigator embeddedNavigator = new ControlNavigator();
+		RepositoryItemCollection repositoryItems = new RepositoryItemCollection();
+		ViewRepositoryCollection viewCollection = new ViewRepositoryCollection();
+
+		public GridControl()
+		{
+			Grid.Dock = DockStyle.Fill;
+			Grid.AutoGenerateColumns = false;
+			Grid.AllowUserToAddRows = false;
+			Grid.AllowUserToDeleteRows = false;
+			Grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			Grid.BackgroundColor = SystemColors.Window;
+			Grid.Click += delegate(object s, EventArgs e) { OnClick(e); if (mainView != null) mainView.RaiseClick(e); };
+			Grid.DoubleClick += delegate(object s, EventArgs e) { OnDoubleClick(e); };
+			Grid.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(e); if (mainView != null) mainView.RaiseMouseDown(e); };
+			Grid.CurrentCellChanged += delegate { if (View != null) View.RaiseFocusedRowChanged(); };
+			Grid.SelectionChanged += delegate { if (View != null) View.RaiseSelectionChanged(); };
+			Grid.EditingControlShowing += delegate { if (View != null) View.RaiseShownEditor(); };
+			Grid.Scroll += delegate(object s, ScrollEventArgs e) { if (mainView is GridView) ((GridView)mainView).RaiseScroll(e); };
+			Grid.RowValidating += delegate(object s, DataGridViewCellCancelEventArgs e) { if (mainView is GridView) e.Cancel = !((GridView)mainView).RaiseBeforeLeaveRow(e.RowIndex); };
+			Grid.CellFormatting += Grid_CellFormatting;
+			Grid.Paint += delegate(object s, PaintEventArgs e) { if (mainView != null) mainView.RaiseDraw(new GraphicsCache(e.Graphics)); };
+			Grid.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+			Controls.Add(Grid);
+		}
+
+		public object DataSource
+		{
+			get { return dataSource; }
+			set { dataSource = value; Relayout(); }
+		}
+
+		public string DataMember
+		{
+			get { return dataMember; }
+			set { dataMember = value ?? ""; Relayout(); }
+		}
+
+		public BaseView MainView
+		{
+			get { return mainView; }
+			set
+			{
+				mainView = value;
+				if (value != null)
+					value.GridControl = this;
+				Relayout();
+			}
+		}
+
+		public ControlNavigator EmbeddedNavigator
+		{
+			get { return embeddedNavigator; }
+		}
+
+		public object MenuManager { get; set; }
+
+		public RepositoryItemCollection RepositoryItems
+		{
+			get { return repositoryItems; }
+		}
+
+		public ViewRepositoryCollection ViewCollection
+		{
+			get { return viewCollection; }
+		}
+
+		ColumnView View
+		{
+			get { return mainView as ColumnView; }
+		}
+
+		internal void BindData()
+		{
+			if (Grid.DataSource != dataSource)
+				Grid.DataSource = dataSource;
+			if (Grid.DataMember != dataMember)
+				Grid.DataMember = dataMember;
+		}
+
+		void Relayout()
+		{
+			if (Initializing)
+				return;
+			if (mainView != null)
+				mainView.LayoutColumns();
+			else
+				BindData();
+		}
+
+		// Values are shown through the column's repository item and display format; format
+		// conditions colour the matching rows or cells.
+		void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+		{
+			GridColumn c = e.ColumnIndex >= 0 ? Grid.Columns[e.ColumnIndex].Tag as GridColumn : null;
+			if (c == null || e.RowIndex < 0)
+				return;
+			if (c.ColumnEdit != null && !(c.ColumnEdit is RepositoryItemCheckEdit))
+			{
+				e.Value = c.ColumnEdit.GetDisplayText(e.Value);
+				e.FormattingApplied = true;
+			}
+			else if (!string.IsNullOrEmpty(c.DisplayFormat.FormatString) && e.Value is IFormattable)
+			{
+				e.Value = ((IFormattable)e.Value).ToString(c.DisplayFormat.FormatString, null);
+				e.FormattingApplied = true;
+			}
+			if (View == null)
+				return;
+			foreach (StyleFormatCondition f in View.FormatConditions)
+			{
+				if (f.Column == null || (!f.ApplyToRow && f.Column != c) || f.Condition != FormatConditionEnum.Equal)
+					continue;
+				object v = View.GetRowCellValue(e.RowIndex, f.Column);
+				if (v != null && f.Value1 != null && v.ToString() == f.Value1.ToString())
+				{
+					e.CellStyle.BackColor = f.Appearance.BackColor;
+					e.CellStyle.ForeColor = f.Appearance.ForeColor;
+				}
+			}
+		}
+
+		public void ExportToHtml(string fileName)
+		{
+			Export(fileName, ExportFormat.Html);
+		}
+
+		public void ExportToExcel(string fileName)
+		{
+			Export(fileName, ExportFormat.Excel);
+		}
+
+		public void ExportToText(string fileName)
+		{
+			Export(fileName, ExportFormat.Text);
+		}
+
+		public void ExportToCsv(string fileName)
+		{
+			Export(fileName, ExportFormat.Csv);
+		}
+
+		public void ExportToXml(string fileName)
+		{
+			Export(fileName, ExportFormat.Xml);
+		}
+
+		// The shown columns and rows are written as their shown texts.
+		void Export(string fileName, ExportFormat format)
+		{
+			List<string> header = new List<string>();
+			List<string[]> rows = new List<string[]>();
+			foreach (DataGridViewColumn c in Grid.Columns)
+				if (c.Visible)
+					header.Add(c.HeaderText);
+			foreach (DataGridViewRow r in Grid.Rows)
+			{
+				if (r.IsNewRow)
+					continue;
+				List<string> cells = new List<string>();
+				foreach (DataGridViewCell cell in r.Cells)
+					if (cell.OwningColumn.Visible)
+						cells.Add(Convert.ToString(cell.FormattedValue));
+				rows.Add(cells.ToArray());
+			}
+			ExportWriter.Write(fileName, format, header.ToArray(), rows);
+		}
+
+		public void BeginInit()
+		{
+			Initializing = true;
+		}
+
+		public void EndInit()
+		{
+			Initializing = false;
+			Relayout();
+		}
+	}
+}
