@@ -1,0 +1,350 @@
+// Stand-in for DevExpress (DevExpress.XtraBars.Docking): a captioned panel docked on the form, split or tabbed with other panels.
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars.Docking
+{
+	public class DockPanel : ContainerControl
+	{
+		Panel caption = new Panel();
+		Label captionText = new Label();
+		TabControl tabs;
+		DockingStyle dock = DockingStyle.Float;
+		DockVisibility visibility = DockVisibility.Visible;
+		DockPanel parentPanel, activeChild;
+		internal ArrayList ChildPanels = new ArrayList();
+		internal DockManager Manager;
+		bool tabbed, inTab;
+
+		public DockPanel()
+		{
+			caption.Dock = DockStyle.Top;
+			caption.Height = 20;
+			caption.BackColor = SystemColors.ActiveCaption;
+			captionText.Dock = DockStyle.Fill;
+			captionText.ForeColor = SystemColors.ActiveCaptionText;
+			captionText.TextAlign = ContentAlignment.MiddleLeft;
+			Button close = new Button();
+			close.Text = "\u00D7";
+			close.FlatStyle = FlatStyle.Flat;
+			close.Dock = DockStyle.Right;
+			close.Width = 20;
+			close.Click += delegate { Close(); };
+			caption.Controls.Add(captionText);
+			caption.Controls.Add(close);
+			Controls.Add(caption);
+			Enter += delegate { if (Manager != null) Manager.SetActivePanel(this); };
+		}
+
+		public DockPanel ActiveChild
+		{
+			get { return activeChild; }
+			set
+			{
+				activeChild = value;
+				if (tabs != null && value != null && value.Parent is TabPage)
+					tabs.SelectedTab = (TabPage)value.Parent;
+			}
+		}
+		public new Control ActiveControl
+		{
+			get { return tabbed ? activeChild : base.ActiveControl; }
+		}
+		public new DockingStyle Dock
+		{
+			get { return dock; }
+			set
+			{
+				dock = value;
+				base.Dock = value == DockingStyle.Float ? DockStyle.None : (DockStyle)Enum.Parse(typeof(DockStyle), value.ToString());
+			}
+		}
+		public Size FloatSize { get; set; }
+		public bool FloatVertical { get; set; }
+		public Guid ID { get; set; }
+		public int ImageIndex { get; set; }
+		public DockPanel ParentPanel
+		{
+			get { return parentPanel; }
+		}
+		public DockingStyle SavedDock { get; set; }
+		public int SavedIndex { get; set; }
+		public DockPanel SavedParent { get; set; }
+		public bool SavedTabbed { get; set; }
+		public string TabText { get; set; }
+		public bool Tabbed
+		{
+			get { return tabbed; }
+			set
+			{
+				tabbed = value;
+				if (value && tabs == null)
+				{
+					tabs = new TabControl();
+					tabs.Dock = DockStyle.Fill;
+					tabs.Alignment = TabAlignment.Bottom;
+					tabs.SelectedIndexChanged += delegate
+					{
+						if (tabs.SelectedTab != null && tabs.SelectedTab.Controls.Count > 0)
+						{
+							activeChild = (DockPanel)tabs.SelectedTab.Controls[0];
+							if (Manager != null)
+								Manager.SetActivePanel(activeChild);
+						}
+					};
+					Controls.Add(tabs);
+					tabs.BringToFront();
+					foreach (DockPanel p in ChildPanels.ToArray())
+						PutInTab(p);
+				}
+			}
+		}
+		public DockVisibility Visibility
+		{
+			get { return visibility; }
+			set
+			{
+				visibility = value;
+				bool show = value != DockVisibility.Hidden;
+				if (show && Parent == null && Manager != null && Manager.Form != null)
+				{
+					if (SavedParent != null && SavedTabbed)
+						DockAsTab(SavedParent);
+					else
+						DockTo(SavedDock != DockingStyle.Float ? SavedDock : dock, 0);
+				}
+				if (inTab && parentPanel != null && parentPanel.tabs != null)
+				{
+					TabPage page = (TabPage)base.Parent;
+					if (!show)
+						parentPanel.tabs.TabPages.Remove(page);
+					else if (!parentPanel.tabs.TabPages.Contains(page))
+						parentPanel.tabs.TabPages.Add(page);
+				}
+				Visible = show;
+			}
+		}
+
+		public override string Text
+		{
+			get { return base.Text; }
+			set
+			{
+				base.Text = value;
+				captionText.Text = value;
+				if (inTab)
+					Parent.Text = string.IsNullOrEmpty(TabText) ? value : TabText;
+			}
+		}
+
+		/// <summary>Closes the panel unless DockManager.ClosingPanel cancels it.</summary>
+		public void Close()
+		{
+			if (Manager == null || !Manager.RaiseClosingPanel(this))
+				Visibility = DockVisibility.Hidden;
+		}
+
+		public void DockAsTab(DockPanel panel)
+		{
+			DockPanel container = panel.parentPanel;
+			if (container == null || !container.tabbed)
+			{
+				container = new DockPanel();
+				container.Manager = Manager;
+				container.Dock = panel.dock;
+				container.Size = panel.Size;
+				Control parent = panel.Parent;
+				int index = parent != null ? parent.Controls.IndexOf(panel) : 0;
+				if (parent != null)
+				{
+					parent.Controls.Add(container);
+					parent.Controls.SetChildIndex(container, index);
+				}
+				if (container.parentPanel == null && Manager != null)
+					Manager.RootPanels.Add(container);
+				panel.Detach();
+				container.Tabbed = true;
+				container.Controls.Add(panel);
+			}
+			Detach();
+			container.Controls.Add(this);
+			visibility = DockVisibility.Visible;
+			Visible = true;
+		}
+
+		public void DockTo(DockingStyle style, int index)
+		{
+			Detach();
+			Dock = style;
+			Control form = Manager != null ? Manager.Form : null;
+			if (form != null)
+			{
+				form.Controls.Add(this);
+				if (!((IList)Manager.RootPanels).Contains(this))
+					Manager.RootPanels.Add(this);
+				Manager.SendTopZIndexControlsToBack();
+			}
+			visibility = DockVisibility.Visible;
+			Visible = true;
+		}
+
+		void Detach()
+		{
+			if (parentPanel != null)
+			{
+				parentPanel.ChildPanels.Remove(this);
+				if (inTab)
+					parentPanel.tabs.TabPages.Remove((TabPage)base.Parent);
+				parentPanel = null;
+			}
+			if (Parent != null)
+				Parent.Controls.Remove(this);
+			inTab = false;
+			caption.Visible = true;
+		}
+
+		void PutInTab(DockPanel p)
+		{
+			TabPage page = new TabPage(string.IsNullOrEmpty(p.TabText) ? p.Text : p.TabText);
+			p.inTab = true;
+			p.caption.Visible = false;
+			p.Dock = DockingStyle.Fill;
+			page.Controls.Add(p);
+			tabs.TabPages.Add(page);
+			if (activeChild == null || activeChild == p)
+				ActiveChild = p;
+		}
+
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			DockPanel p = e.Control as DockPanel;
+			if (p != null)
+			{
+				p.parentPanel = this;
+				if (!ChildPanels.Contains(p))
+					ChildPanels.Add(p);
+				p.SetManager(Manager);
+				caption.Visible = false;
+				if (tabbed)
+					PutInTab(p);
+			}
+			else if (e.Control is ControlContainer)
+			{
+				e.Control.Dock = DockStyle.Fill;
+				e.Control.BringToFront();
+			}
+		}
+
+		internal void SetManager(DockManager manager)
+		{
+			Manager = manager;
+			foreach (DockPanel p in ChildPanels)
+				p.SetManager(manager);
+		}
+
+		protected override void OnLayout(LayoutEventArgs e)
+		{
+			base.OnLayout(e);
+			if (tabbed || ChildPanels.Count == 0)
+				return;
+			// Split children share the client area in their designed proportions.
+			bool vertical = dock != DockingStyle.Top && dock != DockingStyle.Bottom;
+			ArrayList shown = new ArrayList();
+			int total = 0;
+			foreach (DockPanel p in ChildPanels)
+				if (p.Visible && p.Parent == this)
+				{
+					shown.Add(p);
+					total += Math.Max(1, vertical ? p.Height : p.Width);
+				}
+			Rectangle r = DisplayRectangle;
+			int at = 0;
+			for (int i = 0; i < shown.Count; i++)
+			{
+				DockPanel p = (DockPanel)shown[i];
+				int length = (vertical ? r.Height : r.Width);
+				int size = i == shown.Count - 1 ? length - at : length * Math.Max(1, vertical ? p.Height : p.Width) / total;
+				p.SetBounds(vertical ? r.X : r.X + at, vertical ? r.Y + at : r.Y, vertical ? r.Width : size, vertical ? size : r.Height);
+				at += size;
+			}
+		}
+	}
+
+	public class ControlContainer : Panel
+	{
+	}
+
+	public class AutoHideContainer : Panel
+	{
+	}
+
+	public class DockPanelCollection : CollectionBase
+	{
+		internal DockManager Manager;
+
+		public DockPanel this[int index]
+		{
+			get { return (DockPanel)List[index]; }
+		}
+
+		public int Add(DockPanel panel)
+		{
+			return List.Add(panel);
+		}
+
+		public void AddRange(DockPanel[] panels)
+		{
+			foreach (DockPanel p in panels)
+				List.Add(p);
+		}
+
+		protected override void OnInsertComplete(int index, object value)
+		{
+			if (Manager != null)
+				((DockPanel)value).SetManager(Manager);
+		}
+	}
+
+	public class DockPanelEventArgs : EventArgs
+	{
+		public DockPanelEventArgs(DockPanel panel)
+		{
+			Panel = panel;
+		}
+
+		public DockPanel Panel { get; private set; }
+	}
+
+	public class DockPanelCancelEventArgs : DockPanelEventArgs
+	{
+		public DockPanelCancelEventArgs(DockPanel panel)
+			: base(panel)
+		{
+		}
+
+		public bool Cancel { get; set; }
+	}
+
+	public delegate void DockPanelEventHandler(object sender, DockPanelEventArgs e);
+	public delegate void DockPanelCancelEventHandler(object sender, DockPanelCancelEventArgs e);
+
+	public enum DockVisibility
+	{
+		Visible,
+		Hidden,
+		AutoHide
+	}
+
+	public enum DockingStyle
+	{
+		Float,
+		Top,
+		Bottom,
+		Left,
+		Right,
+		Fill
+	}
+}
