@@ -1,6 +1,5 @@
 using System;
 
-using eeos2x;
 using BrivaNo.Communication.ServerCommunication;
 using BrivaNo.Communication.Functions.Blockers;
 

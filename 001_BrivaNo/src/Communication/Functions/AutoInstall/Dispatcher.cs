@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using ixmeniaPrimitives;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.ServerCommunication;
 

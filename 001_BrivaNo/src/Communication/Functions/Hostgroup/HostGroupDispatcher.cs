@@ -1,6 +1,7 @@
 using System;
 using BrivaNo.Communication.ServerCommunication;
 using BrivaNo.Communication.Functions.Blockers;
+using Dispatcher = BrivaNo.Communication.ServerCommunication.Dispatcher;
 namespace BrivaNo.Communication.Functions.Hostgroup
 {
 	/// <summary>

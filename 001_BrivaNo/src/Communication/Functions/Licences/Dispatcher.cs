@@ -1,7 +1,7 @@
 using System;
 using System.Net.Sockets;
 using BrivaNo.Communication.ServerCommunication;
-using BrivaNo.Communication.ServerCommunication.MessageTypes;
+using static BrivaNo.Communication.ServerCommunication.MessageTypes;
 using BrivaNo.Communication.Functions.Blockers;
 namespace BrivaNo.Communication.Functions.Licences
 {

@@ -4,7 +4,6 @@ namespace BrivaNo.Communication.Functions.Operators
 	using BrivaNo.Communication.Authentication;
 	using BrivaNo.Communication.Functions.Blockers;
 	using BrivaNo.Communication.ServerCommunication;
-	using BrivaNo.Communication.Functions.Applications;
 	using System.Xml.Serialization;
 	using System.Security.Cryptography;
 	public class Dispatcher
