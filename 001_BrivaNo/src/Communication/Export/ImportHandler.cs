@@ -1,6 +1,5 @@
 using System;
 
-using eeos2x;
 using BrivaNo.Communication.Functions.Blockers;
 
 namespace BrivaNo.Communication.Export
