@@ -23,7 +23,7 @@ using BrivaNo.Communication.Localization;
 using BrivaNo.Communication.Security;
 using BrivaNo.Communication.Functions;
 using BrivaNo.Communication.Functions.Monitor;
-using BrivaNo.Communication.Functions.Monitor.MonitorPage;
+using static BrivaNo.Communication.Functions.Monitor.MonitorPage;
 using BrivaNo.Communication.Functions.Report;
 using BrivaNo.Communication.Functions.FLT;
 using eeos2x;

@@ -15,7 +15,7 @@ using System.Threading;
 
 using BrivaNo.Dock_Panels;
 using BrivaNo.Tab_Panels;
-using BrivaNo.Dock_Panels.DP_Properties;
+using static BrivaNo.Dock_Panels.DP_Properties;
 using BrivaNo.Communication;
 using BrivaNo.Communication.ServerCommunication;
 using BrivaNo.Communication.DataBase;

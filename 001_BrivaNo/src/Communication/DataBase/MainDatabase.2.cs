@@ -6,7 +6,7 @@ namespace BrivaNo.Communication.DataBase
     using BrivaNo;
     using BrivaNo.Communication;
     using BrivaNo.Communication.Functions;
-    using BrivaNo.Communication.Functions.AutoReport.Dispatcher;
+    using static BrivaNo.Communication.Functions.AutoReport.Dispatcher;
     using BrivaNo.Communication.Functions.Hostgroup;
     using BrivaNo.Communication.Functions.Licences;
     using BrivaNo.Communication.Functions.Licences.HostTree;

@@ -7,7 +7,6 @@ using BrivaNo.Communication.Functions;
 using BrivaNo.Communication.ServerCommunication;
 using BrivaNo.Communication.ParameterClasses;
 using BrivaNo.Communication.ConnectionHandling;
-using BrivaNo.Communication.DataBase.Functions;
 using BrivaNo.Communication.TextComponents;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
@@ -35,7 +34,7 @@ namespace BrivaNo.Communication.DataBase
 
 			long newTimeStamp = 0;
 			
-			arAutoReportID = AutoReport.Dispatcher.GetAutoReports();
+			arAutoReportID = Functions.AutoReport.Dispatcher.GetAutoReports();
 			// The merge below depends on this ascending order; unsorted IDs would make matching
 			// rows look missing, so they would be removed and added again.
 			sort(arAutoReportID);
@@ -63,7 +62,7 @@ namespace BrivaNo.Communication.DataBase
 						// retried until the time changes again.
 						rowsAutoReport[counter2] [MainData.dataColumnAutoReportTimeStamp] = newTimeStamp;
 						
-						AutoReport.Dispatcher.BaseInfo temp = AutoReport.Dispatcher.QueryBaseInfo(arAutoReportID[control]);
+						Functions.AutoReport.Dispatcher.BaseInfo temp = Functions.AutoReport.Dispatcher.QueryBaseInfo(arAutoReportID[control]);
 						
 						// A mismatched ID in the reply means the query did not return this report,
 						// so the row is left unchanged.
@@ -94,7 +93,7 @@ namespace BrivaNo.Communication.DataBase
 					
 					tempRow[MainData.dataColumnAutoReportTimeStamp] = newTimeStamp;
 
-					AutoReport.Dispatcher.BaseInfo temp = AutoReport.Dispatcher.QueryBaseInfo(arAutoReportID[control]);
+					Functions.AutoReport.Dispatcher.BaseInfo temp = Functions.AutoReport.Dispatcher.QueryBaseInfo(arAutoReportID[control]);
 						
 					
 					if (temp.reportID == arAutoReportID[control])
@@ -146,7 +145,7 @@ namespace BrivaNo.Communication.DataBase
 					
 				tempRow[MainData.dataColumnAutoReportTimeStamp] = newTimeStamp;
 
-				AutoReport.Dispatcher.BaseInfo temp = AutoReport.Dispatcher.QueryBaseInfo(arAutoReportID[control]);
+				Functions.AutoReport.Dispatcher.BaseInfo temp = Functions.AutoReport.Dispatcher.QueryBaseInfo(arAutoReportID[control]);
 						
 					
 				if (temp.reportID == arAutoReportID[control])
@@ -192,7 +191,7 @@ namespace BrivaNo.Communication.DataBase
 		{
 			// Matches on both the action ID and the string type, so names stored for other string
 			// types are ignored.
-			DataRow[] rds = MainData.dataTableNewDeviceAction.Select("(" + MainData.dataColumnNewDeviceActionID.ColumnName + " = " + id + ") and (" + MainData.dataColumnStringType.ColumnName + " = " + ((int)StringType.GUI_NewDeviceActionName).ToString() + ")");
+			DataRow[] rds = MainData.dataTableNewDeviceAction.Select("(" + MainData.dataColumnNewDeviceActionID.ColumnName + " = " + id + ") and (" + MainData.dataColumnStringType.ColumnName + " = " + ((int)StringTypes.NewDeviceAction).ToString() + ")");
 			if (rds.Length > 0)
 				return (string)rds[0][MainData.dataColumnNewDeviceActionName];
 			// When no name is found, an empty string is returned instead of null.

@@ -225,11 +225,11 @@ public partial class MainDatabase : System.Windows.Forms.UserControl
 	/// Writes the row on the UI thread when called from another thread, because the tables are
 	/// bound to controls there.
 	/// </summary>
-	public static void SetRowItemArray_Safe(System.Data.DataRow row, object[] items)
+	public static void SetRowItemArray_Safe(System.Data.DataRow row, params object[] items)
 	{
-		if (BrivaNo.Communication.Main_Begin.main.InvokeRequired)
+		if (Main_Begin.main.InvokeRequired)
 		{
-			BrivaNo.Communication.Main_Begin.main.Invoke(new SetRowItemArray(SetRowItemArray_Invoke), new object[] { row, items });
+			Main_Begin.main.Invoke(new SetRowItemArray(SetRowItemArray_Invoke), new object[] { row, items });
 		}
 		else
 		{
@@ -464,7 +464,7 @@ public partial class MainDatabase : System.Windows.Forms.UserControl
 			}
 			catch (Exception ex)
 			{
-				Functions.Logger.DoLog(ex);
+				Logger.DoLog(ex);
 			}
 			// The caller gets the default text even when adding the row fails and the failure is
 			// only logged.
@@ -539,7 +539,7 @@ public partial class MainDatabase : System.Windows.Forms.UserControl
 			}
 			catch (Exception ex)
 			{
-				Functions.Logger.DoNothing(ex);
+				Logger.DoNothing(ex);
 			}
 			LoadingState++;
 		}
@@ -601,7 +601,7 @@ public partial class MainDatabase : System.Windows.Forms.UserControl
 			}
 			catch (Exception ex)
 			{
-				BrivaNo.Communication.Functions.Logger.DoNothing(ex);
+				Logger.DoNothing(ex);
 			}
 
 			// The event fires only when the count of active hosts differs from the last refresh.

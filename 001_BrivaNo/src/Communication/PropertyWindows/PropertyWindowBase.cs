@@ -13,7 +13,7 @@ using BrivaNo.Communication.Functions.Properties;
 using BrivaNo.Communication.Functions.Statistics;
 using BrivaNo.Communication.Localization;
 using BrivaNo.Communication.PositionLoader;
-using BrivaNo.Dock_Panels.DP_Properties;
+using BrivaNo.Dock_Panels;
 
 namespace BrivaNo.Communication.PropertyWindows
 {

@@ -24,7 +24,7 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 		public ADEnumerator(PositionLoader.LoadTreeList list,DevExpress.XtraBars.BarItem items)
 		{
             this.list	    =list;
-            dataLoader		= BrivaNo.Communication.ServerCommunication.Dispatcher.getThread(Dispatcher.CreateThread(new System.Threading.ThreadStart(Enumerate), BrivaNo.Communication.ServerCommunication.Dispatcher.ThreadStruct.ThreadReason.NetWork, false));
+            dataLoader		= BrivaNo.Communication.ServerCommunication.Dispatcher.getThread(BrivaNo.Communication.ServerCommunication.Dispatcher.CreateThread(new System.Threading.ThreadStart(Enumerate), BrivaNo.Communication.ServerCommunication.Dispatcher.ThreadStruct.ThreadReason.NetWork, false));
             list.Nodes.Clear();
 			this.baritems = items;
 		}
@@ -101,13 +101,13 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			
 
 
-				long   target  = BrivaNo.Communication.ServerCommunication.Dispatcher.GetTargetInstallation(computer);
+				long   target  = Dispatcher.GetTargetInstallation(computer);
                 string strInst = "";
 				// A target of 0 means none, so the status column stays empty.
 				if(target != 0)
 				{
 					Dispatcher.InstallationStatus install =  Dispatcher.GetInstallStatus(target);
-					strInst = BrivaNo.Communication.ServerCommunication.Dispatcher.BuildString(install.status,install.process);
+					strInst = Dispatcher.BuildString(install.status,install.process);
 				}
 				findNodeWithAdd(
 								computer,

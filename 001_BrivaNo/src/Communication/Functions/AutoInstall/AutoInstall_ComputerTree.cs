@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
-using BrivaNo.NPro;
 using BrivaNo.Communication;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.Properties;
@@ -307,7 +306,7 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 				{
 					// Fallback lookup by name; on success the ID and status are written back into
 					// the node, so the next double-click takes the cast path.
-					long ID=NPro.Dispatcher.GetTargetInstallation((string)ComputerTreeList.FocusedNode[this.treeListColumnName]);
+					long ID=Dispatcher.GetTargetInstallation((string)ComputerTreeList.FocusedNode[this.treeListColumnName]);
 					if(ID!=0)
 					{
 						ShowInstallLogPanel();
@@ -317,8 +316,8 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 						ComputerTreeList.FocusedNode[this.treeListColumnInstallID]=ID;
 						
 						//does a installation exists ?
-						NPro.Dispatcher.InstallationStatus sqlData=NPro.Dispatcher.GetInstallStatus(ID);
-						ComputerTreeList.FocusedNode[this.treeListColumnStatus]=NPro.Dispatcher.BuildString(sqlData.status,sqlData.process);
+						Dispatcher.InstallationStatus sqlData=Dispatcher.GetInstallStatus(ID);
+						ComputerTreeList.FocusedNode[this.treeListColumnStatus]=Dispatcher.BuildString(sqlData.status,sqlData.process);
 					}
 					else
 					{
@@ -342,7 +341,7 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 		private void RefreshAComputer(string name,DevExpress.XtraTreeList.Nodes.TreeListNode node)
 		{
 			//does a installation exists ?			
-			long ID=NPro.Dispatcher.GetTargetInstallation(name);
+			long ID=Dispatcher.GetTargetInstallation(name);
 
 			if(ID==0)
 			{
@@ -352,8 +351,8 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			}
 			else
 			{
-				NPro.Dispatcher.InstallationStatus sqlData=NPro.Dispatcher.GetInstallStatus(ID);
-				node[this.treeListColumnStatus]=NPro.Dispatcher.BuildString(sqlData.status,sqlData.process);				
+				Dispatcher.InstallationStatus sqlData=Dispatcher.GetInstallStatus(ID);
+				node[this.treeListColumnStatus]=Dispatcher.BuildString(sqlData.status,sqlData.process);				
 			
 				//set ID just saves a lot of disk-accesses
 				node[this.treeListColumnInstallID]=ID;

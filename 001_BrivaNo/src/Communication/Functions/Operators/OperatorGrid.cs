@@ -11,7 +11,7 @@ namespace BrivaNo.Communication.Functions.Operators
 	using BrivaNo.Communication.Functions.Blockers;
 	using DevExpress.Utils;
 	using BrivaNo.Communication.Functions.Applications;
-	using BrivaNo.Communication.DataBase.MainDatabase;
+	using static BrivaNo.Communication.DataBase.MainDatabase;
 
 	public class OperatorGrid : LoadXtraUserControl {
 		private OperatorView dataView;

@@ -95,7 +95,7 @@ namespace BrivaNo.Communication.Functions.Statistics
 			InitializeComponent();
 
 			this.timeStamp = 0;
-			this.statistics = new BrivaNo.Communication.Dispatcher.StatisticStruct();
+			this.statistics = new Dispatcher.StatisticStruct();
 
 			Functions.Properties.Default.LoadDefaults(this.vGridControl1);
 		}
