@@ -5,7 +5,6 @@ using BrivaNo;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
-using EEOSNetE;
 using DevExpress.XtraTab;
 
 namespace BrivaNo

@@ -15,19 +15,13 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
-using BrivaNo.Main;
-using BrivaNo.Tables;
-using BrivaNo.Connection;
 using BrivaNo.Communication;
 using BrivaNo.Communication.Localization;
-using BrivaNo.Communication.Security;
 using BrivaNo.Communication.Functions;
 using BrivaNo.Communication.Functions.Monitor;
 using static BrivaNo.Communication.Functions.Monitor.MonitorPage;
 using BrivaNo.Communication.Functions.Report;
 using BrivaNo.Communication.Functions.FLT;
-using eeos2x;
-using Rennozo.Structures;
 
 
 namespace BrivaNo

@@ -21,12 +21,7 @@ using DevExpress.XtraPrinting;
 using BrivaNo.Dock_Panels;
 using BrivaNo.Communication;
 using BrivaNo.Communication.Functions;
-using BrivaNo.Communication.Functions.Import_Export_Selections;
 using BrivaNo.Communication.Functions.ServerConsole;
-using BrivaNo.Languages;
-using eeos2x;
-using eeos2x.XMLHandler;
-using BrivaNo.TAB.FLT;
 using BrivaNo.TAB.AutoReports;
 using BrivaNo.TAB.Alert;
 using BrivaNo.TAB;
@@ -35,7 +30,6 @@ using BrivaNo.TAB.Monitors;
 using BrivaNo.Communication.Localization;
 using BrivaNo.Communication.PositionLoader;
 using DevExpress.XtraBars;
-using eeos;
 
 namespace BrivaNo
 {

@@ -21,8 +21,6 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
 
 
-using BrivaNo.Extesion;
-using BrivaNo.EagleEyeConsoleAPI;
 using BrivaNo.Communication.PositionLoader;
 
 namespace BrivaNo

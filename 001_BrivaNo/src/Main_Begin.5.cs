@@ -1,22 +1,7 @@
-using BrivaNo.SERVER;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Eagle.Licence.Host;
 using BrivaNo.Communication;
-using BrivaNo.Util;
-using BrivaNo.Log;
-using BrivaNo.Report;
-using BrivaNo.Control;
-using BrivaNo.FilterTree;
-using BrivaNo.Monitor;
-using BrivaNo.AutoReport;
-using BrivaNo.AutoReport.Module;
-using BrivaNo.Edit;
-using BrivaNo.Operator;
-using BrivaNo.ServerInfo;
-using BrivaNo.Alert;
-using brivano;
 
 
 namespace BrivaNo

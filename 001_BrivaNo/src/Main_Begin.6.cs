@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 using System.Threading;
 
 
-using EEOSNetE;
 
 //tree list
 using DevExpress.XtraTreeList;
@@ -15,11 +14,6 @@ using System.Collections.Generic;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Nodes.Operations;
 
-using BrivaNo.Objects.Filters;
-using BrivaNo.GridHelper;
-using BrivaNo.Language;
-using BrivaNo.Addons.CreateColumn;
-using BrivaNo.Addons.ColumnPositioner;
 
 
 namespace BrivaNo

@@ -1,13 +1,8 @@
 using System;
 using DevExpress.XtraEditors;
-using BrivaNo.Common;
-using BrivaNo.Common.Config;
 using BrivaNo.Communication;
-using BrivaNo.Communication.Client;
-using BrivaNo.Communication.Server;
 using BrivaNo.Communication.PositionLoader;
 using DevExpress.Utils;
-using BrivaNo.Common.Diagnostics;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
@@ -22,11 +17,6 @@ using DevExpress.XtraTab;
 using DevExpress.Data.Filtering;
 using DevExpress.Data;
 using DevExpress.XtraEditors.Controls;
-using EEOSCC;
-using EEOSCCC;
-using EEOSCCE;
-using EEOSCCH;
-using EEOSCCI;
 
 namespace BrivaNo{
 	public partial class Main_Begin : LoadXtraForm{

@@ -4,14 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BrivaNo.Communication.PositionLoader;
-using BrivaNo.Communication.Notify;
 using BrivaNo.Communication;
-using BrivaNo.Threading;
-using BrivaNo.Profile;
-using BrivaNo.Backup;
-using BrivaNo.Shapes;
-using BrivaNo.Version;
-using BrivaNo.Forms;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
@@ -27,25 +20,11 @@ using DataTable = System.Data.DataTable;
 using DataRow = System.Data.DataRow;
 using WinDirectoryEntry = System.DirectoryServices.DirectoryEntry;
 using WinDirectoryEntries = System.DirectoryServices.DirectoryEntries;
-using TargetDatabaseRow = BrivaNo.TargetDatabaseRowInternal;
-using TargetHostRow = BrivaNo.TargetHostRowInternal;
-using TargetGroupRow = BrivaNo.TargetGroupRowInternal;
-using TargetFilterRow = BrivaNo.TargetFilterRowInternal;
-using TargetArchiveRow = BrivaNo.TargetArchiveRowInternal;
-using TargetAlertRow = BrivaNo.TargetAlertRowInternal;
-using TargetReportRow = BrivaNo.TargetReportRowInternal;
-using TargetAutoreportRow = BrivaNo.TargetAutoreportRowInternal;
-using TargetQuarantineRow = BrivaNo.TargetQuarantineRowInternal;
-using TargetPrinterRow = BrivaNo.TargetPrinterRowInternal;
-using TargetDeviceRow = BrivaNo.TargetDeviceRowInternal;
-using EEOSD = BrivaNo.EEOSCoreConfigurationDataSet;
 using System.Data;
 using System.IO.Pipes;
 using System.Threading;
 
 using DevExpress.XtraTreeList.Nodes;
-using EagleEyeOSNetE;
-using EagleEyeOSNetE.Structs;
 namespace BrivaNo
 {
 	public partial class Main_Begin : LoadXtraForm 

@@ -14,7 +14,6 @@ using System.IO;
 using System.Threading;
 
 using BrivaNo.Dock_Panels;
-using BrivaNo.Tab_Panels;
 using static BrivaNo.Dock_Panels.DP_Properties;
 using BrivaNo.Communication;
 using BrivaNo.Communication.ServerCommunication;
@@ -22,10 +21,8 @@ using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions;
 using BrivaNo.Communication.Authentication;
 using BrivaNo.Communication.Functions.Properties;
-using BrivaNo.Communication.Functions.Help;
 using BrivaNo.Communication.Functions.Blockers;
 using BrivaNo.Communication.PropertyWindows;
-using BrivaNo.Communication.PropertyWindows.PropertyWindowsHelper;
 
 
 using DevExpress.XtraEditors;

@@ -14,14 +14,11 @@ using System.Web;
 using System.Windows.Forms;
 using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraTab;
-using AlarmUserManager.CLIL;
-using AlarmUserManager.CLIL.ItemList;
 using System.DirectoryServices;
 
 
 using System.Text.RegularExpressions;
 
-using DateTime_Class;
 
 using System.Data.SqlClient;
 

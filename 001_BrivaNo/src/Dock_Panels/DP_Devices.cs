@@ -9,7 +9,6 @@ using BrivaNo.Communication;
 using BrivaNo.Communication.PositionLoader;
 using BrivaNo.Communication.Functions.Blockers;
 using BrivaNo.Communication.DataBase;
-using BrivaNo.Communication.Filters;
 using BrivaNo.Communication.Export;
 
 namespace BrivaNo.Dock_Panels {

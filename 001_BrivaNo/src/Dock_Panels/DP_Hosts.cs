@@ -7,16 +7,10 @@ using System.ComponentModel;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraBars; 
 
-using eeos2x.com;
-using eeos2x.com.XMLHandler;
 
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.Hostgroup;
-using BrivaNo.Communication.Functions.TreeViewU;
 using BrivaNo.Communication.Localization;
-using BrivaNo.Communication.ObjectTraits;
-using BrivaNo.Communication.References;
-using BrivaNo.Dialogs.DataInput;
 
 namespace BrivaNo.Dock_Panels
 {

@@ -9,10 +9,6 @@ namespace BrivaNo.Communication.DataBase
     using static BrivaNo.Communication.Functions.AutoReport.Dispatcher;
     using BrivaNo.Communication.Functions.Hostgroup;
     using BrivaNo.Communication.Functions.Licences;
-    using BrivaNo.Communication.Functions.Licences.HostTree;
-    using BrivaNo.Communication.Functions.Receive_and_Archive;
-    using BrivaNo.Communication.Functions.Rules.Blocker;
-    using BrivaNo.Communication.Functions.Scope_Check;
     using BrivaNo.Communication.ServerCommunication;
     using System;
     using System.Data;

@@ -7,10 +7,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 
 using BrivaNo.Communication.Functions;
-using BrivaNo.Communication.Functions.UserAuth.Roles;
-using BrivaNo.Communication.Functions.UserAuth.RoleGroups;
 using BrivaNo.Communication.Functions.Hostgroup;
-using BrivaNo.Communication.Functions.Hosts;
 using BrivaNo.Communication.Functions.Blockers;
 
 namespace BrivaNo.Communication.DataBase

@@ -1,6 +1,5 @@
 using System;
 using BrivaNo.Communication.ServerCommunication;
-using BrivaNo.Communication.ServerCommunication.TCPQueries;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.Blockers;
 using System.Windows.Forms;

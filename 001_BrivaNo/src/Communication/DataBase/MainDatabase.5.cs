@@ -1,16 +1,11 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BrivaNo.Common;
 using BrivaNo;
 using BrivaNo.Communication.Functions;
 using BrivaNo.Communication.ServerCommunication;
-using BrivaNo.Communication.ParameterClasses;
-using BrivaNo.Communication.ConnectionHandling;
-using BrivaNo.Communication.TextComponents;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
-using BrivaNo.Communication.DateTools;
 
 
 namespace BrivaNo.Communication.DataBase

@@ -5,9 +5,7 @@ using NetEnumerate;
 using System.Threading;
 using BrivaNo.Communication.PositionLoader;
 using DevExpress.XtraTreeList.Nodes;
-using Miscellaneous;
 using DevExpress.XtraBars;
-using ixmeniaPrimitives;
 using BrivaNo.Communication.ServerCommunication;
 using BrivaNo.Tools;
 

@@ -10,7 +10,6 @@ namespace BrivaNo.Communication.Functions.Operators
 	using DevExpress.XtraGrid.Columns;
 	using BrivaNo.Communication.Functions.Blockers;
 	using DevExpress.Utils;
-	using BrivaNo.Communication.Functions.Applications;
 	using static BrivaNo.Communication.DataBase.MainDatabase;
 
 	public class OperatorGrid : LoadXtraUserControl {

@@ -16,9 +16,6 @@ namespace BrivaNo.Communication.Functions.Properties
     using BrivaNo.Communication.Functions;
     using DevExpress.Utils;
     using BrivaNo;
-    using CyvoRa;
-    using CyvoRa.Localization;
-	using CyvoRa.Tools;
     using DevExpress.XtraEditors.Controls;
 
     public partial class AutoReportProperties : LoadXtraUserControl, IPropertyBase,IRunnable

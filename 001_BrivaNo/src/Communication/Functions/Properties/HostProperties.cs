@@ -7,7 +7,6 @@ using BrivaNo.Communication;
 using BrivaNo.Communication.Localization;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.Hostgroup;
-using BrivaNo.Communication.Functions.Policies;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
