@@ -151,6 +151,7 @@ namespace DevExpress.XtraEditors.Repository
 		{
 			get { return columns; }
 		}
+		public int DropDownRows { get; set; }
 		public int PopupWidth { get; set; }
 		public bool ShowFooter { get; set; }
 		public bool ShowHeader { get; set; }
