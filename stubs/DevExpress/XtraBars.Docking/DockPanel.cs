@@ -58,7 +58,8 @@ namespace DevExpress.XtraBars.Docking
 			set
 			{
 				dock = value;
-				base.Dock = value == DockingStyle.Float ? DockStyle.None : (DockStyle)Enum.Parse(typeof(DockStyle), value.ToString());
+				// Children of a split panel are placed by its OnLayout.
+				base.Dock = value == DockingStyle.Float || (parentPanel != null && !inTab) ? DockStyle.None : (DockStyle)Enum.Parse(typeof(DockStyle), value.ToString());
 			}
 		}
 		public Size FloatSize { get; set; }
@@ -230,6 +231,8 @@ namespace DevExpress.XtraBars.Docking
 				caption.Visible = false;
 				if (tabbed)
 					PutInTab(p);
+				else
+					p.Dock = p.dock;
 			}
 			else if (e.Control is ControlContainer)
 			{

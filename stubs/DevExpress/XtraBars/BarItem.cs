@@ -103,9 +103,11 @@ namespace DevExpress.XtraBars
 				return;
 			t.Text = caption;
 			Image image = glyph;
-			ImageList images = Manager != null ? Manager.Images as ImageList : null;
-			if (image == null && images != null && imageIndex >= 0 && imageIndex < images.Images.Count)
-				image = images.Images[imageIndex];
+			object images = Manager != null ? Manager.Images : null;
+			if (image == null && images is ImageList && imageIndex >= 0 && imageIndex < ((ImageList)images).Images.Count)
+				image = ((ImageList)images).Images[imageIndex];
+			if (image == null && images is DevExpress.Utils.ImageCollection && imageIndex >= 0 && imageIndex < ((DevExpress.Utils.ImageCollection)images).Images.Count)
+				image = ((DevExpress.Utils.ImageCollection)images).Images[imageIndex];
 			t.Image = image;
 			BarItemPaintStyle style = link.Info != null && link.Info.UserPaintStyle != BarItemPaintStyle.Standard ? link.Info.UserPaintStyle : paintStyle;
 			if (!(t is ToolStripMenuItem) && image != null)

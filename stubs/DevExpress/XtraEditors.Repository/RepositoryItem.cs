@@ -54,7 +54,7 @@ namespace DevExpress.XtraEditors.Repository
 		/// <summary>Creates an editor control that uses these settings (stand-in helper).</summary>
 		public virtual BaseEdit CreateEditor()
 		{
-			return Bind(new TextEdit());
+			return new TextEdit();
 		}
 
 		/// <summary>The text shown for a value, e.g. in a cell (stand-in helper).</summary>

@@ -92,6 +92,14 @@ namespace DevExpress.XtraTab
 				base.SelectedTab = selected;
 		}
 
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			XtraTabPage page = e.Control as XtraTabPage;
+			if (page != null && tabPages.IndexOf(page) < 0)
+				tabPages.Add(page);
+		}
+
 		protected override void OnSelecting(TabControlCancelEventArgs e)
 		{
 			XtraTabPage page = e.TabPage as XtraTabPage;
