@@ -1,0 +1,14 @@
+// Stand-in for DevExpress: DevExpress.XtraNavBar.NavBarItemLink; an item shown in a group.
+namespace DevExpress.XtraNavBar
+{
+	public class NavBarItemLink
+	{
+		public NavBarItemLink(NavBarItem item)
+		{
+			Item = item;
+		}
+
+		public NavBarItem Item { get; private set; }
+		public NavBarGroup Group { get; internal set; }
+	}
+}

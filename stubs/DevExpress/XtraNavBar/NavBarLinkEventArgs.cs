@@ -1,0 +1,17 @@
+// Stand-in for DevExpress: DevExpress.XtraNavBar.NavBarLinkEventArgs and its handler.
+using System;
+
+namespace DevExpress.XtraNavBar
+{
+	public class NavBarLinkEventArgs : EventArgs
+	{
+		public NavBarLinkEventArgs(NavBarItemLink link)
+		{
+			Link = link;
+		}
+
+		public NavBarItemLink Link { get; private set; }
+	}
+
+	public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
+}
