@@ -9,19 +9,16 @@ internal class Module
     /// These declarations have no DllImport, so they bind to native code linked into the same
     /// module.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig),
-        SuppressUnmanagedCodeSecurity]
+    [DllImport("mpr.dll"), SuppressUnmanagedCodeSecurity]
     public extern static unsafe uint WNetEnumResourceA(void* p0, uint* p1, void* p2, uint* p3);
 
 
     /// <summary>
     /// Each handle obtained from WNetOpenEnumA needs a matching call here to be released.
     /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig),
-        SuppressUnmanagedCodeSecurity]
+    [DllImport("mpr.dll"), SuppressUnmanagedCodeSecurity]
     public extern static unsafe uint WNetCloseEnum(void* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig),
-        SuppressUnmanagedCodeSecurity]
+    [DllImport("mpr.dll"), SuppressUnmanagedCodeSecurity]
     public extern static unsafe uint WNetOpenEnumA(uint p0, uint p1, uint p2, _NETRESOURCEA* p3, void** p4);
 }
