@@ -12,6 +12,7 @@ namespace DevExpress.XtraEditors.Repository
 		MaskProperties mask = new MaskProperties();
 		string nullText = "";
 		int maxLength;
+		char passwordChar;
 
 		public FormatInfo DisplayFormat
 		{
@@ -30,6 +31,11 @@ namespace DevExpress.XtraEditors.Repository
 		{
 			get { return maxLength; }
 			set { maxLength = value; OnPropertiesChanged(); }
+		}
+		public char PasswordChar
+		{
+			get { return passwordChar; }
+			set { passwordChar = value; OnPropertiesChanged(); }
 		}
 		public string NullText
 		{

@@ -67,6 +67,7 @@ namespace DevExpress.XtraEditors
 			{
 				box.ReadOnly = Properties.ReadOnly;
 				box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
+				box.PasswordChar = Properties.PasswordChar;
 				box.HideSelection = Properties.HideSelection;
 			}
 			base.ApplyProperties();
