@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 
@@ -6,8 +5,8 @@ internal class Module
 {
 
     /// <summary>
-    /// These declarations have no DllImport, so they bind to native code linked into the same
-    /// module.
+    /// These declarations bind to Windows' mpr.dll (libmpr.so, built from stubs/mpr, on this
+    /// machine).
     /// </summary>
     [DllImport("mpr.dll"), SuppressUnmanagedCodeSecurity]
     public extern static unsafe uint WNetEnumResourceA(void* p0, uint* p1, void* p2, uint* p3);
