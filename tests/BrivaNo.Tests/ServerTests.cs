@@ -1,0 +1,176 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using BrivaNo.Communication.ServerCommunication;
+using Xunit;
+
+namespace BrivaNo.Tests
+{
+	/// <summary>
+	/// Starts the stand-in server (stubs/Server) on a free loopback port with a copy of its example data file.
+	/// </summary>
+	public class ServerFixture : IDisposable
+	{
+		public Process Process;
+		public int Port;
+		public string DataFile;
+
+		public ServerFixture()
+		{
+			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+			l.Start();
+			Port = ((IPEndPoint)l.LocalEndpoint).Port;
+			l.Stop();
+			string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ServerFixture).Assembly.Location), "../../../../.."));
+			DataFile = Path.Combine(Path.GetTempPath(), "server-" + Port + ".xml");
+			File.Copy(Path.Combine(root, "stubs/Server/example.xml"), DataFile, true);
+			string exe = Path.Combine(root, "stubs/Server/bin/Debug/net48/Server.exe");
+			bool mono = Type.GetType("Mono.Runtime") != null;
+			ProcessStartInfo psi = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + Port + " \"" + DataFile + "\"");
+			psi.UseShellExecute = false;
+			psi.RedirectStandardOutput = true;
+			Process = Process.Start(psi);
+			Assert.StartsWith("Listening", Process.StandardOutput.ReadLine());
+		}
+
+		public void Dispose()
+		{
+			Process.Kill();
+			Process.WaitForExit();
+			File.Delete(DataFile);
+		}
+	}
+
+	public class ServerTests : IClassFixture<ServerFixture>
+	{
+		/// <summary>
+		/// A request packed and a reply read by the given code, through the console's Dispatcher.
+		/// </summary>
+		class Call : IPackable
+		{
+			uint type;
+			Action<CMessage> pack, unpack;
+			public uint ReplyType;
+			public Exception Error;
+			public Call(uint type, Action<CMessage> pack, Action<CMessage> unpack)
+			{
+				this.type = type;
+				this.pack = pack;
+				this.unpack = unpack;
+			}
+			public void PackTo(CMessage message)
+			{
+				message.Type = type;
+				pack?.Invoke(message);
+			}
+			public void UnPackFrom(CMessage message)
+			{
+				ReplyType = message.Type;
+				unpack?.Invoke(message);
+			}
+			public void OnError(Exception ex)
+			{
+				Error = ex;
+			}
+		}
+
+		ServerFixture server;
+
+		public ServerTests(ServerFixture server)
+		{
+			this.server = server;
+			Dispatcher.SetConnectInfo("127.0.0.1:" + server.Port);
+		}
+
+		LoginResult Login(string user, string password)
+		{
+			uint[] rights;
+			return Dispatcher.Login(user, password, out rights);
+		}
+
+		long UpdateTime(MessageTypes.Updates code, long id)
+		{
+			Message_DWord64 time = new Message_DWord64();
+			Dispatcher.Communicate(new Call(MessageTypes.BuiltUpdateMessage(code), m => m.addDWord64(id), null), time, 0);
+			return time.data;
+		}
+
+		[Fact]
+		public void LogsInWithTheOperatorsRights()
+		{
+			uint[] rights;
+			Assert.Equal(LoginResult.Success, Dispatcher.Login("admin", "admin", out rights));
+			Assert.Equal(20, rights.Length);
+			Assert.All(rights, w => Assert.Equal(0xFFFFFFFF, w));
+		}
+
+		[Fact]
+		public void RefusesAWrongPassword()
+		{
+			Assert.Equal(LoginResult.BadCredentials, Login("admin", "wrong"));
+			Assert.Equal(LoginResult.BadCredentials, Login("nobody", "admin"));
+		}
+
+		[Fact]
+		public void CreatesAHostGroupAndAddsAHost()
+		{
+			Assert.Equal(LoginResult.Success, Login("admin", "admin"));
+			long global = UpdateTime(MessageTypes.Updates.GLOBAL, 0);
+			long groups = UpdateTime(MessageTypes.Updates.HOSTGROUP, 0);
+			Assert.NotEqual(0, global);
+
+			Message_DWord64 id = new Message_DWord64();
+			Dispatcher.Communicate(new Message_String_Length("Office", CCommunicationCommands.CREATEHOSTGROUP), id, 0);
+			Assert.NotEqual(0, id.data);
+			Message_DWord result = new Message_DWord(-1);
+			Dispatcher.Communicate(new Call(CCommunicationCommands.ADDHOSTTOHOSTGROUP, m => { m.addDWord64(id.data); m.addDWord64(11); }, null), result, 0);
+			Assert.Equal(0, result.data);
+
+			Assert.NotEqual(global, UpdateTime(MessageTypes.Updates.GLOBAL, 0));
+			Assert.NotEqual(groups, UpdateTime(MessageTypes.Updates.HOSTGROUP, 0));
+			// The group list and the group's hosts: [Q ignored] then the ids, their count from the size.
+			long[] list = null, hosts = null;
+			Func<CMessage, long[]> ids = m =>
+			{
+				long[] a = new long[Math.Max(0, (m.Size - m.minSize - 8) >> 3)];
+				m.getDWord64();
+				for (int i = 0; i < a.Length; i++)
+					a[i] = m.getDWord64();
+				return a;
+			};
+			Call getList = new Call(CCommunicationCommands.GETHOSTGROUPLIST, null, m => list = ids(m));
+			Dispatcher.Communicate(getList, getList, 0);
+			Assert.Contains(id.data, list);
+			Call getHosts = new Call(CCommunicationCommands.GETHOSTLISTOFHOSTGROUP, m => m.addDWord64(id.data), m => hosts = ids(m));
+			Dispatcher.Communicate(getHosts, getHosts, 0);
+			Assert.Equal(new long[] { 11 }, hosts);
+			string name = null;
+			Call getName = new Call(CCommunicationCommands.GETHOSTGROUPNAME, m => m.addDWord64(id.data), m => name = m.getString(m.Size - 8));
+			Dispatcher.Communicate(getName, getName, 0);
+			Assert.Equal(CCommunicationCommands.GETHOSTNAMEREP + 1, getName.ReplyType);
+			Assert.Equal("Office", name);
+			// Stored in the data file.
+			Assert.Contains("name=\"Office\"", File.ReadAllText(server.DataFile));
+		}
+
+		[Fact]
+		public void RefusesProductRegistration()
+		{
+			Assert.Equal(LoginResult.Success, Login("admin", "admin"));
+			int result = -1;
+			Call register = new Call((uint)MessageType.LICENCE_SENDREGISTRATIONINFO, m =>
+			{
+				m.addStringLength("registration");
+				m.addStringLength("challenge");
+				m.addStringLength("response");
+				m.addDWord(3);
+				m.addRaw(new byte[] { 1, 2, 3 });
+			}, m => result = m.getDWord());
+			Dispatcher.Communicate(register, register, 0);
+			Assert.Equal((uint)MessageType.ACK, register.ReplyType);
+			Assert.Equal(0, result);
+		}
+	}
+}
