@@ -6,6 +6,7 @@ using System.Data;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using BrivaNo.Communication;
 using BrivaNo.Communication.ServerCommunication;
 
 namespace Server
@@ -39,10 +40,7 @@ namespace Server
 		/// </summary>
 		public const int LogFilter = 0, Filter = 1, SpecialDevice = 2, Printer = 3, Quarantine = 4, RuleGroup = 5;
 		static readonly MessageTypes.Updates[] KindCode = { MessageTypes.Updates.LOGFILTER, MessageTypes.Updates.FILTER, MessageTypes.Updates.SPECIALDEVICEFILTER, MessageTypes.Updates.PRINTER_RULE, MessageTypes.Updates.QUARANTINE, MessageTypes.Updates.RULE_GROUP };
-		/// <summary>
-		/// Results of assigning a blocker or adding a host to a group (Blockers.ErrorTypes).
-		/// </summary>
-		const int Err_Success = 0, DB_ExistingBlocker = 1;
+		const int Err_Success = (int)ErrorTypes.Err_Success, DB_ExistingBlocker = (int)ErrorTypes.DB_ExistingBlocker;
 
 		static void Add(uint type, Action<Call> h) { H[type] = h; }
 		static void Add(CMessageDef type, Action<Call> h) { H[(uint)type] = h; }
@@ -124,9 +122,9 @@ namespace Server
 			{
 				long target = c.Q(), blocker = c.Q();
 				DataRow a = c.s.Rows("Assign", "blocker", blocker).FirstOrDefault(x => (int)x["scope"] == scope && (long)x["target"] == target);
-				if (add && a != null)
+				if (add && a != null || c.s.Find("Blocker", blocker) == null)
 				{
-					c.D(DB_ExistingBlocker);
+					c.D(a != null ? DB_ExistingBlocker : (int)ErrorTypes.DB_TransactionError);
 					return;
 				}
 				if (add)
@@ -310,7 +308,7 @@ namespace Server
 				long group = c.Q(), host = c.Q();
 				if (c.s.Find("HostGroup", group) == null || c.s.Find("Host", host) == null)
 				{
-					c.D(-1);
+					c.D((int)ErrorTypes.DB_TransactionError);
 					return;
 				}
 				if (c.s.Rows("Member", "group", group).Any(m => (long)m["host"] == host))

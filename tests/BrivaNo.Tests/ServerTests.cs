@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using BrivaNo.Communication;
 using BrivaNo.Communication.ServerCommunication;
 using Xunit;
 
@@ -126,7 +127,7 @@ namespace BrivaNo.Tests
 			Assert.NotEqual(0, id.data);
 			Message_DWord result = new Message_DWord(-1);
 			Dispatcher.Communicate(new Call(CCommunicationCommands.ADDHOSTTOHOSTGROUP, m => { m.addDWord64(id.data); m.addDWord64(11); }, null), result, 0);
-			Assert.Equal(0, result.data);
+			Assert.Equal((int)ErrorTypes.Err_Success, result.data);
 
 			Assert.NotEqual(global, UpdateTime(MessageTypes.Updates.GLOBAL, 0));
 			Assert.NotEqual(groups, UpdateTime(MessageTypes.Updates.HOSTGROUP, 0));
