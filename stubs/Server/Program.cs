@@ -127,8 +127,10 @@ namespace Server
 					r.WriteTo(stream);
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				if (!(ex is IOException))
+					Console.Error.WriteLine(ex);
 			}
 			finally
 			{

@@ -86,6 +86,12 @@ namespace Server
 			if (System.IO.File.Exists(File))
 			{
 				Data.ReadXml(File, XmlReadMode.IgnoreSchema);
+				// A column left out of the file takes its default.
+				foreach (DataTable t in Data.Tables)
+					foreach (DataRow r in t.Rows)
+						foreach (DataColumn c in t.Columns)
+							if (r.IsNull(c))
+								r[c] = c.DefaultValue;
 				written = System.IO.File.GetLastWriteTimeUtc(File);
 			}
 			long.TryParse(Get("clock"), out Clock);

@@ -1,8 +1,11 @@
 using System;
 using System.Diagnostics;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
+using System.Xml;
 using BrivaNo.Communication;
 using BrivaNo.Communication.ServerCommunication;
 using Xunit;
@@ -172,6 +175,82 @@ namespace BrivaNo.Tests
 			Dispatcher.Communicate(register, register, 0);
 			Assert.Equal((uint)MessageType.ACK, register.ReplyType);
 			Assert.Equal(0, result);
+		}
+
+		class Collector : iMonitor, iReportHandler
+		{
+			public List<CMessage> Messages = new List<CMessage>();
+			public bool HandleMessage(CMessage message)
+			{
+				lock (Messages)
+					Messages.Add(message);
+				return false;
+			}
+			void iReportHandler.HandleMessage(CMessage message)
+			{
+				HandleMessage(message);
+			}
+			public void LoadPercentChange(int newValue, int maxValue)
+			{
+			}
+			public void OnLoadStart()
+			{
+			}
+			public CMessage WaitFor(Predicate<CMessage> match)
+			{
+				for (int i = 0; i < 100; i++, Thread.Sleep(100))
+					lock (Messages)
+					{
+						CMessage m = Messages.Find(match);
+						if (m != null)
+							return m;
+					}
+				return null;
+			}
+		}
+
+		[Fact]
+		public void MonitorStreamsEventsAddedToTheDataFile()
+		{
+			Assert.Equal(LoginResult.Success, Login("admin", "admin"));
+			Collector monitor = new Collector();
+			int id = Dispatcher.CreateMonitor(new CMessage(Protocol.MONITOR_START), monitor);
+			try
+			{
+				Assert.NotNull(monitor.WaitFor(m => m.Type == Protocol.MONITOR_STATUS && m.getDWord() == 1));
+				XmlDocument doc = new XmlDocument();
+				doc.Load(server.DataFile);
+				XmlElement e = doc.CreateElement("Event");
+				e.SetAttribute("host", "12");
+				e.SetAttribute("code", "2");
+				e.SetAttribute("user", "carl");
+				e.SetAttribute("oldentry", "D:\\old.txt");
+				doc.DocumentElement.AppendChild(e);
+				doc.Save(server.DataFile);
+				CMessage ev = monitor.WaitFor(m => m.Type == 2);
+				Assert.NotNull(ev);
+				ev.getDWord64();
+				Assert.Equal(12, ev.getDWord64());
+				Assert.Equal("carl", ev.getString(ev.getDWord()));
+			}
+			finally
+			{
+				Dispatcher.CloseMonitor(id);
+			}
+		}
+
+		[Fact]
+		public void ReportsFilterTheStoredEvents()
+		{
+			Assert.Equal(LoginResult.Success, Login("admin", "admin"));
+			Collector report = new Collector();
+			CMessage request = new CMessage(0x00FF0B09);
+			request.addDWord64(0);
+			request.addStringLength("E:\\");
+			Dispatcher.CreateReport(request, report);
+			CMessage block = report.WaitFor(m => m.Type == 0x700);
+			Assert.NotNull(block);
+			Assert.Equal(2, block.getDWord());
 		}
 	}
 }
