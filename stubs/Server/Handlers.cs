@@ -137,14 +137,12 @@ namespace Server
 		}
 
 		/// <summary>
-		/// The requests every blocker kind has: all ids, create, and add, remove and list for a host, a
+		/// The requests every blocker kind has: all ids, and add, remove and list for a host, a
 		/// host group and every host.
 		/// </summary>
-		public static void Kind(int kind, uint all, uint create, uint pcAdd, uint pcRemove, uint pcList, uint groupAdd, uint groupRemove, uint groupList, uint allAdd, uint allRemove, uint everyList)
+		public static void Kind(int kind, uint all, uint pcAdd, uint pcRemove, uint pcList, uint groupAdd, uint groupRemove, uint groupList, uint allAdd, uint allRemove, uint everyList)
 		{
 			Add(all, c => c.Ids(c.s.Rows("Blocker", "kind", kind).Select(b => (long)b["id"])));
-			if (create != 0)
-				Add(create, c => c.OpenOk((int)Create(c, kind, "")));
 			Assign(pcAdd, 0, true);
 			Assign(pcRemove, 0, false);
 			Assign(groupAdd, 1, true);
@@ -154,6 +152,236 @@ namespace Server
 			Add(pcList, c => c.Ids(Assigned(c, kind, 0, c.Q())));
 			Add(groupList, c => c.Ids(Assigned(c, kind, 1, c.Q())));
 			Add(everyList, c => c.Ids(Assigned(c, kind, 2, 0)));
+		}
+
+		static bool Delete(Call c, long id)
+		{
+			DataRow b = c.s.Find("Blocker", id);
+			if (b == null)
+				return false;
+			c.s.Touch(KindCode[(int)b["kind"]], id);
+			b.Delete();
+			foreach (DataRow x in c.s.Rows("Option", "blocker", id).Concat(c.s.Rows("Assign", "blocker", id)).Concat(c.s.Rows("RuleMember", "blocker", id)).Concat(c.s.Rows("RuleMember", "group", id)).ToArray())
+				x.Delete();
+			foreach (DataRow child in c.s.Rows("Blocker", "parent", id))
+				child["parent"] = 0L;
+			return true;
+		}
+
+		static string Option(Call c, long blocker, string key)
+		{
+			return Options(c, blocker, key).DefaultIfEmpty("0").First();
+		}
+
+		static int OptionInt(Call c, long blocker, string key)
+		{
+			return int.Parse(Option(c, blocker, key));
+		}
+
+		/// <summary>
+		/// A blocker kind's own settings: get [Q id] -> fields, set [Q id] fields -> [D 1]; a list
+		/// [D n] n x S or Q is kept as rows of one key.
+		/// </summary>
+		static void Info(uint get, uint set, int kind, Action<Call, long> write, Action<Call, long> read)
+		{
+			Add(get, c =>
+			{
+				long id = c.Q();
+				if (Kind(c, id) != kind)
+				{
+					c.r.Type = Protocol.ERR;
+					c.D(-1);
+					return;
+				}
+				write(c, id);
+			});
+			Add(set, c =>
+			{
+				long id = c.Q();
+				if (Kind(c, id) == kind)
+				{
+					read(c, id);
+					c.s.Touch(KindCode[kind], id);
+				}
+				c.Ok(Kind(c, id) == kind);
+			});
+		}
+
+		static void ReadList(Call c, long id, string key, bool ids)
+		{
+			foreach (DataRow o in c.s.Rows("Option", "blocker", id).Where(o => (string)o["key"] == key).ToArray())
+				o.Delete();
+			int n = c.D();
+			for (int i = 0; i < n; i++)
+				SetOption(c, id, key, ids ? c.Q().ToString() : c.S(), true);
+		}
+
+		static void WriteList(Call c, long id, string key, bool ids)
+		{
+			string[] l = Options(c, id, key).ToArray();
+			c.D(l.Length);
+			foreach (string x in l)
+				if (ids)
+					c.Q(long.Parse(x));
+				else
+					c.S(x);
+		}
+
+		/// <summary>
+		/// The add-one-item requests of a kind: [Q id] then a string (or an id) -> [D 1].
+		/// </summary>
+		static void AddItem(uint type, int kind, string key, bool id, bool list)
+		{
+			Add(type, c =>
+			{
+				long b = c.Q();
+				string v = id ? c.Q().ToString() : c.S();
+				if (Kind(c, b) == kind)
+					SetOption(c, b, key, v, list);
+				c.Ok(Kind(c, b) == kind);
+			});
+		}
+
+		/// <summary>
+		/// Filters, log filters, device filters, printer rules and quarantines: the request blocks of
+		/// Blockers.CBlockerDispatcher and its kinds.
+		/// </summary>
+		static void Blockers()
+		{
+			int[] kinds = { LogFilter, Filter, SpecialDevice, Printer, Quarantine };
+			uint[] codes = { 0x00FF0C00, 0x00FF0600, 0xFFFF5010, 0xFFFF6010, 0xFFFF0F00 };
+			for (int i = 0; i < kinds.Length; i++)
+			{
+				int kind = kinds[i];
+				uint code = codes[i];
+				Kind(kind, code + 1, code + 0x10, code + 0x11, code + 0x12, code + 0x20, code + 0x21, code + 0x22, code + 0x30, code + 0x31, code + 0x32);
+				Add(code, c => c.Q(Create(c, kind, c.S())));
+				Add(code + 2, c => c.Ok(Delete(c, c.Q())));
+			}
+			foreach (int kind in new[] { LogFilter, Filter })
+			{
+				uint code = kind == Filter ? 0x00FF0600u : 0x00FF0C00u;
+				Info(code + 4, code + 5, kind, (c, id) =>
+				{
+					DataRow b = c.s.Find("Blocker", id);
+					c.S((string)b["name"]);
+					c.S((string)b["description"]);
+					c.D(OptionInt(c, id, "timevalid"));
+					c.Q(long.Parse(Option(c, id, "start")));
+					c.Q(long.Parse(Option(c, id, "end")));
+					c.D(OptionInt(c, id, "security"));
+					foreach (string k in new[] { "user", "process", "path" })
+						WriteList(c, id, k, false);
+				}, (c, id) =>
+				{
+					DataRow b = c.s.Find("Blocker", id);
+					b["name"] = c.S();
+					b["description"] = c.S();
+					SetOption(c, id, "timevalid", c.D().ToString(), false);
+					SetOption(c, id, "start", c.Q().ToString(), false);
+					SetOption(c, id, "end", c.Q().ToString(), false);
+					SetOption(c, id, "security", c.D().ToString(), false);
+					foreach (string k in new[] { "user", "process", "path" })
+						ReadList(c, id, k, false);
+				});
+			}
+			// Device filters: a rule is a device and its new-device action.
+			Info(0xFFFF5014, 0xFFFF5015, SpecialDevice, (c, id) =>
+			{
+				string[] rules = Options(c, id, "device").ToArray();
+				c.D(rules.Length);
+				foreach (string x in rules)
+				{
+					c.Q(long.Parse(x.Split(':')[0]));
+					c.D(int.Parse(x.Split(':')[1]));
+				}
+			}, (c, id) =>
+			{
+				long device = c.Q();
+				int action = c.D();
+				foreach (DataRow o in c.s.Rows("Option", "blocker", id).Where(o => (string)o["key"] == "device" && ((string)o["value"]).StartsWith(device + ":")).ToArray())
+					o.Delete();
+				SetOption(c, id, "device", device + ":" + action, true);
+			});
+			Add(0xFFFF5000, c =>
+			{
+				long id = c.s.NewId();
+				c.s["SpecialDevice"].Rows.Add(id, c.S(), c.S(), c.D());
+				c.s.Touch(MessageTypes.Updates.SPECIALDEVICE, id);
+				c.Q(id);
+			});
+			Add(0xFFFF5001, c => c.Ids(c.s.Rows("SpecialDevice").Select(d => (long)d["id"])));
+			Add(0xFFFF5002, c =>
+			{
+				DataRow d = c.s.Find("SpecialDevice", c.Q());
+				if (d == null)
+				{
+					c.r.Type = Protocol.ERR;
+					c.D(-1);
+					return;
+				}
+				c.S((string)d["name"]);
+				c.S((string)d["description"]);
+				c.D((int)d["capability"]);
+			});
+			// Printer rules and printer targets.
+			Info(0xFFFF6014, 0xFFFF6015, Printer, (c, id) =>
+			{
+				c.D(OptionInt(c, id, "negate"));
+				WriteList(c, id, "target", true);
+			}, (c, id) => SetOption(c, id, "negate", c.D().ToString(), false));
+			Add(0xFFFF6016, c =>
+			{
+				long id = c.Q();
+				bool ok = Kind(c, id) == Printer;
+				if (ok)
+				{
+					ReadList(c, id, "target", true);
+					c.s.Touch(KindCode[Printer], id);
+				}
+				c.Ok(ok);
+			});
+			Add(0xFFFF6000, c =>
+			{
+				long id = c.s.NewId();
+				c.s["Printer"].Rows.Add(id, c.S(), c.S());
+				c.s.Touch(MessageTypes.Updates.PRINTER_RULE_TARGET, id);
+				c.Q(id);
+			});
+			Add(0xFFFF6001, c => c.Ids(c.s.Rows("Printer").Select(d => (long)d["id"])));
+			Add(0xFFFF6002, c =>
+			{
+				DataRow d = c.s.Find("Printer", c.Q());
+				if (d == null)
+				{
+					c.r.Type = Protocol.ERR;
+					c.D(-1);
+					return;
+				}
+				c.S((string)d["name"]);
+				c.S((string)d["description"]);
+			});
+			// Quarantines.
+			string[] flags = { "exceptions", "copypaste", "dragdrop", "printer", "remoteaccess" };
+			Info(0xFFFF0F04, 0xFFFF0F05, Quarantine, (c, id) =>
+			{
+				c.S(Options(c, id, "path").FirstOrDefault());
+				foreach (string f in flags)
+					c.D(OptionInt(c, id, f));
+				WriteList(c, id, "process", false);
+				WriteList(c, id, "user", false);
+				WriteList(c, id, "exceptionpath", false);
+				WriteList(c, id, "printertarget", true);
+			}, (c, id) =>
+			{
+				foreach (string f in flags)
+					SetOption(c, id, f, c.D().ToString(), false);
+			});
+			AddItem(0xFFFF0F06, Quarantine, "path", false, false);
+			AddItem(0xFFFF0F07, Quarantine, "process", false, true);
+			AddItem(0xFFFF0F08, Quarantine, "user", false, true);
+			AddItem(0xFFFF0F09, Quarantine, "exceptionpath", false, true);
+			AddItem(0xFFFF0F0A, Quarantine, "printertarget", true, true);
 		}
 
 		public static long Create(Call c, int kind, string name)
@@ -347,22 +575,8 @@ namespace Server
 			});
 			text(CMessageDef.FilterNameSet, "name");
 			text(CMessageDef.FilterDescriptionSet, "description");
-			Add(CMessageDef.FilterDel, c =>
-			{
-				long id = c.Q();
-				DataRow b = c.s.Find("Blocker", id);
-				if (b != null)
-				{
-					c.s.Touch(KindCode[(int)b["kind"]], id);
-					b.Delete();
-					foreach (DataRow x in c.s.Rows("Option", "blocker", id).Concat(c.s.Rows("Assign", "blocker", id)).Concat(c.s.Rows("RuleMember", "blocker", id)).Concat(c.s.Rows("RuleMember", "group", id)).ToArray())
-						x.Delete();
-					foreach (DataRow child in c.s.Rows("Blocker", "parent", id))
-						child["parent"] = 0L;
-				}
-				c.OpenOk(b != null ? 1 : 0);
-			});
-			Kind(RuleGroup, (uint)CMessageDef.BlockerGetAllIDs, (uint)CMessageDef.CGroupCreate, (uint)CMessageDef.PcBlkrAdd, (uint)CMessageDef.PcBlkrRemove, (uint)CMessageDef.PcBlkrListLen,
+			Add(CMessageDef.FilterDel, c => c.OpenOk(Delete(c, c.Q()) ? 1 : 0));
+			Kind(RuleGroup, (uint)CMessageDef.BlockerGetAllIDs, (uint)CMessageDef.PcBlkrAdd, (uint)CMessageDef.PcBlkrRemove, (uint)CMessageDef.PcBlkrListLen,
 				(uint)CMessageDef.PcGroupBlkrAdd, (uint)CMessageDef.PcGroupBlkrRemove, (uint)CMessageDef.PcGroupBlkrListLen, (uint)CMessageDef.BlockerAllPcAdd, (uint)CMessageDef.BlockerAllPcRemove, (uint)CMessageDef.BlockerEachPcListLen);
 			Add(CMessageDef.CGroupCreate, c => { c.r.Type = (uint)CMessageDef.OpenOk; c.Q(Create(c, RuleGroup, "")); });
 			Add(CMessageDef.GroupParent, c =>
@@ -395,6 +609,9 @@ namespace Server
 				c.s.Touch(MessageTypes.Updates.RULE_GROUP, group);
 				c.OpenOk(m != null ? 1 : 0);
 			});
+
+			Blockers();
+			Add(0x00FF0960, c => { c.S(c.s.Get("smtp")); c.D(c.s.GetInt("smtp.port")); });
 
 			// Operators.
 			Add(Message_TypeIndex.ReqAuthIDList, c => c.Ids(c.s.Rows("Operator").Select(o => (long)o["id"])));

@@ -10,6 +10,9 @@ using BrivaNo.Communication;
 using BrivaNo.Communication.ServerCommunication;
 using Xunit;
 
+// The console's Dispatcher is one per program, so the test classes that talk to a server take turns.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BrivaNo.Tests
 {
 	/// <summary>
