@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Xml;
 using BrivaNo.Communication;
+using BrivaNo.Communication.Functions.Blockers;
 using BrivaNo.Communication.ServerCommunication;
 using Xunit;
 
@@ -160,6 +161,33 @@ namespace BrivaNo.Tests
 			Assert.Equal("Office", name);
 			// Stored in the data file.
 			Assert.Contains("name=\"Office\"", File.ReadAllText(server.DataFile));
+		}
+
+		[Fact]
+		public void KeepsAFilterAndItsAssignment()
+		{
+			Assert.Equal(LoginResult.Success, Login("admin", "admin"));
+			CFilterDispatcher filters = new CFilterDispatcher();
+			long host = UpdateTime(MessageTypes.Updates.HOST, 10);
+			long id = filters.AddBlocker("No USB");
+			Assert.NotEqual(0, id);
+			CFilterDispatcher.FilterInfo info = new CFilterDispatcher.FilterInfo();
+			info.name = "No USB";
+			info.Security = 3;
+			info.Users = new[] { "anna" };
+			info.Path = new[] { "E:\\", "F:\\" };
+			Assert.True(filters.SetFilterInfo(id, info));
+			CFilterDispatcher.FilterInfo back = filters.GetFilterInfo(id);
+			Assert.Equal(3, back.Security);
+			Assert.Equal(info.Users, back.Users);
+			Assert.Equal(info.Path, back.Path);
+			Assert.Contains(id, filters.GetBlockerIDs());
+			Assert.Equal((int)ErrorTypes.Err_Success, filters.AddBlockerToHost(10, id));
+			Assert.Equal((int)ErrorTypes.DB_ExistingBlocker, filters.AddBlockerToHost(10, id));
+			Assert.Equal(new[] { id }, filters.GetBlockerListOfHost(10));
+			Assert.NotEqual(host, UpdateTime(MessageTypes.Updates.HOST, 10));
+			Assert.True(filters.DeleteBlocker(id));
+			Assert.Empty(filters.GetBlockerListOfHost(10));
 		}
 
 		[Fact]
