@@ -190,6 +190,39 @@ namespace BrivaNo.Tests
 			Assert.Empty(filters.GetBlockerListOfHost(10));
 		}
 
+		/// <summary>
+		/// A request with an id and its reply, read whole by the given code.
+		/// </summary>
+		T Ask<T>(uint type, long id, Func<CMessage, T> read)
+		{
+			T value = default(T);
+			Call call = new Call(type, m => { if (id >= 0) m.addDWord64(id); }, m => value = read(m));
+			Dispatcher.Communicate(call, call, 0);
+			Assert.Null(call.Error);
+			Assert.NotEqual(Protocol.ERR, call.ReplyType);
+			return value;
+		}
+
+		[Fact]
+		public void AnswersFromTheDataFile()
+		{
+			Assert.Equal(LoginResult.Success, Login("admin", "admin"));
+			Assert.Equal(3, Ask(CCommunicationCommands.GETHOSTLIST, -1, m => (m.Size - 16) >> 3));
+			Assert.Equal("PC-ANNA", Ask(CCommunicationCommands.GETHOSTNAME, 10, m => m.getString(m.Size - 8)));
+			Assert.Equal(1, Ask(CCommunicationCommands.GETHOSTDEVICEACTION, 11, m => m.getDWord()));
+			Assert.Equal(0x01010000L, Ask(CCommunicationCommands.ISHOSTGROUPDBSAVED, 10, m => m.getDWord64()));
+			Assert.Equal("E:\\", Ask(CCommunicationCommands.GETDRIVEEX, 10, m => { m.getDWord(); return m.getString(m.getDWord()); }));
+			Assert.Equal(20L, Ask((uint)MessageType.LICENCE_GETHOSTLICENCE, 10, m => m.getDWord64()));
+			Assert.Equal(0xFFFF0818u, Ask((uint)MessageType.AGENT_LICENCECOMMANDS, -1, m => { Assert.Equal(1, m.getDWord()); return (uint)m.getDWord(); }));
+			// The licence denies it: refused.
+			Call denied = new Call(0xFFFF0818u, m => m.addRaw(new byte[] { 1 }), null);
+			Dispatcher.Communicate(denied, denied, 0);
+			Assert.Equal(Protocol.ERR, denied.ReplyType);
+			Assert.Equal(new[] { 5L, 1L, 0L, 0L, 1L, 0L }, Ask((uint)MessageType.LICENCE_GETLICENCEITEMS, -1, m => new[] { m.getDWord64(), m.getDWord64(), m.getDWord64(), m.getDWord64(), m.getDWord64(), m.getDWord64() }));
+			Assert.Equal(2, Ask(0x00FF0B05u, -1, m => m.getDWord()));
+			Assert.Contains("login: admin", Ask(0x00FF0410u, 5, m => m.getString((int)m.getDWord64())));
+		}
+
 		[Fact]
 		public void RefusesProductRegistration()
 		{
