@@ -220,7 +220,10 @@ namespace BrivaNo.Tests
 			Assert.Equal(Protocol.ERR, denied.ReplyType);
 			Assert.Equal(new[] { 5L, 1L, 0L, 0L, 1L, 0L }, Ask((uint)MessageType.LICENCE_GETLICENCEITEMS, -1, m => new[] { m.getDWord64(), m.getDWord64(), m.getDWord64(), m.getDWord64(), m.getDWord64(), m.getDWord64() }));
 			Assert.Equal(2, Ask(0x00FF0B05u, -1, m => m.getDWord()));
-			Assert.Contains("login: admin", Ask(0x00FF0410u, 5, m => m.getString((int)m.getDWord64())));
+			// One server log line per request, the last ones in the tail.
+			string[] tail = Ask(0x00FF0410u, 2, m => m.getString((int)m.getDWord64())).Substring(1).Split('\n');
+			Assert.EndsWith("] [I] 0x00FF0B05 by admin", tail[0]);
+			Assert.EndsWith("] [I] 0x00FF0410 by admin", tail[1]);
 		}
 
 		[Fact]
