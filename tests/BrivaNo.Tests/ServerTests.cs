@@ -89,7 +89,7 @@ namespace BrivaNo.Tests
 		public ServerTests(ServerFixture server)
 		{
 			this.server = server;
-			Dispatcher.SetConnectInfo("127.0.0.1:" + server.Port);
+			Dispatcher.SetConnectInfo("localhost:" + server.Port);
 		}
 
 		LoginResult Login(string user, string password)
