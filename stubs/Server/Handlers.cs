@@ -160,6 +160,10 @@ namespace Server
 			if (b == null)
 				return false;
 			c.s.Touch(KindCode[(int)b["kind"]], id);
+			foreach (DataRow a in c.s.Rows("Assign", "blocker", id))
+				TouchScope(c, (int)a["scope"], (long)a["target"]);
+			foreach (DataRow m in c.s.Rows("RuleMember", "blocker", id))
+				c.s.Touch(MessageTypes.Updates.RULE_GROUP, (long)m["group"]);
 			b.Delete();
 			foreach (DataRow x in c.s.Rows("Option", "blocker", id).Concat(c.s.Rows("Assign", "blocker", id)).Concat(c.s.Rows("RuleMember", "blocker", id)).Concat(c.s.Rows("RuleMember", "group", id)).ToArray())
 				x.Delete();
@@ -586,7 +590,7 @@ namespace Server
 				if (b != null)
 				{
 					b["parent"] = parent;
-					c.s.Touch(MessageTypes.Updates.RULE_GROUP, child);
+					c.s.Touch(KindCode[(int)b["kind"]], child);
 				}
 				c.OpenOk(b != null ? 1 : 0);
 			});
