@@ -3,7 +3,6 @@ using System.Text;
 
 using DevExpress.XtraEditors;
 using BrivaNo.Communication.DataBase;
-using EEOSNetE;
 namespace BrivaNo.Communication.Localization
 {
     /// <summary>

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Localization;
 
-using EEOSNetE;
 
 using XMLRegistry;
 

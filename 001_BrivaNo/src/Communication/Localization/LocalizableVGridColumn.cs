@@ -5,7 +5,6 @@ using DevExpress.XtraVerticalGrid.Rows;
 
 using System.Windows.Forms;
 
-using EEOSNetE;
 using BrivaNo.Communication.DataBase;
 namespace BrivaNo.Communication.Localization
 {

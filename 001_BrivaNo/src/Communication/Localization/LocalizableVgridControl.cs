@@ -5,10 +5,7 @@ using System.Text;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 
-using EeosGlobals = eeos2x.EeosGlobals;
-using EeosDrives = eeos2x.EeosDrives;
 
-using EEOSNetE;
 
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.PositionLoader;

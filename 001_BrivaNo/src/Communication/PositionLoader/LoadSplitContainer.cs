@@ -8,7 +8,6 @@ namespace BrivaNo.Communication.PositionLoader
 	using DevExpress.XtraGrid.Views.Layout;
 	using DevExpress.Data.Filtering;
 	using DevExpress.XtraBars;
-	using DevExpress.XtraNavBar;
 	using DevExpress.XtraPrinting;
 
 	/// <summary>

@@ -1,4 +1,3 @@
-using Blue;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;

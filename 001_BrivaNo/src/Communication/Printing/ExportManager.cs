@@ -12,7 +12,6 @@ namespace BrivaNo.Communication.Printing
 	using DevExpress.XtraGrid.Views.Layout;
 	using DevExpress.Data.Filtering;
 	using DevExpress.XtraBars;
-	using DevExpress.XtraNavBar;
 	using DevExpress.XtraPrinting;
 	using BrivaNo.Communication.PositionLoader;
 	using DevExpress.XtraTreeList;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BrivaNo.Resources;
 using BrivaNo.Communication.DataBase;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Localization;

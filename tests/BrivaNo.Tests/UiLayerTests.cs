@@ -1,0 +1,48 @@
+using System.Windows.Forms;
+using BrivaNo.Communication;
+using BrivaNo.Communication.PositionLoader;
+using Xunit;
+
+namespace BrivaNo.Tests
+{
+	public class UiLayerTests
+	{
+		private static LoadXtraForm BuildForm(out LoadSplitContainer split)
+		{
+			LoadXtraForm form = new LoadXtraForm();
+			form.Name = "Main";
+			form.Size = new System.Drawing.Size(600,400);
+			LoadXtraUserControl page = new LoadXtraUserControl();
+			page.Name = "page";
+			page.Dock = DockStyle.Fill;
+			split = new LoadSplitContainer();
+			split.Name = "split";
+			split.Dock = DockStyle.Fill;
+			page.Controls.Add(split);
+			form.Controls.Add(page);
+			return form;
+		}
+
+		[Fact]
+		public void PositionSavedToSettingsFileComesBackInNewInstance()
+		{
+			LoadSplitContainer split;
+			using (LoadXtraForm form = BuildForm(out split))
+			{
+				split.SplitterPosition = 123;
+				form.SavePosition("User");
+			}
+			RegistryHandler.reg.SaveToFile();
+			XMLRegistry.XMLRegistry file = new XMLRegistry.XMLRegistry(RegistryHandler.GetLocalPath()+"settings.xml");
+			file.LoadFromFile();
+			Assert.Equal(123u,file.GetRegDWORD("User\\Main\\page\\split","Position",0));
+			RegistryHandler.reg.LoadFromFile();
+			using (LoadXtraForm again = BuildForm(out split))
+			{
+				split.SplitterPosition = 50;
+				again.LoadPosition("User");
+				Assert.Equal(123,split.SplitterPosition);
+			}
+		}
+	}
+}
