@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Resources;
 using System.Windows.Forms;
 using BrivaNo.Communication;
 using BrivaNo.Communication.PositionLoader;
@@ -43,6 +45,29 @@ namespace BrivaNo.Tests
 				again.LoadPosition("User");
 				Assert.Equal(123,split.SplitterPosition);
 			}
+		}
+			[Fact]
+		public void ResourceKeysReadByTheDesignersLoad()
+		{
+			System.Reflection.Assembly asm = typeof(RegistryHandler).Assembly;
+			ResourceManager comm = new ResourceManager("BrivaNo.Comm_Window", asm);
+			DevExpress.Utils.ImageCollection status = new DevExpress.Utils.ImageCollection();
+			status.ImageStream = (DevExpress.Utils.ImageCollectionStreamer)comm.GetObject("imageCollection_CW_StatusPic.ImageStream");
+			Assert.True(status.Images.Count > 0);
+			Assert.NotNull((System.Drawing.Icon)comm.GetObject("$this.Icon"));
+			ResourceManager print = new ResourceManager("BrivaNo.Communication.Printing.PrintManager", asm);
+			Assert.NotNull((System.Drawing.Bitmap)print.GetObject("printableComponentLink.Images"));
+			ImageList list = new ImageList();
+			list.ImageStream = (ImageListStreamer)print.GetObject("imageList1.ImageStream");
+			list.ImageStream = (ImageListStreamer)new ResourceManager("BrivaNo.Communication.DataBase.MainDatabase", asm).GetObject("mainRuleImageIcons.ImageStream");
+		}
+
+		[Fact]
+		public void SkinRegistersFromItsEmbeddedResources()
+		{
+			DevExpress.UserSkins.EagleEyeOS20.Register();
+			System.Reflection.Assembly skin = typeof(DevExpress.UserSkins.EagleEyeOS20).Assembly;
+			Assert.Contains(skin.GetManifestResourceNames(), n => n.StartsWith("eagleeyeos20."));
 		}
 	}
 }
