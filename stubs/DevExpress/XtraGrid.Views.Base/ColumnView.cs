@@ -168,6 +168,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			DataGridView g = Grid;
 			if (g == null || Initializing || GridControl.Initializing)
 				return;
+			GridControl.Updating = true;
 			g.AutoGenerateColumns = columns.Count == 0;
 			if (columns.Count > 0)
 			{
@@ -203,6 +204,8 @@ namespace DevExpress.XtraGrid.Views.Base
 					}
 					break;
 				}
+			GridControl.Updating = false;
+			RaiseFocusedRowChanged();
 		}
 
 		internal void RaiseFocusedRowChanged()

@@ -18,6 +18,7 @@ namespace DevExpress.XtraGrid
 	{
 		internal readonly DataGridView Grid = new DataGridView();
 		internal bool Initializing;
+		internal bool Updating;
 		object dataSource;
 		string dataMember = "";
 		BaseView mainView;
@@ -36,8 +37,8 @@ namespace DevExpress.XtraGrid
 			Grid.Click += delegate(object s, EventArgs e) { OnClick(e); if (mainView != null) mainView.RaiseClick(e); };
 			Grid.DoubleClick += delegate(object s, EventArgs e) { OnDoubleClick(e); };
 			Grid.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(e); if (mainView != null) mainView.RaiseMouseDown(e); };
-			Grid.CurrentCellChanged += delegate { if (View != null) View.RaiseFocusedRowChanged(); };
-			Grid.SelectionChanged += delegate { if (View != null) View.RaiseSelectionChanged(); };
+			Grid.CurrentCellChanged += delegate { if (View != null && !Updating) View.RaiseFocusedRowChanged(); };
+			Grid.SelectionChanged += delegate { if (View != null && !Updating) View.RaiseSelectionChanged(); };
 			Grid.EditingControlShowing += delegate { if (View != null) View.RaiseShownEditor(); };
 			Grid.Scroll += delegate(object s, ScrollEventArgs e) { if (mainView is GridView) ((GridView)mainView).RaiseScroll(e); };
 			Grid.RowValidating += delegate(object s, DataGridViewCellCancelEventArgs e) { if (mainView is GridView) e.Cancel = !((GridView)mainView).RaiseBeforeLeaveRow(e.RowIndex); };

@@ -212,7 +212,7 @@ namespace DevExpress.XtraTreeList
 			EnsureRows();
 			int row = RowOf(node);
 			if (row >= 0 && grid.Columns.Count > 0)
-				grid.CurrentCell = grid[FirstShownColumn(), row];
+				grid.CurrentCell = grid[0, row];
 			else if (node != focused)
 			{
 				TreeListNode old = focused;
@@ -394,7 +394,7 @@ namespace DevExpress.XtraTreeList
 			grid.Rows.AddRange(rows.ToArray());
 			int row = RowOf(focused);
 			if (row >= 0)
-				grid.CurrentCell = grid[FirstShownColumn(), row];
+				grid.CurrentCell = grid[0, row];
 			else
 				grid.CurrentCell = null;
 			foreach (DataGridViewRow r in grid.Rows)
@@ -534,11 +534,6 @@ namespace DevExpress.XtraTreeList
 			return -1;
 		}
 
-		int FirstShownColumn()
-		{
-			return grid.Columns.Count > 0 ? grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index : 0;
-		}
-
 		int TextIndent(TreeListNode node)
 		{
 			int indent = node.Level * Indent + (OptionsView.ShowButtons ? Indent : 2);
@@ -551,7 +546,7 @@ namespace DevExpress.XtraTreeList
 
 		bool OnButton(TreeListNode node, int column, int x)
 		{
-			return column == FirstShownColumn() && node.HasChildren && x >= node.Level * Indent && x < node.Level * Indent + Indent;
+			return column == 0 && node.HasChildren && x >= node.Level * Indent && x < node.Level * Indent + Indent;
 		}
 
 		void FocusChanged()
@@ -589,7 +584,7 @@ namespace DevExpress.XtraTreeList
 			TreeListColumn c = e.ColumnIndex >= 0 ? grid.Columns[e.ColumnIndex].Tag as TreeListColumn : null;
 			if (node == null || c == null)
 				return;
-			if (e.ColumnIndex == FirstShownColumn())
+			if (e.ColumnIndex == 0)
 				e.CellStyle.Padding = new Padding(TextIndent(node), 0, 0, 0);
 			if (c.ColumnEdit != null && !(c.ColumnEdit is RepositoryItemCheckEdit))
 			{
@@ -607,7 +602,7 @@ namespace DevExpress.XtraTreeList
 		void Grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 		{
 			TreeListNode node = NodeAt(e.RowIndex);
-			if (node == null || e.ColumnIndex != FirstShownColumn())
+			if (node == null || e.ColumnIndex != 0)
 				return;
 			e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
 			Rectangle b = e.CellBounds;
