@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars;
-using BrivaNo.Communication.Functions.Live;
 using BrivaNo.Communication.PositionLoader;
 using BrivaNo.Communication.Localization;
 using BrivaNo.Communication.Functions.ServerUser;

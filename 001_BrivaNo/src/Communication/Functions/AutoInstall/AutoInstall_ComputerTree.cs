@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using BrivaNo.Communication;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.Properties;
-using BrivaNo.Communication.Functions.ServerLog;
 using BrivaNo.Communication.Functions.AutoInstall;
 using BrivaNo.Tools;
 

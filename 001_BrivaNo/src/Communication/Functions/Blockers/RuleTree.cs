@@ -2,18 +2,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using Blue;
-using Blue.Windows;
 
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using BrivaNo.Communication.DataBase;
 using Types = BrivaNo.Communication.DataBase.MainDatabase.Types;
-using BrivaNo.Communication.CommonWindows;
 using BrivaNo.Communication.Export;
 using System.DirectoryServices;
-using Blue.Cryptography;
 using BrivaNo.Communication.PositionLoader;
 
 namespace BrivaNo.Communication.Functions.Blockers

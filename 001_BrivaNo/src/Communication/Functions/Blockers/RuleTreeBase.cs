@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using BrivaNo.Communication.PositionLoader;
 using BrivaNo.Communication.DataBase;
-using Blue.Windows;
 using DevExpress.XtraTreeList.Columns;
 
 namespace BrivaNo.Communication.Functions.Blockers

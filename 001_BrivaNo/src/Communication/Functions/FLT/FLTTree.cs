@@ -8,20 +8,15 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using BrivaNo.Communication.Cache;
-using BrivaNo.Communication.Cryptography;
 using BrivaNo.Communication.ServerCommunication;
 using BrivaNo.Communication.PositionLoader;
 using BrivaNo.Communication.Printing;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Localization;
-using BrivaNo.Sockets;
 using BrivaNo.Tools;
 using BrivaNo.Communication;
 using BrivaNo.Communication.Functions.Report;
 using BrivaNo.Communication.Functions.Properties;
-using BrivaNo.Script;
-using BrivaNo.Communication.Functions.NavigationPane;
 
 #endregion
 

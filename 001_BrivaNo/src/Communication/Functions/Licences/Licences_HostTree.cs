@@ -7,9 +7,7 @@ using DevExpress.XtraTreeList.Nodes;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Authentication;
 using BrivaNo.Communication.Functions.ServerConsole;
-using BrivaNo.Communication.Functions.TableCalculation;
 
-using Network.Communication;
 using DevExpress.XtraEditors;
 
 namespace BrivaNo.Communication.Functions.Licences

@@ -16,7 +16,6 @@ using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.PositionLoader;
 using BrivaNo.Communication.Functions.Report;
 using BrivaNo.Communication.ServerCommunication;
-using BrivaNo.Communication.Startup;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 

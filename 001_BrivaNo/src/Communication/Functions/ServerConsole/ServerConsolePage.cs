@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using System.Data;
 using BrivaNo.Communication.ServerCommunication;
-using Communication;
 using DevExpress.XtraBars;
 using BrivaNo.Communication.Functions.Monitor;
 using BrivaNo.Communication.PositionLoader;
