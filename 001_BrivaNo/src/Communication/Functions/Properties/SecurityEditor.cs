@@ -1,0 +1,87 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using BrivaNo.Communication.DataBase;
+
+namespace BrivaNo.Communication.Functions.Properties
+{
+	/// <summary>
+	/// Popup editor of an event mask: one check box per event of the code-to-text table, the
+	/// event code being the bit number in Attribs.
+	/// </summary>
+	public class SecurityEditor : DevExpress.XtraEditors.XtraUserControl
+	{
+		public bool useFilter = true;
+		public bool useAlert = false;
+		public bool useReport = false;
+		private System.Windows.Forms.CheckedListBox checkedListBoxEvents;
+		private int[] codes = new int[0];
+		private int attribs = 0;
+		private bool setting = false;
+		/// <summary>
+		/// Raised when the user checks or unchecks an event.
+		/// </summary>
+		public event EventHandler AttribsChanged;
+
+		public SecurityEditor()
+		{
+			this.checkedListBoxEvents = new System.Windows.Forms.CheckedListBox();
+			this.checkedListBoxEvents.CheckOnClick = true;
+			this.checkedListBoxEvents.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.checkedListBoxEvents.Name = "checkedListBoxEvents";
+			this.checkedListBoxEvents.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.checkedListBoxEvents_ItemCheck);
+			this.Controls.Add(this.checkedListBoxEvents);
+			this.Size = new System.Drawing.Size(200, 160);
+			InitDataSet();
+		}
+
+		/// <summary>
+		/// Lists the events again, keeping the checked mask.
+		/// </summary>
+		public void InitDataSet()
+		{
+			int mask = attribs;
+			checkedListBoxEvents.Items.Clear();
+			DataRow[] rows = MainDatabase.MainData.dataTableNewDeviceAction.Select(
+				MainDatabase.MainData.dataColumnStringType.ColumnName + " = " + ((int)MainDatabase.StringTypes.Event).ToString(),
+				MainDatabase.MainData.dataColumnNewDeviceActionID.ColumnName);
+			codes = new int[rows.Length];
+			for (int i = 0; i < rows.Length; i++)
+			{
+				codes[i] = (int)rows[i][MainDatabase.MainData.dataColumnNewDeviceActionID];
+				checkedListBoxEvents.Items.Add(rows[i][MainDatabase.MainData.dataColumnNewDeviceActionName]);
+			}
+			Attribs = mask;
+		}
+
+		/// <summary>
+		/// ItemCheck comes before the box changes, so the mask follows the new state here.
+		/// </summary>
+		private void checkedListBoxEvents_ItemCheck(object sender, System.Windows.Forms.ItemCheckEventArgs e)
+		{
+			if (e.NewValue == System.Windows.Forms.CheckState.Checked)
+				attribs |= 1 << codes[e.Index];
+			else
+				attribs &= ~(1 << codes[e.Index]);
+			if (!setting && AttribsChanged != null)
+				AttribsChanged(this, EventArgs.Empty);
+		}
+
+		public int Attribs
+		{
+			get
+			{
+				return attribs;
+			}
+			set
+			{
+				setting = true;
+				attribs = value;
+				for (int i = 0; i < codes.Length; i++)
+					checkedListBoxEvents.SetItemChecked(i, (value & (1 << codes[i])) != 0);
+				attribs = value;
+				setting = false;
+			}
+		}
+	}
+}
