@@ -33,10 +33,10 @@ namespace BrivaNo.Dock_Panels
 		private DevExpress.XtraBars.BarDockControl barDockControlLeft;
 		private DevExpress.XtraBars.BarDockControl barDockControlRight;
 		private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBox_DPH;
-		private Tool_DP_ProgressBar barEditItem_DTH_ProgressBar;
-		private Tool_DP_Toolbars bar_DPH_ImageListxBoxEdit;
+		private LocalizableBarEditItem barEditItem_DTH_ProgressBar;
+		private BrivaNo.Communication.PositionLoader.LoadBar bar_DPH_ImageListxBoxEdit;
 		private BrivaNo.Communication.PositionLoader.LoadBarStaticItem barStaticItem_DTH_Status;
-		private Tool_DP_ImageComboBoxEdit barEditItem_DPH_ImageComboBoxEdit;
+		private LocalizableBarEditItem barEditItem_DPH_ImageComboBoxEdit;
 		private DevExpress.XtraEditors.SplitterControl splitterControl_DPH;
 		private BrivaNo.Views.View_Properties_onPanels view_Properties_onPanels1;
 		/// <summary>
@@ -44,11 +44,11 @@ namespace BrivaNo.Dock_Panels
 		/// </summary>
 		public BrivaNo.Communication.Functions.Hostgroup.HostTreeList hostTreeList1;
 		private DevExpress.XtraEditors.Repository.RepositoryItemProgressBar repositoryItemProgressBar_DPH;
-		private Tool_DP_Toolbars bar_DPH_StatusBar;
+		private BrivaNo.Communication.PositionLoader.LoadBar bar_DPH_StatusBar;
 		/// <summary>
 		/// Public, unlike the hidden list and status bars, which start with Visible set to false.
 		/// </summary>
-		public Tool_DP_Toolbars bar_DPH_ToolBar;
+		public BrivaNo.Communication.PositionLoader.LoadBar bar_DPH_ToolBar;
 
 		public BrivaNo.Communication.PositionLoader.LoadBarManager barManager_DP_Hosts;
 		private System.ComponentModel.Container components = null;
@@ -80,14 +80,14 @@ namespace BrivaNo.Dock_Panels
 		private void InitializeComponent()
             {
 			this.barManager_DP_Hosts = new BrivaNo.Communication.PositionLoader.LoadBarManager();
-			this.bar_DPH_ImageListxBoxEdit = new Tool_DP_Toolbars();
-			this.barEditItem_DPH_ImageComboBoxEdit = new Tool_DP_ImageComboBoxEdit();
+			this.bar_DPH_ImageListxBoxEdit = new BrivaNo.Communication.PositionLoader.LoadBar();
+			this.barEditItem_DPH_ImageComboBoxEdit = new LocalizableBarEditItem();
 			this.repositoryItemImageComboBox_DPH = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-			this.bar_DPH_StatusBar = new Tool_DP_Toolbars();
+			this.bar_DPH_StatusBar = new BrivaNo.Communication.PositionLoader.LoadBar();
 			this.barStaticItem_DTH_Status = new BrivaNo.Communication.PositionLoader.LoadBarStaticItem();
-			this.barEditItem_DTH_ProgressBar = new Tool_DP_ProgressBar();
+			this.barEditItem_DTH_ProgressBar = new LocalizableBarEditItem();
 			this.repositoryItemProgressBar_DPH = new DevExpress.XtraEditors.Repository.RepositoryItemProgressBar();
-			this.bar_DPH_ToolBar = new Tool_DP_Toolbars();
+			this.bar_DPH_ToolBar = new BrivaNo.Communication.PositionLoader.LoadBar();
 			this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
 			this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
 			this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();

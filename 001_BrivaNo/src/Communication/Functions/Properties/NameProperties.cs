@@ -1,0 +1,337 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraVerticalGrid;
+using DevExpress.XtraVerticalGrid.Rows;
+using BrivaNo.Communication.DataBase;
+using BrivaNo.Communication.Localization;
+using BrivaNo.Communication.Functions.Blockers;
+
+namespace BrivaNo.Communication.Functions.Properties
+{
+	/// <summary>
+	/// Property panel of an object that has a name and one more text (a description, an e-mail
+	/// address). The subclasses read and write the two through the object's dispatcher.
+	/// </summary>
+	public abstract class NameProperties : PositionLoader.LoadXtraUserControl, IPropertyBase
+	{
+		protected long MyID;
+		private bool modified = false;
+		private bool loading = false;
+		protected LocalizableVgridControl vGridControl1;
+		protected System.Data.DataTable dataTableProperties;
+		protected LocalizableVGridColumn rowName;
+		protected LocalizableVGridColumn rowDescription;
+		private CategoryRow categoryRowSettings;
+
+		protected NameProperties(long id)
+		{
+			MyID = id;
+			InitializeComponent();
+			dataTableProperties.ColumnChanged += new DataColumnChangeEventHandler(dataTableProperties_ColumnChanged);
+		}
+
+		private void InitializeComponent()
+		{
+			this.vGridControl1 = new LocalizableVgridControl();
+			this.dataTableProperties = new System.Data.DataTable("Properties");
+			this.rowName = new LocalizableVGridColumn();
+			this.rowDescription = new LocalizableVGridColumn();
+			this.categoryRowSettings = new CategoryRow("Settings");
+			this.SuspendLayout();
+			this.dataTableProperties.Columns.Add("Name", typeof(string)).DefaultValue = "";
+			this.dataTableProperties.Columns.Add("Description", typeof(string)).DefaultValue = "";
+			this.rowName.Properties.Caption = "Name";
+			this.rowName.Properties.FieldName = "Name";
+			this.rowDescription.Properties.Caption = "Description";
+			this.rowDescription.Properties.FieldName = "Description";
+			this.categoryRowSettings.ChildRows.AddRange(new BaseRow[] {this.rowName, this.rowDescription});
+			this.vGridControl1.Dock = DockStyle.Fill;
+			this.vGridControl1.Name = "vGridControl1";
+			this.vGridControl1.Rows.AddRange(new BaseRow[] {this.categoryRowSettings});
+			this.vGridControl1.DataSource = this.dataTableProperties;
+			this.Controls.Add(this.vGridControl1);
+			this.Name = "NameProperties";
+			this.Size = new System.Drawing.Size(296, 408);
+			this.ResumeLayout(false);
+		}
+
+		private void dataTableProperties_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+		{
+			if (!loading)
+				modified = true;
+		}
+
+		protected abstract void Read(out string name, out string description);
+
+		protected abstract void Write(string name, string description);
+
+		#region IPropertyBase Members
+
+		public VGridControl PropertyVGrid
+		{
+			get
+			{
+				return vGridControl1;
+			}
+		}
+
+		public abstract MainDatabase.Types GetMyType();
+
+		public string name
+		{
+			get
+			{
+				if (dataTableProperties.Rows.Count == 0)
+					return "";
+				return (string)dataTableProperties.Rows[0]["Name"];
+			}
+		}
+
+		public long BlockerID
+		{
+			get
+			{
+				return MyID;
+			}
+			set
+			{
+				MyID = value;
+			}
+		}
+
+		public bool Modified()
+		{
+			return modified;
+		}
+
+		public void BlockerSave()
+		{
+			if (!modified || dataTableProperties.Rows.Count == 0)
+				return;
+			modified = false;
+			Write((string)dataTableProperties.Rows[0]["Name"], (string)dataTableProperties.Rows[0]["Description"]);
+		}
+
+		/// <summary>
+		/// Loads the object unless there are unsaved edits.
+		/// </summary>
+		public void RefreshData()
+		{
+			if (modified)
+				return;
+			string name, description;
+			try
+			{
+				Read(out name, out description);
+			}
+			catch (Exception e)
+			{
+				Logger.DoLog(e);
+				return;
+			}
+			loading = true;
+			dataTableProperties.Rows.Clear();
+			dataTableProperties.Rows.Add(new object[] {name, description});
+			loading = false;
+		}
+
+		public void Close()
+		{
+		}
+
+		#endregion
+	}
+
+	/// <summary>
+	/// Name and description of a blocker or rule group, through its kind's dispatcher.
+	/// </summary>
+	public abstract class BlockerProperties : NameProperties
+	{
+		protected BlockerProperties(long id) : base(id)
+		{
+			RefreshData();
+		}
+
+		protected override void Read(out string name, out string description)
+		{
+			IBlockerDispatcher d = Blockers.Dispatcher.getDispatcherByType(GetMyType());
+			name = d.GetBlockerName(MyID);
+			description = d.GetBlockerDescription(MyID);
+		}
+
+		protected override void Write(string name, string description)
+		{
+			IBlockerDispatcher d = Blockers.Dispatcher.getDispatcherByType(GetMyType());
+			d.SetBlockerName(MyID, name);
+			d.SetBlockerDescription(MyID, description);
+		}
+	}
+
+	public class SpecialDeviceProperties : BlockerProperties
+	{
+		private SpecialDeviceProperties(long id) : base(id) {}
+
+		public static SpecialDeviceProperties Create(long id)
+		{
+			return new SpecialDeviceProperties(id);
+		}
+
+		public override MainDatabase.Types GetMyType()
+		{
+			return MainDatabase.Types.SpecialDevice;
+		}
+	}
+
+	public class PrinterProperties : BlockerProperties
+	{
+		private PrinterProperties(long id) : base(id) {}
+
+		public static PrinterProperties Create(long id)
+		{
+			return new PrinterProperties(id);
+		}
+
+		public override MainDatabase.Types GetMyType()
+		{
+			return MainDatabase.Types.Printer;
+		}
+	}
+
+	public class QuarantineProperties : BlockerProperties
+	{
+		private QuarantineProperties(long id) : base(id) {}
+
+		public static QuarantineProperties Create(long id)
+		{
+			return new QuarantineProperties(id);
+		}
+
+		public override MainDatabase.Types GetMyType()
+		{
+			return MainDatabase.Types.Quarantine;
+		}
+	}
+
+	public class RuleGroupProperties : BlockerProperties
+	{
+		private RuleGroupProperties(long id) : base(id) {}
+
+		public static RuleGroupProperties Create(long id)
+		{
+			return new RuleGroupProperties(id);
+		}
+
+		public override MainDatabase.Types GetMyType()
+		{
+			return MainDatabase.Types.Role;
+		}
+	}
+
+	/// <summary>
+	/// Name of a host group; a group has no description.
+	/// </summary>
+	public class HostGroupProperties : NameProperties
+	{
+		private HostGroupProperties(long id) : base(id)
+		{
+			rowDescription.Visible = false;
+			RefreshData();
+		}
+
+		public static HostGroupProperties Create(long id)
+		{
+			return new HostGroupProperties(id);
+		}
+
+		public override MainDatabase.Types GetMyType()
+		{
+			return MainDatabase.Types.HostGroup;
+		}
+
+		protected override void Read(out string name, out string description)
+		{
+			name = Hostgroup.HostGroupDispatcher.GetHostGroupName(MyID);
+			description = "";
+		}
+
+		protected override void Write(string name, string description)
+		{
+			Hostgroup.HostGroupDispatcher.SetHostGroupName(MyID, name);
+		}
+	}
+
+	/// <summary>
+	/// Name and e-mail address of an operator.
+	/// </summary>
+	public class OperatorProperties : NameProperties
+	{
+		private OperatorProperties(long id) : base(id)
+		{
+			rowDescription.Properties.Caption = "E-Mail";
+			RefreshData();
+		}
+
+		public static OperatorProperties Create(long id)
+		{
+			return new OperatorProperties(id);
+		}
+
+		public override MainDatabase.Types GetMyType()
+		{
+			return MainDatabase.Types.Operator;
+		}
+
+		protected override void Read(out string name, out string description)
+		{
+			name = Operators.Dispatcher.GetName(MyID);
+			description = Operators.Dispatcher.GetEmail(MyID);
+		}
+
+		protected override void Write(string name, string description)
+		{
+			Operators.Dispatcher.SetName(MyID, name);
+			Operators.Dispatcher.SetEMail(MyID, description);
+		}
+	}
+
+	/// <summary>
+	/// A server of the settings' server list, by its index there, with the mail server it uses.
+	/// Only the name is kept; the mail server is shown as the server reports it.
+	/// </summary>
+	public class ServerProperties : NameProperties
+	{
+		private ServerProperties(long id) : base(id)
+		{
+			rowDescription.Properties.Caption = "SMTP";
+			rowDescription.Properties.ReadOnly = true;
+			RefreshData();
+		}
+
+		public static ServerProperties Create(long id)
+		{
+			return new ServerProperties(id);
+		}
+
+		public override MainDatabase.Types GetMyType()
+		{
+			return MainDatabase.Types.Server;
+		}
+
+		protected override void Read(out string name, out string description)
+		{
+			string[] servers = RegistryHandler.ServerList;
+			name = MyID >= 0 && MyID < servers.Length ? servers[MyID] : "";
+			description = name == RegistryHandler.ServerName ? ServerUser.Dispatcher.getEMailParams().SMTP : "";
+		}
+
+		protected override void Write(string name, string description)
+		{
+			string[] servers = RegistryHandler.ServerList;
+			if (MyID < 0 || MyID >= servers.Length)
+				return;
+			servers[MyID] = name;
+			RegistryHandler.ServerList = servers;
+		}
+	}
+}
