@@ -1,0 +1,73 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using BrivaNo.Communication;
+using BrivaNo.Communication.Functions.FLT;
+using BrivaNo.Communication.Functions.Report;
+using BrivaNo.Communication.PositionLoader;
+using BrivaNo.Communication.ServerCommunication;
+using BrivaNo.TAB.Reports;
+using Xunit;
+
+namespace BrivaNo.Tests
+{
+	/// <summary>
+	/// Report and FLT result pages against the stand-in server's example events.
+	/// </summary>
+	public class TabsTests : IClassFixture<ServerFixture>
+	{
+		public TabsTests(ServerFixture server)
+		{
+			Dispatcher.SetConnectInfo("127.0.0.1:" + server.Port);
+			uint[] rights;
+			Assert.Equal(LoginResult.Success, Dispatcher.Login("admin", "admin", out rights));
+		}
+
+		/// <summary>
+		/// The table bound to the first control of type T under the page, once it holds rows (or after 10 s).
+		/// </summary>
+		static DataTable Bound<T>(Control page, Func<T, object> source) where T : Control
+		{
+			T control = page.Controls.OfType<T>().First();
+			DataTable table = (DataTable)source(control);
+			for (int i = 0; i < 100 && table.Rows.Count == 0; i++)
+				Thread.Sleep(100);
+			Thread.Sleep(200);
+			return table;
+		}
+
+		[Fact]
+		public void ReportGridShowsOnlyTheMatchingStoredEvents()
+		{
+			// Report request: [T from][T to][Q host][S path][D event mask]; host 10's events only.
+			CMessage request = new CMessage(0x00FF0701);
+			request.addDWord64(Time.toInt64(new DateTime(2026, 12, 13)));
+			request.addDWord64(Time.toInt64(new DateTime(2026, 12, 14)));
+			request.addDWord64(10);
+			request.addStringLength("");
+			request.addDWord(0);
+			ReportGrid grid = new ReportGrid(0);
+			grid.LoadData(request, 0);
+			DataTable rows = Bound<LoadGridControl>(grid, g => g.DataSource);
+			Assert.Equal(new[] { "E:\\plan.xls", "E:\\report.doc" }, rows.Rows.Cast<DataRow>().Select(r => (string)r["New Entry"]).OrderBy(s => s));
+			Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(10L, r["ClientID"]));
+			Assert.True(grid.isResult);
+		}
+
+		[Fact]
+		public void FLTPageShowsTheFilesLifeCycle()
+		{
+			TAB_Reports tabs = new TAB_Reports();
+			CMessage request = ReportGrid.builtMessage(ReportGrid.FLT_TYPES.Cycle, new DateTime(2026, 12, 13), 10, "E:\\plan.xls");
+			tabs.AddFLT(request, "E:\\plan.xls", null);
+			Assert.Equal("E:\\plan.xls", tabs.xtraTabControl_TAB_Reports.SelectedTabPage.Text);
+			FLTTree tree = (FLTTree)tabs.xtraTabControl_TAB_Reports.SelectedTabPage.Controls[0];
+			DataTable rows = Bound<LoadTreeList>(tree, t => t.DataSource);
+			DataRow copy = Assert.Single(rows.Rows.Cast<DataRow>());
+			Assert.Equal(4, copy["Event"]);
+			Assert.Equal("E:\\plan.xls", copy["NewEntry"]);
+		}
+	}
+}
