@@ -55,6 +55,8 @@ namespace BrivaNo.Communication.Functions.Report
 		private GridColumn colNewEntry;
 		private GridColumn colUser;
 		private GridColumn colResult;
+		private EventLookUpEdit repositoryItemLookUpEditEvent;
+		private ResultLookUpEdit repositoryItemLookUpEditResult;
 		private LoadGridControl gridControl;
 		private LoadDataGrid gridView;
 		private DataTable dataTable;
@@ -268,6 +270,10 @@ namespace BrivaNo.Communication.Functions.Report
 			this.colProcessSum = this.Column("Process", "Process Sum", 6);
 			this.colResult = this.Column("Result", "Result", 7);
 			this.colDescSum = this.Column("Description", "Description Sum", -1);
+			this.repositoryItemLookUpEditEvent = new EventLookUpEdit();
+			this.repositoryItemLookUpEditResult = new ResultLookUpEdit();
+			this.colEvent.ColumnEdit = this.repositoryItemLookUpEditEvent;
+			this.colResult.ColumnEdit = this.repositoryItemLookUpEditResult;
 			this.colTime.DisplayFormat.FormatString = "yyyy.MM.dd. HH:mm:ss";
 			this.colTime.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
 			this.SuspendLayout();
@@ -306,6 +312,8 @@ namespace BrivaNo.Communication.Functions.Report
 			this.gridControl.Dock = DockStyle.Fill;
 			this.gridControl.MainView = this.gridView;
 			this.gridControl.Name = "gridControl";
+			this.gridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+				this.repositoryItemLookUpEditEvent, this.repositoryItemLookUpEditResult});
 			this.gridControl.TabIndex = 0;
 			this.gridControl.Visible = false;
 			this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView });
