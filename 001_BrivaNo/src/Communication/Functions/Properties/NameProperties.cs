@@ -334,4 +334,67 @@ namespace BrivaNo.Communication.Functions.Properties
 			RegistryHandler.ServerList = servers;
 		}
 	}
+
+	/// <summary>
+	/// An ad-hoc report of the Reports tab. It lives in the console only: its name is kept here
+	/// and a new one is numbered.
+	/// </summary>
+	public class ReportProperties : NameProperties
+	{
+		private static int counter = 0;
+		private string reportName;
+
+		protected ReportProperties(long id, string defaultName) : base(id)
+		{
+			reportName = MainDatabase.GetString(defaultName) + " " + (++counter).ToString();
+			rowDescription.Visible = false;
+			RefreshData();
+		}
+
+		public static ReportProperties Create(long id)
+		{
+			return new ReportProperties(id, "Report");
+		}
+
+		public override MainDatabase.Types GetMyType()
+		{
+			return MainDatabase.Types.Report;
+		}
+
+		protected override void Read(out string name, out string description)
+		{
+			name = reportName;
+			description = "";
+		}
+
+		protected override void Write(string name, string description)
+		{
+			reportName = name;
+		}
+	}
+
+	/// <summary>
+	/// A file life-cycle trace of the FLT tab; like a report, it lives in the console only.
+	/// </summary>
+	public class FLTProperties : ReportProperties
+	{
+		/// <summary>
+		/// Whether the trace tree opens every element as it arrives.
+		/// </summary>
+		public bool AutoUnpackElements = false;
+
+		private FLTProperties(long id) : base(id, "FLT")
+		{
+		}
+
+		public static new FLTProperties Create(long id)
+		{
+			return new FLTProperties(id);
+		}
+
+		public override MainDatabase.Types GetMyType()
+		{
+			return MainDatabase.Types.FLT;
+		}
+	}
 }
