@@ -213,13 +213,13 @@ namespace BrivaNo.Communication.Functions.Report
 		public void PrintThis()
 		{
 			if (this.loadFinished)
-				PrintManager.PrintItem(this.gridControl, "Report");
+				PrintManager.PrintItem((DevExpress.XtraPrinting.IPrintable)this.gridControl, "Report");
 		}
 
 		public void PrintPreview()
 		{
 			if (this.loadFinished)
-				PrintManager.PreviewItem(this.gridControl, "Report");
+				PrintManager.PreviewItem((DevExpress.XtraPrinting.IPrintable)this.gridControl, "Report");
 		}
 
 		public void ExportThis()
