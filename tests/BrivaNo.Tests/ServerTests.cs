@@ -1,0 +1,287 @@
+using System;
+using System.Diagnostics;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Xml;
+using BrivaNo.Communication;
+using BrivaNo.Communication.Functions.Blockers;
+using BrivaNo.Communication.ServerCommunication;
+using Xunit;
+
+// The console's Dispatcher is one per program, so the test classes that talk to a server take turns.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BrivaNo.Tests
+{
+	/// <summary>
+	/// Starts the stand-in server (stubs/Server) on a free loopback port with a copy of its example data file.
+	/// </summary>
+	public class ServerFixture : IDisposable
+	{
+		public Process Process;
+		public int Port;
+		public string DataFile;
+
+		public ServerFixture()
+		{
+			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+			l.Start();
+			Port = ((IPEndPoint)l.LocalEndpoint).Port;
+			l.Stop();
+			string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ServerFixture).Assembly.Location), "../../../../.."));
+			DataFile = Path.Combine(Path.GetTempPath(), "server-" + Port + ".xml");
+			File.Copy(Path.Combine(root, "stubs/Server/example.xml"), DataFile, true);
+			string exe = Path.Combine(root, "stubs/Server/bin/Debug/net48/Server.exe");
+			bool mono = Type.GetType("Mono.Runtime") != null;
+			ProcessStartInfo psi = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + Port + " \"" + DataFile + "\"");
+			psi.UseShellExecute = false;
+			psi.RedirectStandardOutput = true;
+			Process = Process.Start(psi);
+			Assert.StartsWith("Listening", Process.StandardOutput.ReadLine());
+		}
+
+		public void Dispose()
+		{
+			Process.Kill();
+			Process.WaitForExit();
+			File.Delete(DataFile);
+		}
+	}
+
+	public class ServerTests : IClassFixture<ServerFixture>
+	{
+		/// <summary>
+		/// A request packed and a reply read by the given code, through the console's Dispatcher.
+		/// </summary>
+		class Call : IPackable
+		{
+			uint type;
+			Action<CMessage> pack, unpack;
+			public uint ReplyType;
+			public Exception Error;
+			public Call(uint type, Action<CMessage> pack, Action<CMessage> unpack)
+			{
+				this.type = type;
+				this.pack = pack;
+				this.unpack = unpack;
+			}
+			public void PackTo(CMessage message)
+			{
+				message.Type = type;
+				pack?.Invoke(message);
+			}
+			public void UnPackFrom(CMessage message)
+			{
+				ReplyType = message.Type;
+				unpack?.Invoke(message);
+			}
+			public void OnError(Exception ex)
+			{
+				Error = ex;
+			}
+		}
+
+		ServerFixture server;
+
+		public ServerTests(ServerFixture server)
+		{
+			this.server = server;
+			Dispatcher.SetConnectInfo("127.0.0.1:" + server.Port);
+		}
+
+		LoginResult Login(string user, string password)
+		{
+			uint[] rights;
+			return Dispatcher.Login(user, password, out rights);
+		}
+
+		long UpdateTime(MessageTypes.Updates code, long id)
+		{
+			Message_DWord64 time = new Message_DWord64();
+			Dispatcher.Communicate(new Call(MessageTypes.BuiltUpdateMessage(code), m => m.addDWord64(id), null), time, 0);
+			return time.data;
+		}
+
+		[Fact]
+		public void LogsInWithTheOperatorsRights()
+		{
+			uint[] rights;
+			Assert.Equal(LoginResult.Success, Dispatcher.Login("admin", "admin", out rights));
+			Assert.Equal(20, rights.Length);
+			Assert.All(rights, w => Assert.Equal(0xFFFFFFFF, w));
+		}
+
+		[Fact]
+		public void RefusesAWrongPassword()
+		{
+			Assert.Equal(LoginResult.BadCredentials, Login("admin", "wrong"));
+			Assert.Equal(LoginResult.BadCredentials, Login("nobody", "admin"));
+		}
+
+		[Fact]
+		public void CreatesAHostGroupAndAddsAHost()
+		{
+			Assert.Equal(LoginResult.Success, Login("admin", "admin"));
+			long global = UpdateTime(MessageTypes.Updates.GLOBAL, 0);
+			long groups = UpdateTime(MessageTypes.Updates.HOSTGROUP, 0);
+			Assert.NotEqual(0, global);
+
+			Message_DWord64 id = new Message_DWord64();
+			Dispatcher.Communicate(new Message_String_Length("Office", CCommunicationCommands.CREATEHOSTGROUP), id, 0);
+			Assert.NotEqual(0, id.data);
+			Message_DWord result = new Message_DWord(-1);
+			Dispatcher.Communicate(new Call(CCommunicationCommands.ADDHOSTTOHOSTGROUP, m => { m.addDWord64(id.data); m.addDWord64(11); }, null), result, 0);
+			Assert.Equal((int)ErrorTypes.Err_Success, result.data);
+
+			Assert.NotEqual(global, UpdateTime(MessageTypes.Updates.GLOBAL, 0));
+			Assert.NotEqual(groups, UpdateTime(MessageTypes.Updates.HOSTGROUP, 0));
+			// The group list and the group's hosts: [Q ignored] then the ids, their count from the size.
+			long[] list = null, hosts = null;
+			Func<CMessage, long[]> ids = m =>
+			{
+				long[] a = new long[Math.Max(0, (m.Size - m.minSize - 8) >> 3)];
+				m.getDWord64();
+				for (int i = 0; i < a.Length; i++)
+					a[i] = m.getDWord64();
+				return a;
+			};
+			Call getList = new Call(CCommunicationCommands.GETHOSTGROUPLIST, null, m => list = ids(m));
+			Dispatcher.Communicate(getList, getList, 0);
+			Assert.Contains(id.data, list);
+			Call getHosts = new Call(CCommunicationCommands.GETHOSTLISTOFHOSTGROUP, m => m.addDWord64(id.data), m => hosts = ids(m));
+			Dispatcher.Communicate(getHosts, getHosts, 0);
+			Assert.Equal(new long[] { 11 }, hosts);
+			string name = null;
+			Call getName = new Call(CCommunicationCommands.GETHOSTGROUPNAME, m => m.addDWord64(id.data), m => name = m.getString(m.Size - 8));
+			Dispatcher.Communicate(getName, getName, 0);
+			Assert.Equal(CCommunicationCommands.GETHOSTNAMEREP + 1, getName.ReplyType);
+			Assert.Equal("Office", name);
+			// Stored in the data file.
+			Assert.Contains("name=\"Office\"", File.ReadAllText(server.DataFile));
+		}
+
+		[Fact]
+		public void KeepsAFilterAndItsAssignment()
+		{
+			Assert.Equal(LoginResult.Success, Login("admin", "admin"));
+			CFilterDispatcher filters = new CFilterDispatcher();
+			long host = UpdateTime(MessageTypes.Updates.HOST, 10);
+			long id = filters.AddBlocker("No USB");
+			Assert.NotEqual(0, id);
+			CFilterDispatcher.FilterInfo info = new CFilterDispatcher.FilterInfo();
+			info.name = "No USB";
+			info.Security = 3;
+			info.Users = new[] { "anna" };
+			info.Path = new[] { "E:\\", "F:\\" };
+			Assert.True(filters.SetFilterInfo(id, info));
+			CFilterDispatcher.FilterInfo back = filters.GetFilterInfo(id);
+			Assert.Equal(3, back.Security);
+			Assert.Equal(info.Users, back.Users);
+			Assert.Equal(info.Path, back.Path);
+			Assert.Contains(id, filters.GetBlockerIDs());
+			Assert.Equal((int)ErrorTypes.Err_Success, filters.AddBlockerToHost(10, id));
+			Assert.Equal((int)ErrorTypes.DB_ExistingBlocker, filters.AddBlockerToHost(10, id));
+			Assert.Equal(new[] { id }, filters.GetBlockerListOfHost(10));
+			Assert.NotEqual(host, UpdateTime(MessageTypes.Updates.HOST, 10));
+			Assert.True(filters.DeleteBlocker(id));
+			Assert.Empty(filters.GetBlockerListOfHost(10));
+		}
+
+		[Fact]
+		public void RefusesProductRegistration()
+		{
+			Assert.Equal(LoginResult.Success, Login("admin", "admin"));
+			int result = -1;
+			Call register = new Call((uint)MessageType.LICENCE_SENDREGISTRATIONINFO, m =>
+			{
+				m.addStringLength("registration");
+				m.addStringLength("challenge");
+				m.addStringLength("response");
+				m.addDWord(3);
+				m.addRaw(new byte[] { 1, 2, 3 });
+			}, m => result = m.getDWord());
+			Dispatcher.Communicate(register, register, 0);
+			Assert.Equal((uint)MessageType.ACK, register.ReplyType);
+			Assert.Equal(0, result);
+		}
+
+		class Collector : iMonitor, iReportHandler
+		{
+			public List<CMessage> Messages = new List<CMessage>();
+			public bool HandleMessage(CMessage message)
+			{
+				lock (Messages)
+					Messages.Add(message);
+				return false;
+			}
+			void iReportHandler.HandleMessage(CMessage message)
+			{
+				HandleMessage(message);
+			}
+			public void LoadPercentChange(int newValue, int maxValue)
+			{
+			}
+			public void OnLoadStart()
+			{
+			}
+			public CMessage WaitFor(Predicate<CMessage> match)
+			{
+				for (int i = 0; i < 100; i++, Thread.Sleep(100))
+					lock (Messages)
+					{
+						CMessage m = Messages.Find(match);
+						if (m != null)
+							return m;
+					}
+				return null;
+			}
+		}
+
+		[Fact]
+		public void MonitorStreamsEventsAddedToTheDataFile()
+		{
+			Assert.Equal(LoginResult.Success, Login("admin", "admin"));
+			Collector monitor = new Collector();
+			int id = Dispatcher.CreateMonitor(new CMessage(Protocol.MONITOR_START), monitor);
+			try
+			{
+				Assert.NotNull(monitor.WaitFor(m => m.Type == Protocol.MONITOR_STATUS && m.getDWord() == 1));
+				XmlDocument doc = new XmlDocument();
+				doc.Load(server.DataFile);
+				XmlElement e = doc.CreateElement("Event");
+				e.SetAttribute("host", "12");
+				e.SetAttribute("code", "2");
+				e.SetAttribute("user", "carl");
+				e.SetAttribute("oldentry", "D:\\old.txt");
+				doc.DocumentElement.AppendChild(e);
+				doc.Save(server.DataFile);
+				CMessage ev = monitor.WaitFor(m => m.Type == 2);
+				Assert.NotNull(ev);
+				ev.getDWord64();
+				Assert.Equal(12, ev.getDWord64());
+				Assert.Equal("carl", ev.getString(ev.getDWord()));
+			}
+			finally
+			{
+				Dispatcher.CloseMonitor(id);
+			}
+		}
+
+		[Fact]
+		public void ReportsFilterTheStoredEvents()
+		{
+			Assert.Equal(LoginResult.Success, Login("admin", "admin"));
+			Collector report = new Collector();
+			CMessage request = new CMessage(0x00FF0B09);
+			request.addDWord64(0);
+			request.addStringLength("E:\\");
+			Dispatcher.CreateReport(request, report);
+			CMessage block = report.WaitFor(m => m.Type == 0x700);
+			Assert.NotNull(block);
+			Assert.Equal(2, block.getDWord());
+		}
+	}
+}
