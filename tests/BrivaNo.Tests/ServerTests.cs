@@ -89,7 +89,7 @@ namespace BrivaNo.Tests
 		public ServerTests(ServerFixture server)
 		{
 			this.server = server;
-			Dispatcher.SetConnectInfo("127.0.0.1:" + server.Port);
+			Dispatcher.SetConnectInfo("localhost:" + server.Port);
 		}
 
 		LoginResult Login(string user, string password)
@@ -188,6 +188,42 @@ namespace BrivaNo.Tests
 			Assert.NotEqual(host, UpdateTime(MessageTypes.Updates.HOST, 10));
 			Assert.True(filters.DeleteBlocker(id));
 			Assert.Empty(filters.GetBlockerListOfHost(10));
+		}
+
+		/// <summary>
+		/// A request with an id and its reply, read whole by the given code.
+		/// </summary>
+		T Ask<T>(uint type, long id, Func<CMessage, T> read)
+		{
+			T value = default(T);
+			Call call = new Call(type, m => { if (id >= 0) m.addDWord64(id); }, m => value = read(m));
+			Dispatcher.Communicate(call, call, 0);
+			Assert.Null(call.Error);
+			Assert.NotEqual(Protocol.ERR, call.ReplyType);
+			return value;
+		}
+
+		[Fact]
+		public void AnswersFromTheDataFile()
+		{
+			Assert.Equal(LoginResult.Success, Login("admin", "admin"));
+			Assert.Equal(3, Ask(CCommunicationCommands.GETHOSTLIST, -1, m => (m.Size - 16) >> 3));
+			Assert.Equal("PC-ANNA", Ask(CCommunicationCommands.GETHOSTNAME, 10, m => m.getString(m.Size - 8)));
+			Assert.Equal(1, Ask(CCommunicationCommands.GETHOSTDEVICEACTION, 11, m => m.getDWord()));
+			Assert.Equal(0x01010000L, Ask(CCommunicationCommands.ISHOSTGROUPDBSAVED, 10, m => m.getDWord64()));
+			Assert.Equal("E:\\", Ask(CCommunicationCommands.GETDRIVEEX, 10, m => { m.getDWord(); return m.getString(m.getDWord()); }));
+			Assert.Equal(20L, Ask((uint)MessageType.LICENCE_GETHOSTLICENCE, 10, m => m.getDWord64()));
+			Assert.Equal(0xFFFF0818u, Ask((uint)MessageType.AGENT_LICENCECOMMANDS, -1, m => { Assert.Equal(1, m.getDWord()); return (uint)m.getDWord(); }));
+			// The licence denies it: refused.
+			Call denied = new Call(0xFFFF0818u, m => m.addRaw(new byte[] { 1 }), null);
+			Dispatcher.Communicate(denied, denied, 0);
+			Assert.Equal(Protocol.ERR, denied.ReplyType);
+			Assert.Equal(new[] { 5L, 1L, 0L, 0L, 1L, 0L }, Ask((uint)MessageType.LICENCE_GETLICENCEITEMS, -1, m => new[] { m.getDWord64(), m.getDWord64(), m.getDWord64(), m.getDWord64(), m.getDWord64(), m.getDWord64() }));
+			Assert.Equal(2, Ask(0x00FF0B05u, -1, m => m.getDWord()));
+			// One server log line per request, the last ones in the tail.
+			string[] tail = Ask(0x00FF0410u, 2, m => m.getString((int)m.getDWord64())).Substring(1).Split('\n');
+			Assert.EndsWith("] [I] 0x00FF0B05 by admin", tail[0]);
+			Assert.EndsWith("] [I] 0x00FF0410 by admin", tail[1]);
 		}
 
 		[Fact]
