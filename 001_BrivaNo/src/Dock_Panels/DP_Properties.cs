@@ -204,7 +204,7 @@ namespace BrivaNo.Dock_Panels
 		{
 			ImageComboBoxItem item = FindItem(id, type);
 			if (item != null)
-				repositoryItemImageComboBox_DPProp.Items.Remove(item);
+				repositoryItemImageComboBox_DPProp.Items.RemoveAt(repositoryItemImageComboBox_DPProp.Items.IndexOf(item));
 			addingItem = true;
 			barEditItem_DPProp_ImageComboBoxEdit.EditValue = repositoryItemImageComboBox_DPProp.Items.Count > 0 ? repositoryItemImageComboBox_DPProp.Items[0].Value : null;
 			addingItem = false;
