@@ -36,7 +36,7 @@ using DevExpress.UserSkins;
 
 namespace BrivaNo
 {
-	public partial class Main_Begin : PositionLoader.LoadXtraForm
+	public partial class Main_Begin : BrivaNo.Communication.PositionLoader.LoadXtraForm
 	{
 		static void CheckAlma()
 		{

@@ -12,18 +12,18 @@ using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Export;
 
 namespace BrivaNo.Dock_Panels {
-	public class DP_Devices : PositionLoader.LoadXtraUserControl, IDeletableDockPanel, IExportable {
+	public class DP_Devices : LoadXtraUserControl, IDeletableDockPanel, IExportable {
 		private BrivaNo.Communication.Functions.Blockers.BlockerGrid SpecialDevicesGrid;
 		private DevExpress.XtraGrid.Columns.GridColumn colID;
 		private DevExpress.XtraGrid.Columns.GridColumn colName;
 		private DevExpress.XtraGrid.Columns.GridColumn colType;
 		private DevExpress.XtraGrid.Columns.GridColumn colLastUpdate;
-		public PositionLoader.LoadBarManager barManager_DP_Devices;
+		public LoadBarManager barManager_DP_Devices;
 		private DevExpress.XtraBars.BarDockControl barDockControlTop;
 		private DevExpress.XtraBars.BarDockControl barDockControlBottom;
 		private DevExpress.XtraBars.BarDockControl barDockControlLeft;
 		private DevExpress.XtraBars.BarDockControl barDockControlRight;
-		public PositionLoader.LoadBar bar_DP_Devices;
+		public LoadBar bar_DP_Devices;
 		/// <summary> 
 		/// Required designer variable.
 		/// </summary>

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraVerticalGrid.Events;
 using BrivaNo.Communication.DataBase;
-using BrivaNo.Communication.Dependencies;
 using BrivaNo.Communication.Functions.Dependencies;
 using BrivaNo.Communication.Functions.Properties;
 using BrivaNo.Communication.Functions.Statistics;
