@@ -270,6 +270,7 @@ namespace DevExpress.XtraTreeList
 		protected override void OnHandleCreated(EventArgs e)
 		{
 			base.OnHandleCreated(e);
+			refreshPending = false;
 			RefreshView();
 		}
 
@@ -286,7 +287,10 @@ namespace DevExpress.XtraTreeList
 				return;
 			if (value is string && pd.PropertyType != typeof(string))
 				value = TypeDescriptor.GetConverter(pd.PropertyType).ConvertFromString((string)value);
-			pd.SetValue(record, value);
+			pd.SetValue(record, value ?? DBNull.Value);
+			IEditableObject edit = record as IEditableObject;
+			if (edit != null)
+				edit.EndEdit();
 		}
 
 		internal bool RaiseBeforeExpand(TreeListNode node)
