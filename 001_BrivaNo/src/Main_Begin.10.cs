@@ -19,7 +19,7 @@ namespace BrivaNo
             if (newOperatorID != 0)
             {
                 ShowDockPanel(dockPanel_MB_Operators);
-                this.AddPropertiesWindow(newOperatorID, BrivaNo.Communication.DataBase.MainDatabase.Types.Operator);
+                AddPropertiesWindow(newOperatorID, BrivaNo.Communication.DataBase.MainDatabase.Types.Operator);
             }
             else
             {
@@ -109,10 +109,10 @@ namespace BrivaNo
             // them is unavailable, the remaining menu merges are skipped without notice.
             try
             {
-                mergeToolbarToMenuGroup(this.main.autoInstall_toolbars1.bar_AutoInstall, barLinkContainerItem_MB_CenterInstall);
-                mergeToolbarToMenuGroup(this.main.autoInstall_toolbars1.barLicence, barLinkContainerItem_MB_CenterLicence);
-                mergeToolbarToMenuGroup(this.main.autoInstall_toolbars1.bar_AutoUpdate, barLinkContainerItem_MB_CenterUpgrade);
-                mergeToolbarToMenuGroup(this.main.autoInstall_toolbars1.bar_SearchUpdates, barLinkContainerItem_MB_CenterUpdate);
+                mergeToolbarToMenuGroup(main.autoInstall_toolbars1.bar_AutoInstall, barLinkContainerItem_MB_CenterInstall);
+                mergeToolbarToMenuGroup(main.autoInstall_toolbars1.barLicence, barLinkContainerItem_MB_CenterLicence);
+                mergeToolbarToMenuGroup(main.autoInstall_toolbars1.bar_AutoUpdate, barLinkContainerItem_MB_CenterUpgrade);
+                mergeToolbarToMenuGroup(main.autoInstall_toolbars1.bar_SearchUpdates, barLinkContainerItem_MB_CenterUpdate);
             }
             catch (Exception ee){BrivaNo.Communication.Logger.DoNothing(ee);}
 

@@ -23,6 +23,7 @@ using BrivaNo.Communication.Authentication;
 using BrivaNo.Communication.Functions.Properties;
 using BrivaNo.Communication.Functions.Blockers;
 using BrivaNo.Communication.PropertyWindows;
+using Dispatcher = BrivaNo.Communication.Functions.Blockers.Dispatcher;
 
 
 using DevExpress.XtraEditors;
@@ -36,7 +37,7 @@ using DevExpress.UserSkins;
 
 namespace BrivaNo
 {
-	public partial class Main_Begin : PositionLoader.LoadXtraForm
+	public partial class Main_Begin : Communication.PositionLoader.LoadXtraForm
 	{
 		static void CheckAlma()
 		{
@@ -301,7 +302,6 @@ namespace BrivaNo
 			}
 		}
 
-		int i=0;
 		private void timer1_Tick(object sender, System.EventArgs e)
 		{
 			if (xtraTabControl_MT.SelectedTabPageIndex == 0)

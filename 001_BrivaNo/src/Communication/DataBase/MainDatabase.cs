@@ -476,7 +476,7 @@ public partial class MainDatabase : System.Windows.Forms.UserControl
 		}
 	}
 
-	public static string GetStringWithData(string defaultstring, object[] parameters)
+	public static string GetStringWithData(string defaultstring, params object[] parameters)
 	{
 		string result = GetString(defaultstring);
 		// The translated text is used as the format string, so a translation must keep the same
