@@ -25,7 +25,7 @@ namespace BrivaNo.Communication.Functions.FLT
 	/// <summary>
 	/// Summary description for File_Locker_Tracking.
 	/// </summary>
-	public class FLTTree : LoadXtraUserControl, iReportHandler, DevExpress.XtraPrinting.IPrintable
+	public class FLTTree : LoadXtraUserControl, iReportHandler, IPrintable
 	{
 		#region << toImageIndex >>
 
