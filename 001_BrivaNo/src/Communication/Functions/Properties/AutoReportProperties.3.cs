@@ -110,9 +110,7 @@ namespace BrivaNo.Communication.Functions.Properties
 		protected DataColumn dataColumnScheduleMaxRuns;
 		protected DataColumn dataColumnEMailUserSet;
 
-		private bool modified;
 		static AutoReportProperties[] items = new AutoReportProperties[0];
-		public bool IsAlert = false;
 
 		protected void repositoryItemPopupContainerEditMAsk_Popup(object sender, EventArgs e)
 		{
