@@ -31,7 +31,7 @@ namespace BrivaNo.Communication
 		/// </summary>
 		private static string[] BuildDefault()
 		{
-			string[] t = new string[269];
+			string[] t = new string[270];
 			for (int i = 0; i < t.Length; ++i)
 			{
 				t[i] = "";
@@ -53,6 +53,7 @@ namespace BrivaNo.Communication
 			t[266] = "The operator could not be created.";
 			t[267] = "Auto Report";
 			t[268] = "The type of the auto report differed on the server; the server's type is shown.";
+			t[(int)TextId.Rules] = "Rules";
 			return t;
 		}
 	}
@@ -63,7 +64,9 @@ namespace BrivaNo.Communication
 	public enum TextId
 	{
 		ProblemHostError			= 240,
-		ProblemHostInternalDelete	= 241
+		ProblemHostInternalDelete	= 241,
+		/// <summary>Title of the "created" and "deleted" notices of ItemCollectionCommWindow.</summary>
+		Rules						= 269
 	}
 
 	/// <summary>

@@ -31,10 +31,28 @@ namespace BrivaNo.Communication.DataBase
 		}
 
 		/// <summary>
-		/// Refills the denied commands of the licence from the server.
+		/// Refills the licences and the commands the licence denies, when the server's licence data
+		/// changed or the denied list was never loaded.
 		/// </summary>
 		public static void RefreshLicences()
 		{
+			if (!Functions.UpdateChecker.updater.NeedsUpdate(ServerCommunication.MessageTypes.Updates.LICENCE) && MainData.DeniedCommandsSet)
+			{
+				return;
+			}
+			long[] licences = Functions.Licences.Dispatcher.GetLicenceList();
+			DataRow[] rows = MainData.dataTableLicenses.Select();
+			foreach (DataRow row in rows)
+			{
+				RemoveRow(MainData.dataTableLicenses, row);
+			}
+			foreach (long id in licences)
+			{
+				Functions.Licences.Dispatcher.AgentLicenceInfo info = Functions.Licences.Dispatcher.GetLicenceInfo(id);
+				DataRow row = MainData.dataTableLicenses.NewRow();
+				row.ItemArray = new object[] { id, info.hostID, (int)info.clientType, (int)info.licenceType, (int)info.expirationType, info.timeData1, info.timeData2 };
+				AddRow(MainData.dataTableLicenses, row);
+			}
 			int[] denied = Functions.Licences.Dispatcher.GetLicenseDeniedCommand();
 			lock (MainData.dataTableDeniedCommands.Rows.SyncRoot)
 			{

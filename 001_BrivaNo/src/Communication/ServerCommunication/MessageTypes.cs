@@ -231,7 +231,11 @@ namespace BrivaNo.Communication.ServerCommunication
 		AuthAdd = 0xFFFF2007,
 		DeleteOperator = 0xFFFF2008,
 		/// <summary>The logged-in operator's own rights.</summary>
-		ReqMe = 0xFFFF2010
+		ReqMe = 0xFFFF2010,
+		/// <summary>[Q id] -> same: [S email].</summary>
+		ReqAuthEMail = 0xFFFF2011,
+		/// <summary>[Q id][S email] -> same: [D result].</summary>
+		SetAuthEMail = 0xFFFF2012
 	}
 
 	/// <summary>
