@@ -99,14 +99,15 @@ namespace BrivaNo.Communication
 	/// </summary>
 	public class StringIndexLanguage
 	{
-		public enum ENGLISH
+		// Classes of constants, not enums: the index chosen by language is an int either way.
+		public static class ENGLISH
 		{
-			NULL = 0
+			public const int NULL = 0;
 		}
 
-		public enum KOREAN
+		public static class KOREAN
 		{
-			NULL = 1
+			public const int NULL = 1;
 		}
 	}
 }

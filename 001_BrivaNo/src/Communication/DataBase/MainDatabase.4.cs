@@ -1,5 +1,6 @@
 using System;
 using BrivaNo.Communication.ServerCommunication;
+using BrivaNo.Communication.ServerCommunication.TCPQueries;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.Blockers;
 using System.Windows.Forms;
@@ -178,7 +179,7 @@ namespace BrivaNo.Communication.DataBase
 							string name = rd.GetBlockerName (ruleGroups [i]);
 							long parent = GetRuleID (rd.GetGroupParent (ruleGroups [i]), true);
 							long timestamp = Functions.UpdateChecker.updater.GetUpdateTime (Communication.ServerCommunication.MessageTypes.Updates.RULE_GROUP, ruleGroups [i]);
-							row.ItemArray = new object [] { GetRuleID (ruleGroups [i], true), parent, name, (short) MainDatabase.Types.Role.ROLE_GROUP, timestamp, ruleGroups [i], MainDatabase.Types.Role };
+							row.ItemArray = new object [] { GetRuleID (ruleGroups [i], true), parent, name, (short) MainDatabase.Types.Role, timestamp, ruleGroups [i], MainDatabase.Types.Role };
 							AddRow (MainData.dataTableRuleGroups, row);
 
 							RefreshGroupBlockers (ruleGroups [i], rd);
@@ -195,13 +196,13 @@ namespace BrivaNo.Communication.DataBase
 									// rather than deleted. Only the local group ID is matched
 									// here, not the real ID.
 									DeleteCondition (MainData.dataTableRuleGroups, "(" + MainData.dataColumnRuleGroupParentID.ColumnName + " = " + ((long) rows [j] [MainData.dataColumnRuleGroupID]).ToString ( ) + ")and(" +
-																					MainData.dataColumnRuleGroupType.ColumnName + " <> " + ((short) (MainDatabase.Types.Role.ROLE_GROUP)).ToString ( ) + ")");
+																					MainData.dataColumnRuleGroupType.ColumnName + " <> " + ((short) (MainDatabase.Types.Role)).ToString ( ) + ")");
 									// Here the lock is taken on the table itself, not on
 									// Rows.SyncRoot as elsewhere in this class.
 									lock (MainData.dataTableRuleGroups)
 									{
 										System.Data.DataRow [] children = MainData.dataTableRuleGroups.Select ("(" + MainData.dataColumnRuleGroupParentID.ColumnName + " = " + ((long) rows [j] [MainData.dataColumnRuleGroupID]).ToString ( ) + ")and(" +
-																												MainData.dataColumnRuleGroupType.ColumnName + " = " + ((short) (MainDatabase.Types.Role.ROLE_GROUP)).ToString ( ) + ")");
+																												MainData.dataColumnRuleGroupType.ColumnName + " = " + ((short) (MainDatabase.Types.Role)).ToString ( ) + ")");
 										foreach (System.Data.DataRow child in children)
 										{
 											child [MainData.dataColumnRuleGroupParentID] = 0;   // root node
@@ -228,7 +229,7 @@ namespace BrivaNo.Communication.DataBase
 					string name = rd.GetBlockerName (ruleGroups [i]);
 					long parent = GetRuleID (rd.GetGroupParent (ruleGroups [i]), true);
 					long timestamp = Functions.UpdateChecker.updater.GetUpdateTime (Communication.ServerCommunication.MessageTypes.Updates.RULE_GROUP, ruleGroups [i]);
-					newRow.ItemArray = new object [] { GetRuleID (ruleGroups [i], true), parent, name, (short) MainDatabase.Types.Role.ROLE_GROUP, timestamp, ruleGroups [i], MainDatabase.Types.Role };
+					newRow.ItemArray = new object [] { GetRuleID (ruleGroups [i], true), parent, name, (short) MainDatabase.Types.Role, timestamp, ruleGroups [i], MainDatabase.Types.Role };
 					AddRow (MainData.dataTableRuleGroups, newRow);
 					RefreshGroupBlockers (ruleGroups [i], rd);
 					i++;
@@ -331,7 +332,7 @@ namespace BrivaNo.Communication.DataBase
 		{
 			if(Functions.UpdateChecker.updater.NeedsUpdate(Communication.ServerCommunication.MessageTypes.Updates.PRINTER_RULE_TARGET))
 			{
-				CPrinterDispatcher PrinterDispatcher = Dispatcher.printerDispatcher;
+				CPrinterDispatcher PrinterDispatcher = Functions.Blockers.Dispatcher.printerDispatcher;
 				long [] Printers = PrinterDispatcher.GetSpecialDevices();
 				sort(Printers);
 				System.Data.DataRow [] rows = MainData.dataTablePrinters.Select("", MainData.dataColumnPrinterID.ColumnName);
