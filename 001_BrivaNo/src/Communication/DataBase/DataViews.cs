@@ -3,9 +3,10 @@ using System.Data;
 
 namespace BrivaNo.Communication.DataBase
 {
-	// The views of the main database's tables that the designer code binds to grids.
-
-	public class ArchivesView : System.Data.DataView
+	/// <summary>
+	/// The archives of the server (grid source of the archive list).
+	/// </summary>
+	public class ArchivesView : DataView
 	{
 		public ArchivesView()
 		{
@@ -13,7 +14,10 @@ namespace BrivaNo.Communication.DataBase
 		}
 	}
 
-	public class OperatorView : System.Data.DataView
+	/// <summary>
+	/// The operators of the server.
+	/// </summary>
+	public class OperatorView : DataView
 	{
 		public OperatorView()
 		{
@@ -21,15 +25,10 @@ namespace BrivaNo.Communication.DataBase
 		}
 	}
 
-	public class AvailableLicencesView : System.Data.DataView
-	{
-		public AvailableLicencesView()
-		{
-			Table = MainDatabase.MainData.dataTableLicenses;
-		}
-	}
-
-	public class AutoReportView : System.Data.DataView
+	/// <summary>
+	/// The auto reports and alerts; the page filters them by start type.
+	/// </summary>
+	public class AutoReportView : DataView
 	{
 		public AutoReportView()
 		{
@@ -37,11 +36,25 @@ namespace BrivaNo.Communication.DataBase
 		}
 	}
 
-	public class AutoReportRunView : System.Data.DataView
+	/// <summary>
+	/// The runs of the auto reports; the page filters them by the selected reports.
+	/// </summary>
+	public class AutoReportRunView : DataView
 	{
 		public AutoReportRunView()
 		{
 			Table = MainDatabase.MainData.dataTableAutoReportRuns;
+		}
+	}
+
+	/// <summary>
+	/// The licences; the look-up edit filters the free ones (no host).
+	/// </summary>
+	public class AvailableLicencesView : DataView
+	{
+		public AvailableLicencesView()
+		{
+			Table = MainDatabase.MainData.dataTableLicenses;
 		}
 	}
 }
