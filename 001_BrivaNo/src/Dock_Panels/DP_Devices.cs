@@ -60,8 +60,8 @@ namespace BrivaNo.Dock_Panels {
 			this.colName = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colType = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colLastUpdate = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.barManager_DP_Devices = new PositionLoader.LoadBarManager();
-			this.bar_DP_Devices = new PositionLoader.LoadBar();
+			this.barManager_DP_Devices = new LoadBarManager();
+			this.bar_DP_Devices = new LoadBar();
 			this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
 			this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
 			this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -71,7 +71,7 @@ namespace BrivaNo.Dock_Panels {
 			// 
 			// SpecialDevicesGrid
 			// 
-			this.SpecialDevicesGrid.Blockers = (BrivaNo.Communication.Functions.Blockers.Dispatcher.BlockerType)(((uint)(BrivaNo.Communication.Functions.Blockers.Dispatcher.BlockerType.Device | BrivaNo.Communication.Functions.Blockers.Dispatcher.BlockerType.CDRom)));
+			this.SpecialDevicesGrid.Blockers = (int)MainDatabase.Types.SpecialDevice;
 			this.SpecialDevicesGrid.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.SpecialDevicesGrid.Location = new System.Drawing.Point(0, 24);
 			this.SpecialDevicesGrid.Name = "SpecialDevicesGrid";

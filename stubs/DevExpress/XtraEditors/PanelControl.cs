@@ -26,6 +26,12 @@ namespace DevExpress.XtraEditors
 	public class XtraUserControl : UserControl
 	{
 		AppearanceObject appearance = new AppearanceObject();
+		UserLookAndFeel lookAndFeel = new UserLookAndFeel();
+
+		public UserLookAndFeel LookAndFeel
+		{
+			get { return lookAndFeel; }
+		}
 
 		public AppearanceObject Appearance
 		{

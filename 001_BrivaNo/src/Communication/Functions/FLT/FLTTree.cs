@@ -289,7 +289,7 @@ namespace BrivaNo.Communication.Functions.FLT
             this.dataColumnImageIndex = new System.Data.DataColumn();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.dataSetFLT = new System.Data.DataSet();
-            this.loadingPage = new BrivaNo.Communication.Functions.FLT.LoadingPage();
+            this.loadingPage = new BrivaNo.Communication.Functions.LoadingPage();
             this.label_noresult = new BrivaNo.Communication.Localization.LocalizableLabel();
             this.panelControl_noResult = new BrivaNo.Communication.Localization.LocalizablePanelControl();
             ((System.ComponentModel.ISupportInitialize)(this.treeList)).BeginInit();
@@ -581,7 +581,7 @@ namespace BrivaNo.Communication.Functions.FLT
             this.loadingPage.Name = "loadingPage";
             this.loadingPage.Percent = 0;
             this.loadingPage.Size = new System.Drawing.Size(776, 552);
-            this.loadingPage.State = BrivaNo.Communication.Functions.FLT.LoadingPage.States.Calculating;
+            this.loadingPage.State = BrivaNo.Communication.Functions.LoadingPage.States.Calculating;
             this.loadingPage.TabIndex = 1;
             // 
             // label_noresult

@@ -447,7 +447,7 @@ namespace BrivaNo.Communication.Functions.Statistics
 				erow.OptionsRow.AllowFocus = erow.OptionsRow.AllowSize = false;
 				// The caption for position i comes from Dispatcher.EventTypes[i], so each count
 				// array must use the same order as EventTypes.
-				erow.Properties.Caption = MainDatabase.GetString(MainDatabase.StringTypes.Event, BrivaNo.Communication.Dispatcher.EventTypes[counter]);
+				erow.Properties.Caption = MainDatabase.GetString(MainDatabase.StringTypes.Event, Dispatcher.EventTypes[counter]);
 				
 				crow.ChildRows.Add(erow);
 
