@@ -12,4 +12,6 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 	public delegate void TreeListStringAdder(string path);
 
 	public delegate void MyAppend(string data, bool machine, int id);
+
+	public delegate void MyHide(DevExpress.XtraBars.BarItem item);
 }
