@@ -101,6 +101,8 @@ namespace DevExpress.XtraGrid.Columns
 			dc.Name = Name ?? fieldName;
 			dc.Width = width;
 			dc.ReadOnly = !editable || !optionsColumn.AllowEdit || optionsColumn.ReadOnly;
+			if (optionsColumn.AllowSort == DefaultBoolean.False)
+				dc.SortMode = DataGridViewColumnSortMode.NotSortable;
 			dc.Tag = this;
 			GridColumnControl = dc;
 			return dc;

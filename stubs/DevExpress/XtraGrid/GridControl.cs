@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
+using DevExpress.XtraTreeList;
 
 namespace DevExpress.XtraGrid
 {
@@ -43,6 +44,7 @@ namespace DevExpress.XtraGrid
 			Grid.Scroll += delegate(object s, ScrollEventArgs e) { if (mainView is GridView) ((GridView)mainView).RaiseScroll(e); };
 			Grid.RowValidating += delegate(object s, DataGridViewCellCancelEventArgs e) { if (mainView is GridView) e.Cancel = !((GridView)mainView).RaiseBeforeLeaveRow(e.RowIndex); };
 			Grid.CellFormatting += Grid_CellFormatting;
+			Grid.CellBeginEdit += Grid_CellBeginEdit;
 			Grid.Paint += delegate(object s, PaintEventArgs e) { if (mainView != null) mainView.RaiseDraw(new GraphicsCache(e.Graphics)); };
 			Grid.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
 			Controls.Add(Grid);
@@ -142,6 +144,22 @@ namespace DevExpress.XtraGrid
 					e.CellStyle.ForeColor = f.Appearance.ForeColor;
 				}
 			}
+		}
+
+		// Repository items other than check boxes edit through their own editor control.
+		void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+		{
+			GridColumn c = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
+			if (c == null || c.ColumnEdit == null || c.ColumnEdit is RepositoryItemCheckEdit || View == null)
+				return;
+			e.Cancel = true;
+			DataGridViewCell cell = Grid[e.ColumnIndex, e.RowIndex];
+			CellEditor.Show(Grid, e.ColumnIndex, e.RowIndex, c.ColumnEdit, cell.Value, delegate(object value)
+			{
+				cell.Value = value ?? DBNull.Value;
+				return true;
+			});
+			View.RaiseShownEditor();
 		}
 
 		public void ExportToHtml(string fileName)
