@@ -427,8 +427,8 @@ namespace DevExpress.XtraTreeList
 		{
 			TreeListColumn c = columns.Cast<TreeListColumn>().FirstOrDefault(x => x.SortOrder != SortOrder.None);
 			if (c == null)
-				return list.List;
-			return list.List.OrderBy(n => n, Comparer<TreeListNode>.Create(delegate(TreeListNode a, TreeListNode b)
+				return list.List.ToArray();
+			return list.List.ToArray().OrderBy(n => n, Comparer<TreeListNode>.Create(delegate(TreeListNode a, TreeListNode b)
 			{
 				object va = a.GetValue(c), vb = b.GetValue(c);
 				int result;
