@@ -96,12 +96,19 @@ namespace DevExpress.XtraGrid
 			get { return mainView as ColumnView; }
 		}
 
+		// A DataMember that the source does not have yet shows nothing.
 		internal void BindData()
 		{
-			if (Grid.DataSource != dataSource)
-				Grid.DataSource = dataSource;
-			if (Grid.DataMember != dataMember)
-				Grid.DataMember = dataMember;
+			try
+			{
+				if (Grid.DataSource != dataSource)
+					Grid.DataSource = dataSource;
+				if (Grid.DataMember != dataMember)
+					Grid.DataMember = dataMember;
+			}
+			catch (ArgumentException)
+			{
+			}
 		}
 
 		void Relayout()
