@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using DevExpress.XtraTab;
 using BrivaNo.Communication.Functions.Monitor;
-using BrivaNo.Communication.ServerCommunication;
 
 namespace BrivaNo.Communication.Functions.Report
 {
@@ -13,35 +12,14 @@ namespace BrivaNo.Communication.Functions.Report
 	{
 		/// <summary>
 		/// Opens an FLT page in the FLT tab for the focused row's source entry, the way the
-		/// monitor's menu does.
+		/// monitor does.
 		/// </summary>
 		public void createFLT(MonitorPage.FLTType type)
 		{
 			DataRow row = this.gridView.GetDataRow(this.gridView.FocusedRowHandle);
 			if (row == null)
 				return;
-			FLT_TYPES flt;
-			switch (type)
-			{
-				case MonitorPage.FLTType.Create:
-					flt = FLT_TYPES.Creation;
-					break;
-				case MonitorPage.FLTType.SeekOrigin:
-					flt = FLT_TYPES.Origin;
-					break;
-				case MonitorPage.FLTType.SeekOriginAll:
-					flt = FLT_TYPES.OriginAndFLT;
-					break;
-				case MonitorPage.FLTType.CraeteAll:
-					flt = FLT_TYPES.Cycle;
-					break;
-				default:
-					flt = FLT_TYPES.FromTime;
-					break;
-			}
-			string path = (string)row["Old Entry"];
-			CMessage message = builtMessage(flt, (DateTime)row["Time"], (long)row["ClientID"], path);
-			Main_Begin.AddReport(message, path, true, 0, null);
+			ContextMenuBuilder.CreateFLT((int)type, (DateTime)row["Time"], (long)row["ClientID"], (string)row["Old Entry"]);
 		}
 
 		partial void ShowFinished()
