@@ -1,0 +1,104 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using BrivaNo.Communication.DataBase;
+using BrivaNo.Communication.Functions.AutoInstall;
+using BrivaNo.Communication.Functions.Blockers;
+using BrivaNo.Communication.Functions.Licences;
+using BrivaNo.Communication.PositionLoader;
+using BrivaNo.Communication.Printing;
+using BrivaNo.Communication.ServerCommunication;
+using DevExpress.XtraBars;
+using DevExpress.XtraTreeList.Nodes;
+using Xunit;
+
+namespace BrivaNo.Tests
+{
+	/// <summary>
+	/// Center tab: network enumeration, printers found, licence activation and host licences,
+	/// against the stand-in server and a network listing for the libmpr replacement.
+	/// </summary>
+	public class CenterTests : IClassFixture<ServerFixture>
+	{
+		public CenterTests(ServerFixture server)
+		{
+			Communication.ServerCommunication.Dispatcher.SetConnectInfo("127.0.0.1:" + server.Port);
+			uint[] rights;
+			Assert.Equal(LoginResult.Success, Communication.ServerCommunication.Dispatcher.Login("admin", "admin", out rights));
+		}
+
+		static string Listing(params string[] lines)
+		{
+			string file = Path.GetTempFileName();
+			File.WriteAllLines(file, lines);
+			Environment.SetEnvironmentVariable("BRIVANO_NETWORK", file);
+			return file;
+		}
+
+		static void WaitFor(Func<bool> done)
+		{
+			for (int i = 0; i < 100 && !done(); i++)
+			{
+				System.Windows.Forms.Application.DoEvents();
+				Thread.Sleep(50);
+			}
+		}
+
+		[Fact]
+		public void NetworkEnumeratorFillsTheComputerTree()
+		{
+			string file = Listing("OFFICE\\PC-ANNA", "OFFICE\\PC-NEW");
+			LoadTreeList tree = new AutoInstall_ComputerTree().ComputerTreeList;
+			NetworkEnumerator enumerator = new NetworkEnumerator(new LoadTreeList[] { tree }, new BarItem[0]);
+			enumerator.Start();
+			WaitFor(() => tree.Nodes.Count == 1 && tree.Nodes[0].Nodes.Count == 2);
+			File.Delete(file);
+			Assert.Equal("OFFICE", tree.Nodes[0][0]);
+			Assert.Equal(new[] { "PC-ANNA", "PC-NEW" }, tree.Nodes[0].Nodes.Cast<TreeListNode>().Select(n => (string)n[0]).OrderBy(n => n));
+		}
+
+		[Fact]
+		public void PrintEnumCreatesAFoundPrinterOnce()
+		{
+			string file = Listing("OFFICE\\PC-ANNA", "printer \\\\PC-ANNA\\Laser");
+			MainDatabase.RefreshPrinterTargets();
+			PrintEnum.Create();
+			WaitFor(() => PrintEnum.Printers.Length > 0);
+			MainDatabase.RefreshPrinterTargets();
+			File.Delete(file);
+			Assert.Equal(1, MainDatabase.MainData.dataTablePrinters.Select(MainDatabase.MainData.dataColumnPrinterName.ColumnName + "='\\\\PC-ANNA\\Laser'").Length);
+		}
+
+		[Fact]
+		public void RefusedActivationLeavesTheLicenceUnchanged()
+		{
+			long[] before = Licences.Dispatcher.GetLicenceList();
+			string file = Path.GetTempFileName();
+			XMLRegistry.XMLRegistry key = new XMLRegistry.XMLRegistry(file);
+			key.SetRegString("CHALANGE_RESPONSE", "REGISTRATION_KEY", "0123456789abcdef0123456789abcde");
+			key.SaveToFile();
+			// A key that is not 32 characters long gives no panel.
+			Assert.Null(ActivateLicence.Create(file));
+			Assert.False(Licences.Dispatcher.sendRegistrationInfo(file, "abcdefghijklmnop", "response", "0123456789abcdef0123456789abcdef"));
+			File.Delete(file);
+			Assert.Equal(before, Licences.Dispatcher.GetLicenceList());
+		}
+
+		[Fact]
+		public void AssignedLicenceShowsInTheHostTree()
+		{
+			MainDatabase.RefreshHostData();
+			MainDatabase.RefreshLicences();
+			AvailableItemLookUpEdit.LookInfo info = new AvailableItemLookUpEdit.LookInfo();
+			info.clientType = 134912;
+			info.start = new DateTime(2026, 1, 1);
+			info.end = new DateTime(2027, 12, 31);
+			Assert.True(Licences.Dispatcher.ActivateHost(11, info));
+			MainDatabase.RefreshLicences();
+			Licences_HostTree tree = new Licences_HostTree();
+			TreeListNode node = tree.treeList_licences_hosts.Nodes.Cast<TreeListNode>().First(n => Convert.ToInt64(n[tree.colHostID]) == 11);
+			Assert.True(Convert.ToInt64(node[tree.colLicenceID]) > 0);
+		}
+	}
+}
