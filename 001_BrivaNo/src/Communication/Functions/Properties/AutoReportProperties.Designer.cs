@@ -120,12 +120,13 @@ namespace BrivaNo.Communication.Functions.Properties
 		protected RepositoryItemPopupContainerEdit repositoryItemPopupContainerEditPath;
 		protected RepositoryItemPopupContainerEdit repositoryItemPopupContainerEditList;
 		protected RepositoryItemPopupContainerEdit repositoryItemPopupContainerEditOperators;
-		protected RepositoryItemButtonEdit repositoryItemPopupContainerEditFilterPath;
+		protected RepositoryItemPopupContainerEdit repositoryItemPopupContainerEditFilterPath;
 
 		protected PopupContainerControl popupContainerControlEvent;
 		protected PopupContainerControl popupContainerControlResult;
 		protected PopupContainerControl popupContainerControlHost;
 		protected PopupContainerControl popupContainerControlPath;
+		protected PopupContainerControl popupContainerControlFilterPath;
 		protected PopupContainerControl popupContainerControlList;
 		protected PopupContainerControl popupContainerControlOperators;
 		protected SecurityEditor securityEditor;
@@ -133,6 +134,7 @@ namespace BrivaNo.Communication.Functions.Properties
 		// The result popup's editor; it edits the result bits the same way.
 		protected SecurityEditor resultEditor1;
 		protected TreeSelect treeSelectPath;
+		protected TreeSelect treeSelectFilterPath;
 		protected GridView gridViewList;
 		protected DevExpress.XtraGrid.GridControl gridControlOperators;
 		protected GridView gridViewOperators;
@@ -249,7 +251,11 @@ namespace BrivaNo.Communication.Functions.Properties
 			repositoryItemCheckEditSuch.EditValueChanging += delegate(object s, ChangingEventArgs e) { repositoryItemCheckEditSuch_CheckedChanged(s, e); };
 			repositoryItemTextEdit = new RepositoryItemTextEdit();
 			repositoryItemDateEdit = new RepositoryItemDateEdit();
-			repositoryItemPopupContainerEditFilterPath = new RepositoryItemButtonEdit();
+			repositoryItemPopupContainerEditFilterPath = new RepositoryItemPopupContainerEdit();
+			repositoryItemPopupContainerEditFilterPath.Buttons.Clear();
+			repositoryItemPopupContainerEditFilterPath.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo), new EditorButton(ButtonPredefines.Delete) });
+			repositoryItemPopupContainerEditFilterPath.Popup += new EventHandler(repositoryItemPopupContainerEditPath_Popup);
+			repositoryItemPopupContainerEditFilterPath.CloseUp += new CloseUpEventHandler(repositoryItemPopupContainerEditPath_CloseUp);
 			repositoryItemPopupContainerEditFilterPath.ButtonClick += new ButtonPressedEventHandler(repositoryItemPopupContainerEditFilterPath_ButtonClick);
 			repositoryItemPopupContainerEditMAsk = new RepositoryItemPopupContainerEdit();
 			repositoryItemPopupContainerEditMAsk.Popup += new EventHandler(repositoryItemPopupContainerEditMAsk_Popup);
@@ -322,6 +328,8 @@ namespace BrivaNo.Communication.Functions.Properties
 			popupContainerControlHost = NewPopup(hostTreeList, repositoryItemPopupContainerEditEditHost);
 			treeSelectPath = new TreeSelect();
 			popupContainerControlPath = NewPopup(treeSelectPath, repositoryItemPopupContainerEditPath);
+			treeSelectFilterPath = new TreeSelect();
+			popupContainerControlFilterPath = NewPopup(treeSelectFilterPath, repositoryItemPopupContainerEditFilterPath);
 			gridControlList = new DevExpress.XtraGrid.GridControl();
 			gridViewList = new GridView();
 			colEMailUsers = new DevExpress.XtraGrid.Columns.GridColumn();
