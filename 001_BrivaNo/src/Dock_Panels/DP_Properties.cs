@@ -45,7 +45,7 @@ namespace BrivaNo.Dock_Panels
 		public BrivaNo.Views.View_Properties_onPanels view_Properties_onPanels1;
 		private System.Windows.Forms.Panel panel_DPProp_Description;
 		public LocalizableLabel label_DPProp_Title;
-		public LocalizableMemoEdit textEdit1;
+		public LocalizableLabel textEdit1;
 		private System.ComponentModel.Container components = null;
 
 		public DP_Properties()
@@ -80,7 +80,7 @@ namespace BrivaNo.Dock_Panels
 			this.view_Properties_onPanels1 = new BrivaNo.Views.View_Properties_onPanels();
 			this.panel_DPProp_Description = new System.Windows.Forms.Panel();
 			this.label_DPProp_Title = new BrivaNo.Communication.Localization.LocalizableLabel();
-			this.textEdit1 = new BrivaNo.Communication.Localization.LocalizableMemoEdit();
+			this.textEdit1 = new BrivaNo.Communication.Localization.LocalizableLabel();
 			((System.ComponentModel.ISupportInitialize)(this.barManager_DP_Prop)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -157,7 +157,6 @@ namespace BrivaNo.Dock_Panels
 			// 
 			this.textEdit1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.textEdit1.Name = "textEdit1";
-			this.textEdit1.Properties.ReadOnly = true;
 			// 
 			// DP_Properties
 			// 

@@ -184,7 +184,7 @@ namespace BrivaNo.Communication.PropertyWindows
 				{
 					PropertyWindowBase temp = new PropertyWindowBase();
 				
-					temp.AddComponent(AlertProperties.Create(id), SubItems.Property);
+					temp.AddComponent(AutoReportProperties.Create(id, false), SubItems.Property);
 					temp.MyItems = SubItems.Property;
 					Main_Begin.main.MY_dP_Properties.barEditItemAdd(type, id, temp.getPropertiesWindow().name);
 					temp.RefreshLocal();
