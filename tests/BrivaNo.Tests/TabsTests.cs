@@ -1,13 +1,19 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using BrivaNo.Communication;
+using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.FLT;
 using BrivaNo.Communication.Functions.Report;
 using BrivaNo.Communication.PositionLoader;
 using BrivaNo.Communication.ServerCommunication;
+using BrivaNo.TAB.AutoReports;
 using BrivaNo.TAB.Reports;
 using Xunit;
 
@@ -68,6 +74,91 @@ namespace BrivaNo.Tests
 			DataRow copy = Assert.Single(rows.Rows.Cast<DataRow>());
 			Assert.Equal(4, copy["Event"]);
 			Assert.Equal("E:\\plan.xls", copy["NewEntry"]);
+		}
+	}
+
+	/// <summary>
+	/// The Auto Reports tab against a loopback answerer holding auto reports 7 and 8 (the stand-in server keeps
+	/// none yet): it answers a delete (0xFFFF0713 [Q id]) with 1 and every other request with 0.
+	/// </summary>
+	public class AutoReportTabTests : IDisposable
+	{
+		private TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+		private HashSet<long> reports = new HashSet<long> { 7, 8 };
+
+		public AutoReportTabTests()
+		{
+			listener.Start();
+			new Thread(Serve) { IsBackground = true }.Start();
+			Dispatcher.SetConnectInfo("127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+		}
+
+		public void Dispose()
+		{
+			listener.Stop();
+		}
+
+		private void Serve()
+		{
+			try
+			{
+				while (true)
+				{
+					TcpClient client = listener.AcceptTcpClient();
+					new Thread(delegate()
+					{
+						try
+						{
+							Stream stream = client.GetStream();
+							while (true)
+							{
+								CMessage request = CMessage.ReadFrom(stream);
+								CMessage reply = new CMessage(request.Type);
+								if (request.Type == 0xFFFF0713)
+									lock (reports)
+										reply.addDWord(reports.Remove(request.getDWord64()) ? 1 : 0);
+								else
+									reply.addDWord(0);
+								reply.WriteTo(stream);
+							}
+						}
+						catch (Exception)
+						{
+						}
+					}) { IsBackground = true }.Start();
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		[Fact]
+		public void DeleteActiveRemovesTheSelectedAutoReport()
+		{
+			DataTable table = MainDatabase.MainData.dataTableAutoReports;
+			DataRow row = table.NewRow();
+			row[MainDatabase.MainData.dataColumnAutoReportID] = 7L;
+			row[MainDatabase.MainData.dataColumnAutoReportName] = "daily";
+			row[MainDatabase.MainData.dataColumnAutoReportStartType] = 1;
+			foreach (DataColumn c in table.Columns)
+				if (row.IsNull(c) && !c.AllowDBNull)
+					row[c] = c.DataType == typeof(DateTime) ? DateTime.Now : c.DataType == typeof(string) ? "" : Convert.ChangeType(0, c.DataType);
+			table.Rows.Add(row);
+			using (Form form = new Form())
+			{
+				TAB_Autoreport_Toolbars tab = new TAB_Autoreport_Toolbars();
+				tab.Dock = DockStyle.Fill;
+				form.Controls.Add(tab);
+				form.Show();
+				Application.DoEvents();
+				// The list's only row counts as selected; the delete acts on the list that has the focus.
+				ContainerControl view = (ContainerControl)tab.Controls.Find("autoReportView1", true)[0];
+				view.ActiveControl = view.Controls.Find("gridControlAutoReports", true)[0];
+				tab.DeleteActive();
+			}
+			table.Rows.Remove(row);
+			Assert.Equal(new long[] { 8 }, reports.ToArray());
 		}
 	}
 }
