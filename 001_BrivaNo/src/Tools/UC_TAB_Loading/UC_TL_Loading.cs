@@ -23,11 +23,6 @@ namespace BrivaNo.Tools.UC_TAB_Loading
 		private BarDockControl barDockControlBottom;
 
 		/// <summary>
-		/// Index of the report stream (Dispatcher.CreateReport) whose loading is shown.
-		/// </summary>
-		private int streamIndex = -1;
-
-		/// <summary>
 		/// When the current stage began; the estimated time is measured from it.
 		/// </summary>
 		private DateTime stageStart = DateTime.Now;
@@ -39,13 +34,10 @@ namespace BrivaNo.Tools.UC_TAB_Loading
 			this.InitializeComponent();
 		}
 
-		public int index
-		{
-			set
-			{
-				this.streamIndex = value;
-			}
-		}
+		/// <summary>
+		/// Index of the report stream (Dispatcher.CreateReport) whose loading is shown.
+		/// </summary>
+		public int index { get; set; }
 
 		/// <summary>
 		/// Shows the percentage and the time left at the rate so far; safe from any thread.

@@ -136,7 +136,8 @@ namespace BrivaNo.Communication.Functions.Report
 		}
 
 		/// <summary>
-		/// One data block of the stream; its rows are added on the control's thread.
+		/// One data block of the stream; its rows are added on the control's thread, after which
+		/// the page may be printed.
 		/// </summary>
 		public void HandleMessage(CMessage message)
 		{
@@ -167,10 +168,9 @@ namespace BrivaNo.Communication.Functions.Report
 			}
 			this.loadingPage.State = LoadingPage.States.Num;
 			if (this.InvokeRequired)
-				this.Invoke(new MethodInvoker(delegate { this.AddRows(rows); }));
+				this.BeginInvoke(new MethodInvoker(delegate { this.AddRows(rows); }));
 			else
 				this.AddRows(rows);
-			this.loadFinished = true;
 		}
 
 		/// <summary>
@@ -190,6 +190,7 @@ namespace BrivaNo.Communication.Functions.Report
 				this.dataTable.LoadDataRow(values, true);
 			this.dataTable.EndLoadData();
 			this.eventnum += rows.Count;
+			this.loadFinished = true;
 			if (rows.Count > 0)
 				this.isResult = true;
 			// The result or no-result view is chosen on the first block only.
