@@ -4,7 +4,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraTab;
 using BrivaNo.Communication.DataBase;
+using BrivaNo.Communication.Functions.Monitor;
 using BrivaNo.Communication.Localization;
 using BrivaNo.Communication.PositionLoader;
 using BrivaNo.Communication.Printing;
@@ -17,7 +19,7 @@ namespace BrivaNo.Communication.Functions.Report
 	/// grid from the report stream, one row per event. The sibling of FLTTree, which shows the
 	/// same stream as a tree.
 	/// </summary>
-	public partial class ReportGrid : LoadXtraUserControl, iReportHandler, IPrintable
+	public class ReportGrid : LoadXtraUserControl, iReportHandler, IPrintable
 	{
 		/// <summary>
 		/// FLT request kinds; the value is the first field of the request, so the order counts.
@@ -121,6 +123,18 @@ namespace BrivaNo.Communication.Functions.Report
 				| MessageTypes.Event.EVENT_COPYSOURCE | MessageTypes.Event.EVENT_COPYDESTINATION | MessageTypes.Event.EVENT_MOVESOURCE | MessageTypes.Event.EVENT_MOVEDESTINATION);
 			return row[eventColumn] is int && ((int)row[eventColumn] & copyTypes) != 0;
 		}
+
+		/// <summary>
+		/// Opens an FLT page in the FLT tab for the focused row's source entry, the way the
+		/// monitor does.
+		/// </summary>
+		public void createFLT(MonitorPage.FLTType type)
+		{
+			DataRow row = this.gridView.GetDataRow(this.gridView.FocusedRowHandle);
+			if (row == null)
+				return;
+			ContextMenuBuilder.CreateFLT((int)type, (DateTime)row["Time"], (long)row["ClientID"], (string)row["Old Entry"]);
+		}
 		#endregion
 
 		#region handler
@@ -205,9 +219,21 @@ namespace BrivaNo.Communication.Functions.Report
 		}
 
 		/// <summary>
-		/// Tells the main window that the page has finished loading (ReportGrid.2.cs).
+		/// Tells the user and the main window's tool bars that the page has finished loading.
 		/// </summary>
-		partial void ShowFinished();
+		void ShowFinished()
+		{
+			// The page sits directly on its tab page, whose text names the report.
+			XtraTabPage tab = this.Parent as XtraTabPage;
+			if (tab != null)
+			{
+				if (this.isResult)
+					Comm_Window.ReportMessage(198, 199, new object[] { this.eventnum }, tab.Text, Comm_Window.CheckIndexes.Report_Finished, tab);
+				else
+					Comm_Window.ReportMessageNoResult(198, 200, new object[] { 0 }, tab.Text, Comm_Window.CheckIndexes.Report_No_Result, tab);
+			}
+			Main_Begin.main.tabButtonShowHide();
+		}
 		#endregion
 
 		#region print
