@@ -52,13 +52,21 @@ namespace BrivaNo.Tests
 			psi.UseShellExecute = false;
 			psi.RedirectStandardOutput = true;
 			server = Process.Start(psi);
-			Assert.StartsWith("Listening", server.StandardOutput.ReadLine());
-			Dispatcher.SetConnectInfo("127.0.0.1:" + port);
-			uint[] rights;
-			Assert.Equal(LoginResult.Success, Dispatcher.Login("admin", "admin", out rights));
-			// A fresh load, whichever test made the tables first.
-			MainDatabase.DeleteAllTableRows();
-			MainDatabase.RefreshData();
+			try
+			{
+				Assert.StartsWith("Listening", server.StandardOutput.ReadLine());
+				Dispatcher.SetConnectInfo("127.0.0.1:" + port);
+				uint[] rights;
+				Assert.Equal(LoginResult.Success, Dispatcher.Login("admin", "admin", out rights));
+				// A fresh load, whichever test made the tables first.
+				MainDatabase.DeleteAllTableRows();
+				MainDatabase.RefreshData();
+			}
+			catch
+			{
+				Dispose();
+				throw;
+			}
 		}
 
 		public void Dispose()
