@@ -14,7 +14,7 @@ namespace BrivaNo.TAB.Alert
 		public LoadBarManager barManager_TAB_Alert;
 		public LoadBar bar_TAB_Alert;
 		private BarDockControl barDockControlTop;
-		public TAB_Alert_Dockpanel taB_Alert_Dockpanel1;
+		public BrivaNo.TAB.Reports.TAB_Reports_DockPanels taB_Alert_Dockpanel1;
 		private AutoReportView autoReportView1;
 		private Splitter splitter1;
 
@@ -36,7 +36,7 @@ namespace BrivaNo.TAB.Alert
 			this.barManager_TAB_Alert = new LoadBarManager();
 			this.bar_TAB_Alert = new LoadBar();
 			this.barDockControlTop = new BarDockControl();
-			this.taB_Alert_Dockpanel1 = new TAB_Alert_Dockpanel();
+			this.taB_Alert_Dockpanel1 = new BrivaNo.TAB.Reports.TAB_Reports_DockPanels();
 			this.autoReportView1 = new AutoReportView();
 			this.splitter1 = new Splitter();
 			((System.ComponentModel.ISupportInitialize)(this.barManager_TAB_Alert)).BeginInit();

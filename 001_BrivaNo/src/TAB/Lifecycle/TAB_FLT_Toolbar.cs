@@ -12,7 +12,7 @@ namespace BrivaNo.TAB.Lifecycle
 		public LoadBarManager barManager_TAB_FLT;
 		public LoadBar bar_TAB_FLT;
 		private BarDockControl barDockControlTop;
-		public TAB_FLT_DockPanel taB_FLT_DockPanel1;
+		public BrivaNo.TAB.Reports.TAB_Reports_DockPanels taB_FLT_DockPanel1;
 
 		public TAB_FLT_Toolbar()
 		{
@@ -24,7 +24,7 @@ namespace BrivaNo.TAB.Lifecycle
 			this.barManager_TAB_FLT = new LoadBarManager();
 			this.bar_TAB_FLT = new LoadBar();
 			this.barDockControlTop = new BarDockControl();
-			this.taB_FLT_DockPanel1 = new TAB_FLT_DockPanel();
+			this.taB_FLT_DockPanel1 = new BrivaNo.TAB.Reports.TAB_Reports_DockPanels();
 			((System.ComponentModel.ISupportInitialize)(this.barManager_TAB_FLT)).BeginInit();
 			this.SuspendLayout();
 			// 

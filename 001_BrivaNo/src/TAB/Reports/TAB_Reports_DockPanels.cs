@@ -4,7 +4,7 @@ using BrivaNo.Communication.PositionLoader;
 namespace BrivaNo.TAB.Reports
 {
 	/// <summary>
-	/// Report results of the Reports tab. An empty panel stands in front of the pages while none is open;
+	/// Result pages of the Reports, FLT and Alerts tabs. An empty panel stands in front of the pages while none is open;
 	/// Main_Begin toggles its Visible.
 	/// </summary>
 	public class TAB_Reports_DockPanels : LoadXtraUserControl
