@@ -26,6 +26,7 @@ namespace BrivaNo.Tests
 			Communication.ServerCommunication.Dispatcher.SetConnectInfo("127.0.0.1:" + server.Port);
 			uint[] rights;
 			Assert.Equal(LoginResult.Success, Communication.ServerCommunication.Dispatcher.Login("admin", "admin", out rights));
+			MainWindow.Open(rights);
 		}
 
 		static string Listing(params string[] lines)
@@ -61,28 +62,25 @@ namespace BrivaNo.Tests
 		[Fact]
 		public void PrintEnumCreatesAFoundPrinterOnce()
 		{
-			string file = Listing("OFFICE\\PC-ANNA", "printer \\\\PC-ANNA\\Laser");
-			MainDatabase.RefreshPrinterTargets();
-			PrintEnum.Create();
+			// The main window started the enumeration over MainWindow's listing.
 			WaitFor(() => PrintEnum.Printers.Length > 0);
 			MainDatabase.RefreshPrinterTargets();
-			File.Delete(file);
 			Assert.Equal(1, MainDatabase.MainData.dataTablePrinters.Select(MainDatabase.MainData.dataColumnPrinterName.ColumnName + "='\\\\PC-ANNA\\Laser'").Length);
 		}
 
 		[Fact]
 		public void RefusedActivationLeavesTheLicenceUnchanged()
 		{
-			long[] before = Licences.Dispatcher.GetLicenceList();
+			long[] before = Communication.Functions.Licences.Dispatcher.GetLicenceList();
 			string file = Path.GetTempFileName();
 			XMLRegistry.XMLRegistry key = new XMLRegistry.XMLRegistry(file);
 			key.SetRegString("CHALANGE_RESPONSE", "REGISTRATION_KEY", "0123456789abcdef0123456789abcde");
 			key.SaveToFile();
 			// A key that is not 32 characters long gives no panel.
 			Assert.Null(ActivateLicence.Create(file));
-			Assert.False(Licences.Dispatcher.sendRegistrationInfo(file, "abcdefghijklmnop", "response", "0123456789abcdef0123456789abcdef"));
+			Assert.False(Communication.Functions.Licences.Dispatcher.sendRegistrationInfo(file, "abcdefghijklmnop", "response", "0123456789abcdef0123456789abcdef"));
 			File.Delete(file);
-			Assert.Equal(before, Licences.Dispatcher.GetLicenceList());
+			Assert.Equal(before, Communication.Functions.Licences.Dispatcher.GetLicenceList());
 		}
 
 		[Fact]
@@ -94,7 +92,7 @@ namespace BrivaNo.Tests
 			info.clientType = 134912;
 			info.start = new DateTime(2026, 1, 1);
 			info.end = new DateTime(2027, 12, 31);
-			Assert.True(Licences.Dispatcher.ActivateHost(11, info));
+			Assert.True(Communication.Functions.Licences.Dispatcher.ActivateHost(11, info));
 			MainDatabase.RefreshLicences();
 			Licences_HostTree tree = new Licences_HostTree();
 			TreeListNode node = tree.treeList_licences_hosts.Nodes.Cast<TreeListNode>().First(n => Convert.ToInt64(n[tree.colHostID]) == 11);

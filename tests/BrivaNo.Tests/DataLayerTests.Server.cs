@@ -58,6 +58,7 @@ namespace BrivaNo.Tests
 				Dispatcher.SetConnectInfo("127.0.0.1:" + port);
 				uint[] rights;
 				Assert.Equal(LoginResult.Success, Dispatcher.Login("admin", "admin", out rights));
+			MainWindow.Open(rights);
 				// A fresh load, whichever test made the tables first.
 				MainDatabase.DeleteAllTableRows();
 				MainDatabase.RefreshData();

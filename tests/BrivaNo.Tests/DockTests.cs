@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using BrivaNo.Communication;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.Blockers;
 using BrivaNo.Communication.Functions.Dependencies;
@@ -28,6 +29,7 @@ namespace BrivaNo.Tests
 			Communication.ServerCommunication.Dispatcher.SetConnectInfo("127.0.0.1:" + server.Port);
 			uint[] rights;
 			Assert.Equal(LoginResult.Success, Communication.ServerCommunication.Dispatcher.Login("admin", "admin", out rights));
+			MainWindow.Open(rights);
 		}
 
 		[Fact]
@@ -50,8 +52,7 @@ namespace BrivaNo.Tests
 		[Fact]
 		public void LookUpEditShowsTheTextOfACode()
 		{
-			MainDatabase.MainData.dataTableNewDeviceAction.Rows.Add(new object[] {1, "Read only", (int)MainDatabase.StringTypes.NewDeviceAction, "Read only"});
-			Assert.Equal("Read only", new NewDeviceLookUpEdit().GetDisplayText(1));
+			Assert.Equal("Read Only", new NewDeviceLookUpEdit().GetDisplayText(1));
 		}
 
 		[Fact]

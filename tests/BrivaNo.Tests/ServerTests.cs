@@ -9,6 +9,7 @@ using System.Xml;
 using BrivaNo.Communication;
 using BrivaNo.Communication.Functions.Blockers;
 using BrivaNo.Communication.ServerCommunication;
+using Dispatcher = BrivaNo.Communication.ServerCommunication.Dispatcher;
 using Xunit;
 
 // The console's Dispatcher is one per program, so the test classes that talk to a server take turns.
@@ -48,6 +49,25 @@ namespace BrivaNo.Tests
 			Process.Kill();
 			Process.WaitForExit();
 			File.Delete(DataFile);
+		}
+	}
+
+	/// <summary>
+	/// The main window as Main builds it after a login, once a run: MainDatabase and the controls
+	/// reach the program through Main_Begin.main.
+	/// </summary>
+	public static class MainWindow
+	{
+		public static void Open(uint[] rights)
+		{
+			Communication.Authentication.Authentication.Init(rights);
+			if (Main_Begin.main != null)
+				return;
+			// The network the main window's printer enumeration finds (the libmpr replacement's listing).
+			string listing = Path.GetTempFileName();
+			File.WriteAllLines(listing, new string[] { "OFFICE\\PC-ANNA", "printer \\\\PC-ANNA\\Laser" });
+			Environment.SetEnvironmentVariable("BRIVANO_NETWORK", listing);
+			new Main_Begin();
 		}
 	}
 

@@ -29,6 +29,7 @@ namespace BrivaNo.Tests
 			Dispatcher.SetConnectInfo("127.0.0.1:" + server.Port);
 			uint[] rights;
 			Assert.Equal(LoginResult.Success, Dispatcher.Login("admin", "admin", out rights));
+			MainWindow.Open(rights);
 		}
 
 		/// <summary>
@@ -157,7 +158,8 @@ namespace BrivaNo.Tests
 				view.ActiveControl = view.Controls.Find("gridControlAutoReports", true)[0];
 				tab.DeleteActive();
 			}
-			table.Rows.Remove(row);
+			if (row.RowState != DataRowState.Detached)
+				table.Rows.Remove(row);
 			Assert.Equal(new long[] { 8 }, reports.ToArray());
 		}
 	}

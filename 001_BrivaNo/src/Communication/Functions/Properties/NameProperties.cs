@@ -397,4 +397,38 @@ namespace BrivaNo.Communication.Functions.Properties
 			return MainDatabase.Types.FLT;
 		}
 	}
+	/// <summary>
+	/// The console's connection to the central server: the server name and port of the settings.
+	/// Nothing here changes them; the login screen does.
+	/// </summary>
+	public class UpdateProperties : NameProperties
+	{
+		private UpdateProperties() : base(0)
+		{
+			rowName.Properties.ReadOnly = true;
+			rowDescription.Properties.Caption = "Port";
+			rowDescription.Properties.ReadOnly = true;
+			RefreshData();
+		}
+
+		public static UpdateProperties Create()
+		{
+			return new UpdateProperties();
+		}
+
+		public override MainDatabase.Types GetMyType()
+		{
+			return MainDatabase.Types.InternetConnection;
+		}
+
+		protected override void Read(out string name, out string description)
+		{
+			name = RegistryHandler.ServerName;
+			description = (RegistryHandler.ServerPort == 0 ? ServerCommunication.Wire.DefaultPort : RegistryHandler.ServerPort).ToString();
+		}
+
+		protected override void Write(string name, string description)
+		{
+		}
+	}
 }
