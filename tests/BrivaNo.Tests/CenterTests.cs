@@ -19,14 +19,12 @@ namespace BrivaNo.Tests
 	/// Center tab: network enumeration, printers found, licence activation and host licences,
 	/// against the stand-in server and a network listing for the libmpr replacement.
 	/// </summary>
-	public class CenterTests : IClassFixture<ServerFixture>
+	[Collection("Program")]
+	public class CenterTests
 	{
-		public CenterTests(ServerFixture server)
+		public CenterTests(ProgramFixture program)
 		{
-			Communication.ServerCommunication.Dispatcher.SetConnectInfo("127.0.0.1:" + server.Port);
-			uint[] rights;
-			Assert.Equal(LoginResult.Success, Communication.ServerCommunication.Dispatcher.Login("admin", "admin", out rights));
-			MainWindow.Open(rights);
+			MainWindow.Open(program.Port);
 		}
 
 		static string Listing(params string[] lines)

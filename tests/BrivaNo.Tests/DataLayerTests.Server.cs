@@ -20,6 +20,7 @@ namespace BrivaNo.Tests
 	/// MainDatabase filled from the stand-in server, its texts, the licence's denied commands, and
 	/// an exported rule set imported again.
 	/// </summary>
+	[Collection("Program")]
 	public class DataLayerServerTests : IDisposable
 	{
 		const string Data = @"<Server>
@@ -55,13 +56,7 @@ namespace BrivaNo.Tests
 			try
 			{
 				Assert.StartsWith("Listening", server.StandardOutput.ReadLine());
-				Dispatcher.SetConnectInfo("127.0.0.1:" + port);
-				uint[] rights;
-				Assert.Equal(LoginResult.Success, Dispatcher.Login("admin", "admin", out rights));
-			MainWindow.Open(rights);
-				// A fresh load, whichever test made the tables first.
-				MainDatabase.DeleteAllTableRows();
-				MainDatabase.RefreshData();
+				MainWindow.Open(port);
 			}
 			catch
 			{

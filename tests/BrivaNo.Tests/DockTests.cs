@@ -14,7 +14,8 @@ namespace BrivaNo.Tests
 	/// <summary>
 	/// Property windows, look-up edits and dependency views against the stand-in server.
 	/// </summary>
-	public class DockTests : IClassFixture<ServerFixture>
+	[Collection("Program")]
+	public class DockTests
 	{
 		/// <summary>A filter property window that the test can edit like a user.</summary>
 		class EditableFilter : FilterProperties
@@ -24,12 +25,9 @@ namespace BrivaNo.Tests
 			public DataTable Paths { get { return dataTablePath; } }
 		}
 
-		public DockTests(ServerFixture server)
+		public DockTests(ProgramFixture program)
 		{
-			Communication.ServerCommunication.Dispatcher.SetConnectInfo("127.0.0.1:" + server.Port);
-			uint[] rights;
-			Assert.Equal(LoginResult.Success, Communication.ServerCommunication.Dispatcher.Login("admin", "admin", out rights));
-			MainWindow.Open(rights);
+			MainWindow.Open(program.Port);
 		}
 
 		[Fact]

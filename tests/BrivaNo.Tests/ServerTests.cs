@@ -53,22 +53,43 @@ namespace BrivaNo.Tests
 	}
 
 	/// <summary>
-	/// The main window as Main builds it after a login, once a run: MainDatabase and the controls
-	/// reach the program through Main_Begin.main.
+	/// The main window as Main builds it after a login, once a run, against the example server of
+	/// the "Program" collection: MainDatabase and the controls reach the program through
+	/// Main_Begin.main. Open logs in to the given server and, when the window stands, loads afresh.
 	/// </summary>
 	public static class MainWindow
 	{
-		public static void Open(uint[] rights)
+		public static void Open(int port)
 		{
+			Communication.ServerCommunication.Dispatcher.SetConnectInfo("127.0.0.1:" + port);
+			uint[] rights;
+			Assert.Equal(LoginResult.Success, Communication.ServerCommunication.Dispatcher.Login("admin", "admin", out rights));
 			Communication.Authentication.Authentication.Init(rights);
 			if (Main_Begin.main != null)
+			{
+				Communication.DataBase.MainDatabase.DeleteAllTableRows();
+				Communication.DataBase.MainDatabase.RefreshData();
 				return;
+			}
 			// The network the main window's printer enumeration finds (the libmpr replacement's listing).
 			string listing = Path.GetTempFileName();
 			File.WriteAllLines(listing, new string[] { "OFFICE\\PC-ANNA", "printer \\\\PC-ANNA\\Laser" });
 			Environment.SetEnvironmentVariable("BRIVANO_NETWORK", listing);
 			new Main_Begin();
 		}
+	}
+
+	public class ProgramFixture : ServerFixture
+	{
+		public ProgramFixture()
+		{
+			MainWindow.Open(Port);
+		}
+	}
+
+	[CollectionDefinition("Program")]
+	public class ProgramCollection : ICollectionFixture<ProgramFixture>
+	{
 	}
 
 	public class ServerTests : IClassFixture<ServerFixture>
