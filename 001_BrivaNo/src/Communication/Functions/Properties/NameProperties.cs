@@ -296,8 +296,8 @@ namespace BrivaNo.Communication.Functions.Properties
 	}
 
 	/// <summary>
-	/// A server of the settings' server list, by its index there, with the mail server it uses.
-	/// Only the name is kept; the mail server is shown as the server reports it.
+	/// A server of the settings' server list, by its index there (the list's length for a new one),
+	/// with the mail server it uses. Only the name is kept; the mail server is shown as the server reports it.
 	/// </summary>
 	public class ServerProperties : NameProperties
 	{
@@ -327,11 +327,15 @@ namespace BrivaNo.Communication.Functions.Properties
 
 		protected override void Write(string name, string description)
 		{
-			string[] servers = RegistryHandler.ServerList;
-			if (MyID < 0 || MyID >= servers.Length)
+			System.Collections.ArrayList servers = new System.Collections.ArrayList(RegistryHandler.ServerList);
+			if (MyID < 0 || MyID > servers.Count)
 				return;
-			servers[MyID] = name;
-			RegistryHandler.ServerList = servers;
+			if (MyID == servers.Count)
+				servers.Add(name);
+			else
+				servers[(int)MyID] = name;
+			RegistryHandler.ServerList = (string[])servers.ToArray(typeof(string));
+			Main_Begin.main.dP_Servers1.serverInfo1.RefreshList();
 		}
 	}
 

@@ -5,6 +5,7 @@ namespace BrivaNo.Communication.Functions.ServerUser
 {
 	/// <summary>
 	/// The servers of the settings' server list; the one in use is marked and cannot be deleted.
+	/// A double-click opens a server's properties.
 	/// </summary>
 	public class ServerInfo : DevExpress.XtraEditors.XtraUserControl
 	{
@@ -17,12 +18,19 @@ namespace BrivaNo.Communication.Functions.ServerUser
 			this.listBoxServers.IntegralHeight = false;
 			this.listBoxServers.Name = "listBoxServers";
 			this.listBoxServers.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
+			this.listBoxServers.DoubleClick += new EventHandler(listBoxServers_DoubleClick);
 			this.Controls.Add(this.listBoxServers);
 			this.Name = "ServerInfo";
 			RefreshList();
 		}
 
-		private void RefreshList()
+		private void listBoxServers_DoubleClick(object sender, EventArgs e)
+		{
+			if (listBoxServers.SelectedIndex >= 0)
+				Main_Begin.AddPropertiesWindow(listBoxServers.SelectedIndex, DataBase.MainDatabase.Types.Server);
+		}
+
+		public void RefreshList()
 		{
 			listBoxServers.Items.Clear();
 			foreach (string server in RegistryHandler.ServerList)
