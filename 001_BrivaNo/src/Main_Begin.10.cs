@@ -402,7 +402,7 @@ namespace BrivaNo
                 dataRow[dataColumnRules] = Communication.DataBase.MainDatabase.MainData.dataTableRuleGroups.Select(Communication.DataBase.MainDatabase.MainData.dataColumnRuleGroupType.ColumnName + "=" + ((int)BrivaNo.Communication.DataBase.MainDatabase.Types.Rule).ToString()).Length - 1;
                 dataRow[dataColumnHostgroup] = Communication.DataBase.MainDatabase.MainData.dataTableHostGroups.Rows.Count;
             }
-            catch (Exception dbg) { BrivaNo.Communication.Logger.DoLog(dbg); }
+            catch { }
         }
         public void statWrite()
         {
