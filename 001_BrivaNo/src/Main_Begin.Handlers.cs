@@ -545,7 +545,7 @@ namespace BrivaNo
 		private void barSubItem_MB_Servers_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			ShowDockPanel(dockPanel_MB_Servers);
-			AddPropertiesWindow(RegistryHandler.ServerList.Length, MainDatabase.Types.Server);
+			AddPropertiesWindow(-newID, MainDatabase.Types.Server);
 		}
 
 		private void barButtonItem_MB_ServerShutDown_ItemClick(object sender, ItemClickEventArgs e)

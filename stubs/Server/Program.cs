@@ -171,6 +171,8 @@ namespace Server
 			r.addDWord(rights.Length);
 			foreach (uint w in rights)
 				r.addDWord((int)w);
+			// A new login reads the real-time logs, as the console shows.
+			store.Set("datasource", "0");
 			store.Log('A', "login: " + user);
 		}
 
@@ -310,6 +312,13 @@ namespace Server
 				host = q.getDWord64();
 				path = q.getString(q.getDWord());
 				mask = q.getDWord();
+				// After Change Source, a report reads the archive: only the events of its time.
+				DataRow archive = store.Find("Archive", store.GetInt("datasource"));
+				if (archive != null)
+				{
+					from = new DateTime(Math.Max(from.Ticks, ((DateTime)archive["from"]).Ticks));
+					to = new DateTime(Math.Min(to.Ticks, ((DateTime)archive["to"]).Ticks));
+				}
 			}
 			else if (q.Type == FLT)
 			{

@@ -296,7 +296,7 @@ namespace BrivaNo.Communication.Functions.Properties
 	}
 
 	/// <summary>
-	/// A server of the settings' server list, by its index there (the list's length for a new one),
+	/// A server of the settings' server list, by its index there (a negative id for a new one),
 	/// with the mail server it uses. Only the name is kept; the mail server is shown as the server reports it.
 	/// </summary>
 	public class ServerProperties : NameProperties
@@ -328,10 +328,13 @@ namespace BrivaNo.Communication.Functions.Properties
 		protected override void Write(string name, string description)
 		{
 			System.Collections.ArrayList servers = new System.Collections.ArrayList(RegistryHandler.ServerList);
-			if (MyID < 0 || MyID > servers.Count)
+			if (MyID >= servers.Count)
 				return;
-			if (MyID == servers.Count)
+			if (MyID < 0)
+			{
+				MyID = servers.Count;
 				servers.Add(name);
+			}
 			else
 				servers[(int)MyID] = name;
 			RegistryHandler.ServerList = (string[])servers.ToArray(typeof(string));
