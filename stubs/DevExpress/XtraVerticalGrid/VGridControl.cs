@@ -252,8 +252,9 @@ namespace DevExpress.XtraVerticalGrid
 				DataGridViewRow r = new DataGridViewRow();
 				r.CreateCells(grid);
 				r.Tag = row;
+				// Lower than the grid's own rows, Mono's cells show no text.
 				if (row.Height > 0)
-					r.Height = row.Height;
+					r.Height = Math.Max(row.Height, grid.RowTemplate.Height);
 				r.Cells[0].Value = (row is CategoryRow ? (row.Expanded ? "- " : "+ ") : "") + row.Properties.Caption;
 				r.Cells[0].Style.Padding = new Padding(level * 12, 0, 0, 0);
 				if (row is CategoryRow)
