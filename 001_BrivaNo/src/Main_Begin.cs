@@ -482,6 +482,7 @@ namespace BrivaNo
 			
 			this.timer1.Start();
 			this.timer_clock.Start();
+			this.autoInstall_toolbars1.licences_Main1.InitData();
 			this.autoInstall_toolbars1.licences_Main1.TransferToHelp();
 			if (editname != null)
 				setDataSourceName(editname);

@@ -731,7 +731,7 @@ namespace Server
 				{
 					DataRow p = c.s.Rows("LicencePool", "ctype", t).FirstOrDefault();
 					c.Q(p == null ? 0 : (long)p["total"]);
-					c.Q(c.s.Rows("Licence", "ctype", t).Count(l => (long)l["host"] != 0));
+					c.Q(c.s.Rows("Licence", "ctype", t).Count(l => (long)l["host"] > 0));
 				}
 			});
 			Add(MessageType.LICENCE_ACTIVATEHOST, c =>
@@ -740,8 +740,16 @@ namespace Server
 				DateTime start = Time.toDateTime(c.Q());
 				long end = c.Q();
 				DataRow p = c.s.Rows("LicencePool", "ctype", ctype).FirstOrDefault();
-				bool ok = c.s.Find("Host", host) != null && Licence(c, host) == 0 && p != null && c.s.Rows("Licence", "ctype", ctype).Count(l => (long)l["host"] != 0) < (long)p["total"];
-				if (ok)
+				// A free licence (host -1) of the type and start day is given first, else one of the pool.
+				DataRow free = c.s.Rows("Licence", "host", -1L).FirstOrDefault(l => (long)l["ctype"] == ctype && ((DateTime)l["start"]).Date == start.Date);
+				bool ok = c.s.Find("Host", host) != null && Licence(c, host) == 0 && (free != null || p != null && c.s.Rows("Licence", "ctype", ctype).Count(l => (long)l["host"] > 0) < (long)p["total"]);
+				if (ok && free != null)
+				{
+					free["host"] = host;
+					c.s.Touch(MessageTypes.Updates.LICENCE, (long)free["id"]);
+					c.s.Touch(MessageTypes.Updates.HOST, host);
+				}
+				else if (ok)
 				{
 					bool days = exptype == (long)MessageTypes.LicenceExpirationTypes.Duration;
 					long id = c.s.NewId();

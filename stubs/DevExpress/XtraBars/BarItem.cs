@@ -345,7 +345,12 @@ namespace DevExpress.XtraBars
 		public BarItemLinkCollection Links { get; private set; }
 		public BarManager Manager { get; private set; }
 		public BarLinkUserDefines UserDefine { get; set; }
-		public int UserWidth { get; set; }
+		public int UserWidth
+		{
+			get { return userWidth; }
+			set { userWidth = value; if (ToolItem != null) Item.Apply(ToolItem, this); }
+		}
+		int userWidth;
 	}
 
 	public class BarItemLinkCollection : CollectionBase

@@ -75,7 +75,7 @@ namespace DevExpress.XtraEditors
 
 		protected override void ShowValue()
 		{
-			Inner.Text = EditValue == null ? "" : Properties.GetDisplayText(EditValue);
+			Inner.Text = EditValue == null && !Properties.ReadOnly ? "" : Properties.GetDisplayText(EditValue);
 		}
 	}
 

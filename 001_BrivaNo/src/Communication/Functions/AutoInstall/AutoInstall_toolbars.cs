@@ -37,19 +37,33 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 		// Install and Upgrade pages
 		public LocalizableBarEditItem barEditItemEnumerator, AutoInstall_lookupEdit, AutoInstall_textedit;
 		public LocalizableBarButtonItem barButtonItemSearch, barButtonItemInstall, AutoUpdate_undoButton, barbuttonitem_install_showlog;
-		private RepositoryItemComboBox repositoryItemComboBoxEnumerator;
+		private MeasuredComboBox repositoryItemComboBoxEnumerator;
 		private RepositoryItemLookUpEdit repositoryItemLookUpEditPackage;
 		private RepositoryItemTextEdit repositoryItemTextEditComputer;
 		// Licence page
 		public LocalizableBarButtonItem barButtonItem11;
 		public LocalizableBarEditItem barEditItem5, barEditItem8, barEditItemLicenceTransfer;
 		private AvailableItemLookUpEdit availableItemLookUpEdit1;
-		private RepositoryItemComboBox repositoryItemComboBoxRenew;
+		private MeasuredComboBox repositoryItemComboBoxRenew;
 		private RepositoryItemLookUpEdit repositoryItemLookUpEditTransfer;
 		// Update page
 		public LocalizableBarButtonItem barButtonItemSearchUpdates;
 
 		private INetEnumerator enumerator;
+
+		/// <summary>
+		/// A combo box whose bar item is as wide as its longest item.
+		/// </summary>
+		private class MeasuredComboBox : RepositoryItemComboBox, IMeasureable
+		{
+			public int GetWidth()
+			{
+				string[] items = new string[this.Items.Count];
+				for (int i = 0; i < items.Length; i++)
+					items[i] = Convert.ToString(this.Items[i]);
+				return Main_Begin.MeasureString(items, this.Appearance.Font);
+			}
+		}
 		private Licences.Dispatcher.RenewInfo[] renewList = new Licences.Dispatcher.RenewInfo[0];
 
 		public AutoInstall_toolbars()
@@ -171,6 +185,7 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 		public void SetActivate()
 		{
 			this.barEditItem5.Enabled = this.FocusedLicenceHost() != 0 && this.availableItemLookUpEdit1.HasValidItems;
+			this.barEditItem5.SetSize();
 		}
 
 		/// <summary>
@@ -185,6 +200,7 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			foreach (Licences.Dispatcher.RenewInfo info in this.renewList)
 				this.repositoryItemComboBoxRenew.Items.Add(MainDatabase.GetString(MainDatabase.StringTypes.ClientType, info.type) + " " +
 					info.start.ToString("yyyy.MM.dd") + ":" + info.end.ToString("yyyy.MM.dd"));
+			this.barEditItem8.SetSize();
 			this.barEditItem8.Enabled = node != null && node[tree.colLicenceID] != null && Convert.ToInt64(node[tree.colLicenceID]) > 0 && this.renewList.Length > 0;
 		}
 
@@ -313,7 +329,7 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			this.bar_AutoUpdate = NewBar("Upgrade");
 			this.barLicence = NewBar("Licence");
 			this.bar_SearchUpdates = NewBar("Update");
-			this.repositoryItemComboBoxEnumerator = new RepositoryItemComboBox();
+			this.repositoryItemComboBoxEnumerator = new MeasuredComboBox();
 			this.repositoryItemComboBoxEnumerator.Items.AddRange(new object[] { NetworkChoice, DirectoryChoice });
 			this.repositoryItemComboBoxEnumerator.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 			this.repositoryItemLookUpEditPackage = new RepositoryItemLookUpEdit();
@@ -322,7 +338,7 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			this.repositoryItemLookUpEditPackage.DisplayMember = MainDatabase.MainData.dataColumnInstallPackageRevision.ColumnName;
 			this.repositoryItemTextEditComputer = new RepositoryItemTextEdit();
 			this.availableItemLookUpEdit1 = new AvailableItemLookUpEdit();
-			this.repositoryItemComboBoxRenew = new RepositoryItemComboBox();
+			this.repositoryItemComboBoxRenew = new MeasuredComboBox();
 			this.repositoryItemComboBoxRenew.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 			this.repositoryItemLookUpEditTransfer = new RepositoryItemLookUpEdit();
 			this.repositoryItemLookUpEditTransfer.DataSource = MainDatabase.MainData.dataTableHosts;

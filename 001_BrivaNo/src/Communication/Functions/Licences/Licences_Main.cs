@@ -69,7 +69,6 @@ namespace BrivaNo.Communication.Functions.Licences
 		{
 			this.panelControl3.Visible = false;
 			this.panelControlProduct.Visible = true;
-			this.panelControlProduct.BringToFront();
 		}
 
 		private static TextEdit NewRow(Control parent, string caption, int row)
@@ -116,8 +115,8 @@ namespace BrivaNo.Communication.Functions.Licences
 			this.splitContainerControl1.Name = "splitContainerControl1";
 			this.splitContainerControl1.SplitterPosition = 240;
 			this.splitContainerControl1.Panel1.Controls.Add(this.licences_HostTree1);
-			this.splitContainerControl1.Panel2.Controls.Add(this.panelControlProduct);
 			this.splitContainerControl1.Panel2.Controls.Add(this.panelControl3);
+			this.splitContainerControl1.Panel2.Controls.Add(this.panelControlProduct);
 			this.Controls.Add(this.splitContainerControl1);
 			this.Name = "Licences_Main";
 		}
