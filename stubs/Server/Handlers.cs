@@ -907,7 +907,7 @@ namespace Server
 			});
 			install(0xFFFF0822u, false);
 			install(0xFFFF0825u, true);
-			Add(0xFFFF0823u, c => { string m = c.S(); DataRow i = c.s.Rows("Install").FirstOrDefault(x => (string)x["target"] == m); c.Q(i == null ? 0 : (long)i["id"]); });
+			Add(0xFFFF0823u, c => { string m = c.S(); DataRow i = c.s.Rows("Install").LastOrDefault(x => (string)x["target"] == m); c.Q(i == null ? 0 : (long)i["id"]); });
 			Add(0xFFFF0824u, c => { DataRow i = c.s.Find("Install", c.Q()); c.Strings(i == null ? new string[0] : c.s.Rows("Log").Select(l => (string)l["line"]).Where(l => l.Contains(" on " + (string)i["target"]))); });
 			Add(0xFFFF0826u, c => c.Ids(c.s.Rows("Install").Select(i => (long)i["id"])));
 			Add(0xFFFF0827u, c => { DataRow i = c.s.Find("Install", c.Q()); if (i != null) c.S((string)i["target"]); else c.r.Type = 0; });

@@ -110,6 +110,9 @@ namespace Server
 					return;
 				int events = this["Event"].Rows.Count;
 				Load();
+				// Anything may have changed: every kind is newer for the console.
+				foreach (MessageTypes.Updates u in Enum.GetValues(typeof(MessageTypes.Updates)))
+					Touch(u, 0);
 				Save();
 				for (int i = events; i < this["Event"].Rows.Count; i++)
 					if (EventAdded != null)

@@ -135,6 +135,8 @@ namespace DevExpress.XtraEditors
 				if (combo.SelectedIndex >= 0)
 					UserEdit(RepositoryItemLookUpEditBase.GetMember(Properties.GetRows()[combo.SelectedIndex], Properties.ValueMember));
 			};
+			// The list shows the data source's rows as they are when it opens.
+			combo.DropDown += delegate { ApplyProperties(); };
 		}
 
 		public new RepositoryItemLookUpEdit Properties

@@ -115,7 +115,8 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			if (this.xtraTabControl_Help.SelectedTabPage == this.xtraTabPage_Upgrade)
 			{
 				foreach (TreeListNode node in this.autoUpdate_HostTree1.treeList_hostTree.Selection)
-					names.Add(Convert.ToString(node[this.autoUpdate_HostTree1.treeListColumnName]));
+					if (node.ParentNode == null)
+						names.Add(Convert.ToString(node[this.autoUpdate_HostTree1.treeListColumnName]));
 			}
 			else
 			{
@@ -145,6 +146,8 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			foreach (string name in this.Targets())
 				AutoInstall.Dispatcher.StartInstall(package, name);
 			this.autoInstall_ComputerTree1.RefreshData();
+			if (this.xtraTabControl_Help.SelectedTabPage == this.xtraTabPage_Upgrade)
+				this.autoUpdate_HostTree1.RefreshData();
 		}
 
 		private void AutoUpdate_undoButton_ItemClick(object sender, ItemClickEventArgs e)
@@ -156,6 +159,8 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 					AutoInstall.Dispatcher.AbortInstallation(id);
 			}
 			this.autoInstall_ComputerTree1.RefreshData();
+			if (this.xtraTabControl_Help.SelectedTabPage == this.xtraTabPage_Upgrade)
+				this.autoUpdate_HostTree1.RefreshData();
 		}
 
 		private void barbuttonitem_install_showlog_ItemClick(object sender, ItemClickEventArgs e)
@@ -163,9 +168,13 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			this.autoInstall_ComputerTree1.ComputerTreeList_DoubleClick(sender, EventArgs.Empty);
 		}
 
+		/// <summary>
+		/// Reads the server's update packages anew and shows the connection they come over.
+		/// </summary>
 		private void barButtonItemSearchUpdates_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			MainDatabase.RefreshInstallPackage();
+			Main_Begin.AddPropertiesWindow(0, MainDatabase.Types.InternetConnection);
 		}
 
 		#endregion
@@ -273,6 +282,8 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			this.bar_AutoUpdate.Visible = page == this.xtraTabPage_Upgrade;
 			this.barLicence.Visible = page == this.xtraTabPage_Licence;
 			this.bar_SearchUpdates.Visible = page == this.xtraTabPage_Update;
+			if (page == this.xtraTabPage_Upgrade)
+				this.autoUpdate_HostTree1.RefreshData();
 		}
 
 		public override void RefreshLocal()

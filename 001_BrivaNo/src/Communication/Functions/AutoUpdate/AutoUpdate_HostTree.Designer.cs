@@ -337,6 +337,32 @@ namespace BrivaNo.Communication.Functions.AutoUpdate
             Main_Begin.main.autoInstall_toolbars1.AutoUpdate_undoButton.Enabled = true;
         }
 
+        /// <summary>
+        /// Fills the tree with the hosts, each with its install status and, under it, the agent
+        /// versions the server keeps for it.
+        /// </summary>
+        public void RefreshData()
+        {
+            DataBase.MainDatabase db = DataBase.MainDatabase.MainData;
+            treeList_hostTree.BeginUnboundLoad();
+            treeList_hostTree.Nodes.Clear();
+            foreach (System.Data.DataRow host in db.dataTableHosts.Select("", db.dataColumnHostName.ColumnName))
+            {
+                string name = (string)host[db.dataColumnHostName];
+                long install = AutoInstall.Dispatcher.GetTargetInstallation(name);
+                string info = "";
+                if (install != 0)
+                {
+                    AutoInstall.Dispatcher.InstallationStatus status = AutoInstall.Dispatcher.GetInstallStatus(install);
+                    info = AutoInstall.Dispatcher.BuildString(status.status, status.process);
+                }
+                DevExpress.XtraTreeList.Nodes.TreeListNode node = treeList_hostTree.AppendNode(new object[] { name, 0, info, install }, null);
+                foreach (Dispatcher.VersionInfo version in Dispatcher.GetVersionInfos((long)host[db.dataColumnHostID]))
+                    treeList_hostTree.AppendNode(new object[] { version.revision + " " + version.description, -1, version.time.ToString(), null }, node);
+            }
+            treeList_hostTree.EndUnboundLoad();
+        }
+
         public override void RefreshLocal()
         {
             base.RefreshLocal();
