@@ -158,15 +158,25 @@ namespace DevExpress.XtraEditors
 		{
 			ComboBox combo = (ComboBox)Inner;
 			combo.Enabled = !Properties.ReadOnly;
+			Fill();
+			base.ApplyProperties();
+		}
+
+		void Fill()
+		{
+			ComboBox combo = (ComboBox)Inner;
 			combo.Items.Clear();
 			foreach (object row in Properties.GetRows())
 				combo.Items.Add(Convert.ToString(RepositoryItemLookUpEditBase.GetMember(row, Properties.DisplayMember)));
-			base.ApplyProperties();
 		}
 
 		protected override void ShowValue()
 		{
-			((ComboBox)Inner).SelectedIndex = EditValue == null ? -1 : Properties.FindRow(EditValue);
+			int index = EditValue == null ? -1 : Properties.FindRow(EditValue);
+			// A row added to the data source since the list was filled.
+			if (index >= ((ComboBox)Inner).Items.Count)
+				Fill();
+			((ComboBox)Inner).SelectedIndex = index;
 		}
 	}
 
