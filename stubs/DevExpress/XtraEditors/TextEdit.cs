@@ -12,6 +12,8 @@ namespace DevExpress.XtraEditors
 		public TextEdit()
 		{
 			Host(CreateInner());
+			// Settings made at the user's first keystroke would show the value before it, and Mono's caret with it.
+			SetProperties(CreateProperties());
 			TextBox box = Inner as TextBox;
 			if (box != null)
 			{

@@ -39,7 +39,7 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 		public LocalizableBarButtonItem barButtonItemSearch, barButtonItemInstall, AutoUpdate_undoButton, barbuttonitem_install_showlog;
 		private MeasuredComboBox repositoryItemComboBoxEnumerator;
 		private RepositoryItemLookUpEdit repositoryItemLookUpEditPackage;
-		private RepositoryItemTextEdit repositoryItemTextEditComputer;
+		private MeasuredTextEdit repositoryItemTextEditComputer;
 		// Licence page
 		public LocalizableBarButtonItem barButtonItem11;
 		public LocalizableBarEditItem barEditItem5, barEditItem8, barEditItemLicenceTransfer;
@@ -62,6 +62,17 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 				for (int i = 0; i < items.Length; i++)
 					items[i] = Convert.ToString(this.Items[i]);
 				return Main_Begin.MeasureString(items, this.Appearance.Font);
+			}
+		}
+
+		/// <summary>
+		/// A text box whose bar item is as wide as its null text.
+		/// </summary>
+		private class MeasuredTextEdit : RepositoryItemTextEdit, IMeasureable
+		{
+			public int GetWidth()
+			{
+				return Main_Begin.MeasureString(new string[] { this.NullText }, this.Appearance.Font);
 			}
 		}
 		private Licences.Dispatcher.RenewInfo[] renewList = new Licences.Dispatcher.RenewInfo[0];
@@ -347,7 +358,8 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			this.repositoryItemLookUpEditPackage.DataSource = MainDatabase.MainData.dataTableInstallPackage;
 			this.repositoryItemLookUpEditPackage.ValueMember = MainDatabase.MainData.dataColumnInstallPackageId.ColumnName;
 			this.repositoryItemLookUpEditPackage.DisplayMember = MainDatabase.MainData.dataColumnInstallPackageRevision.ColumnName;
-			this.repositoryItemTextEditComputer = new RepositoryItemTextEdit();
+			this.repositoryItemTextEditComputer = new MeasuredTextEdit();
+			this.repositoryItemTextEditComputer.NullText = "Computer name";
 			this.availableItemLookUpEdit1 = new AvailableItemLookUpEdit();
 			this.repositoryItemComboBoxRenew = new MeasuredComboBox();
 			this.repositoryItemComboBoxRenew.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
