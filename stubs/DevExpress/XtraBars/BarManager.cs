@@ -126,6 +126,16 @@ namespace DevExpress.XtraBars
 				if (c != null && c.Dock == side)
 					return c;
 			}
+			// The designer's dock controls, added top, bottom, left, right, take the sides in that order.
+			foreach (object o in dockControls)
+			{
+				BarDockControl c = o as BarDockControl;
+				if (c != null && c.Dock == DockStyle.None)
+				{
+					c.Dock = side;
+					return c;
+				}
+			}
 			BarDockControl created = new BarDockControl();
 			created.Dock = side;
 			dockControls.Add(created);
