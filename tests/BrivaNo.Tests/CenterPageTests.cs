@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
+using System.Xml;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.AutoInstall;
 using BrivaNo.Communication.Functions.Licences;
@@ -25,10 +27,12 @@ namespace BrivaNo.Tests
 	public class CenterPageTests
 	{
 		AutoInstall_toolbars center;
+		string dataFile;
 
 		public CenterPageTests(ProgramFixture program)
 		{
 			MainWindow.Open(program.Port);
+			dataFile = program.DataFile;
 			center = Main_Begin.main.autoInstall_toolbars1;
 		}
 
@@ -97,6 +101,27 @@ namespace BrivaNo.Tests
 			Assert.NotEqual(0, id);
 			Assert.NotEqual("", Node(tree, name, "PC-BELA")[2]);
 			InstallDispatcher.DeleteInstallation(id);
+		}
+
+		[Fact]
+		public void PackageGoneFromTheServerLeavesThePackageList()
+		{
+			Assert.True(UpdateDispatcher.CreateUpdatePackage(UpdateDispatcher.Update.Client, 0x01080000));
+			MainDatabase.RefreshInstallPackage();
+			string revision = MainDatabase.MainData.dataColumnInstallPackageRevision.ColumnName + "='1.8-hotfix#0'";
+			Assert.Single(MainDatabase.MainData.dataTableInstallPackage.Select(revision));
+			// The user takes the package out of the server's data file.
+			XmlDocument data = new XmlDocument();
+			data.Load(dataFile);
+			XmlNode package = data.SelectSingleNode("/Server/Package[@revision='" + 0x01080000 + "']");
+			package.ParentNode.RemoveChild(package);
+			data.Save(dataFile);
+			for (int i = 0; i < 50 && MainDatabase.MainData.dataTableInstallPackage.Select(revision).Length > 0; i++)
+			{
+				Thread.Sleep(100);
+				MainDatabase.RefreshInstallPackage();
+			}
+			Assert.Empty(MainDatabase.MainData.dataTableInstallPackage.Select(revision));
 		}
 	}
 }

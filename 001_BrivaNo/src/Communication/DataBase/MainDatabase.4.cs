@@ -71,7 +71,7 @@ namespace BrivaNo.Communication.DataBase
 								// Only rows whose type is at or above EOSCCSERVER are removed when
 								// the server no longer lists them. Rows of lower types stay in the
 								// table.
-								if ((short) rows [j] [MainData.dataColumnInstallPackageType] >= (short) ServerCommunication.MessageTypes.Header.EOSCCSERVER)
+								if ((long) rows [j] [MainData.dataColumnInstallPackageType] >= (short) ServerCommunication.MessageTypes.Header.EOSCCSERVER)
 								{
 									// The ID-based delete and RemoveRow can both reach the same
 									// row. A row that is already gone raises
@@ -111,7 +111,7 @@ namespace BrivaNo.Communication.DataBase
 				{
 					try
 					{
-						if ((short) rows [j] [MainData.dataColumnInstallPackageType] >= (short) ServerCommunication.MessageTypes.Header.EOSCCSERVER)
+						if ((long) rows [j] [MainData.dataColumnInstallPackageType] >= (short) ServerCommunication.MessageTypes.Header.EOSCCSERVER)
 						{
 							DeleteCondition (MainData.dataTableInstallPackage, MainData.dataColumnInstallPackageId.ColumnName + " = " + ((long) rows [j] [MainData.dataColumnInstallPackageId]).ToString ( ));
 							RemoveRow (MainData.dataTableInstallPackage, rows [j]);
