@@ -100,7 +100,7 @@ namespace DevExpress.XtraBars
 				return;
 			built = true;
 			foreach (BarItem item in items)
-				item.Links.ClearLinks(this);
+				item.Links.ClearLinks();
 			ArrayList sorted = new ArrayList(bars);
 			sorted.Sort(new RowComparer());
 			foreach (DockStyle side in new DockStyle[] { DockStyle.Top, DockStyle.Bottom, DockStyle.Left, DockStyle.Right })
@@ -126,11 +126,11 @@ namespace DevExpress.XtraBars
 				if (c != null && c.Dock == side)
 					return c;
 			}
-			// Dock controls of the designer that name no side take them in the order they were added: top, bottom, left, right.
+			// The designer's dock controls, added top, bottom, left, right, take the sides in that order.
 			foreach (object o in dockControls)
 			{
 				BarDockControl c = o as BarDockControl;
-				if (c != null && c.Dock == DockStyle.None && c.Parent != null)
+				if (c != null && c.Dock == DockStyle.None)
 				{
 					c.Dock = side;
 					return c;
@@ -284,9 +284,6 @@ namespace DevExpress.XtraBars
 			Strip.Visible = visible && !optionsBar.Hidden;
 			if (Side == System.Windows.Forms.DockStyle.Left || Side == System.Windows.Forms.DockStyle.Right)
 				Strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
-			// The old strip's links go, also from items of another manager merged into this bar.
-			foreach (BarItemLink link in itemLinks)
-				link.Item.Links.RemoveLink(link);
 			itemLinks.ClearLinks();
 			Strip.Tag = this;
 			manager.Fill(Strip.Items, linksPersistInfo, itemLinks, this, Strip is MenuStrip);

@@ -12,6 +12,8 @@ namespace DevExpress.XtraEditors
 		public TextEdit()
 		{
 			Host(CreateInner());
+			// Settings made at the user's first keystroke would show the value before it, and Mono's caret with it.
+			SetProperties(CreateProperties());
 			TextBox box = Inner as TextBox;
 			if (box != null)
 			{
@@ -75,7 +77,7 @@ namespace DevExpress.XtraEditors
 
 		protected override void ShowValue()
 		{
-			Inner.Text = EditValue == null ? "" : Properties.GetDisplayText(EditValue);
+			Inner.Text = EditValue == null && !Properties.ReadOnly ? "" : Properties.GetDisplayText(EditValue);
 		}
 	}
 

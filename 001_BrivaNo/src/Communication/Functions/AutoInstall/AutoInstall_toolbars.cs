@@ -37,19 +37,44 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 		// Install and Upgrade pages
 		public LocalizableBarEditItem barEditItemEnumerator, AutoInstall_lookupEdit, AutoInstall_textedit;
 		public LocalizableBarButtonItem barButtonItemSearch, barButtonItemInstall, AutoUpdate_undoButton, barbuttonitem_install_showlog;
-		private RepositoryItemComboBox repositoryItemComboBoxEnumerator;
+		private MeasuredComboBox repositoryItemComboBoxEnumerator;
 		private RepositoryItemLookUpEdit repositoryItemLookUpEditPackage;
-		private RepositoryItemTextEdit repositoryItemTextEditComputer;
+		private MeasuredTextEdit repositoryItemTextEditComputer;
 		// Licence page
 		public LocalizableBarButtonItem barButtonItem11;
 		public LocalizableBarEditItem barEditItem5, barEditItem8, barEditItemLicenceTransfer;
 		private AvailableItemLookUpEdit availableItemLookUpEdit1;
-		private RepositoryItemComboBox repositoryItemComboBoxRenew;
+		private MeasuredComboBox repositoryItemComboBoxRenew;
 		private RepositoryItemLookUpEdit repositoryItemLookUpEditTransfer;
 		// Update page
 		public LocalizableBarButtonItem barButtonItemSearchUpdates;
 
 		private INetEnumerator enumerator;
+
+		/// <summary>
+		/// A combo box whose bar item is as wide as its longest item.
+		/// </summary>
+		private class MeasuredComboBox : RepositoryItemComboBox, IMeasureable
+		{
+			public int GetWidth()
+			{
+				string[] items = new string[this.Items.Count];
+				for (int i = 0; i < items.Length; i++)
+					items[i] = Convert.ToString(this.Items[i]);
+				return Main_Begin.MeasureString(items, this.Appearance.Font);
+			}
+		}
+
+		/// <summary>
+		/// A text box whose bar item is as wide as its null text.
+		/// </summary>
+		private class MeasuredTextEdit : RepositoryItemTextEdit, IMeasureable
+		{
+			public int GetWidth()
+			{
+				return Main_Begin.MeasureString(new string[] { this.NullText }, this.Appearance.Font);
+			}
+		}
 		private Licences.Dispatcher.RenewInfo[] renewList = new Licences.Dispatcher.RenewInfo[0];
 
 		public AutoInstall_toolbars()
@@ -101,7 +126,8 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			if (this.xtraTabControl_Help.SelectedTabPage == this.xtraTabPage_Upgrade)
 			{
 				foreach (TreeListNode node in this.autoUpdate_HostTree1.treeList_hostTree.Selection)
-					names.Add(Convert.ToString(node[this.autoUpdate_HostTree1.treeListColumnName]));
+					if (node.ParentNode == null)
+						names.Add(Convert.ToString(node[this.autoUpdate_HostTree1.treeListColumnName]));
 			}
 			else
 			{
@@ -131,6 +157,8 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			foreach (string name in this.Targets())
 				AutoInstall.Dispatcher.StartInstall(package, name);
 			this.autoInstall_ComputerTree1.RefreshData();
+			if (this.xtraTabControl_Help.SelectedTabPage == this.xtraTabPage_Upgrade)
+				this.autoUpdate_HostTree1.RefreshData();
 		}
 
 		private void AutoUpdate_undoButton_ItemClick(object sender, ItemClickEventArgs e)
@@ -142,6 +170,8 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 					AutoInstall.Dispatcher.AbortInstallation(id);
 			}
 			this.autoInstall_ComputerTree1.RefreshData();
+			if (this.xtraTabControl_Help.SelectedTabPage == this.xtraTabPage_Upgrade)
+				this.autoUpdate_HostTree1.RefreshData();
 		}
 
 		private void barbuttonitem_install_showlog_ItemClick(object sender, ItemClickEventArgs e)
@@ -149,9 +179,13 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			this.autoInstall_ComputerTree1.ComputerTreeList_DoubleClick(sender, EventArgs.Empty);
 		}
 
+		/// <summary>
+		/// Reads the server's update packages anew and shows the connection they come over.
+		/// </summary>
 		private void barButtonItemSearchUpdates_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			MainDatabase.RefreshInstallPackage();
+			Main_Begin.AddPropertiesWindow(0, MainDatabase.Types.InternetConnection);
 		}
 
 		#endregion
@@ -171,6 +205,7 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 		public void SetActivate()
 		{
 			this.barEditItem5.Enabled = this.FocusedLicenceHost() != 0 && this.availableItemLookUpEdit1.HasValidItems;
+			this.barEditItem5.SetSize();
 		}
 
 		/// <summary>
@@ -185,6 +220,7 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			foreach (Licences.Dispatcher.RenewInfo info in this.renewList)
 				this.repositoryItemComboBoxRenew.Items.Add(MainDatabase.GetString(MainDatabase.StringTypes.ClientType, info.type) + " " +
 					info.start.ToString("yyyy.MM.dd") + ":" + info.end.ToString("yyyy.MM.dd"));
+			this.barEditItem8.SetSize();
 			this.barEditItem8.Enabled = node != null && node[tree.colLicenceID] != null && Convert.ToInt64(node[tree.colLicenceID]) > 0 && this.renewList.Length > 0;
 		}
 
@@ -257,6 +293,8 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			this.bar_AutoUpdate.Visible = page == this.xtraTabPage_Upgrade;
 			this.barLicence.Visible = page == this.xtraTabPage_Licence;
 			this.bar_SearchUpdates.Visible = page == this.xtraTabPage_Update;
+			if (page == this.xtraTabPage_Upgrade)
+				this.autoUpdate_HostTree1.RefreshData();
 		}
 
 		public override void RefreshLocal()
@@ -313,16 +351,17 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			this.bar_AutoUpdate = NewBar("Upgrade");
 			this.barLicence = NewBar("Licence");
 			this.bar_SearchUpdates = NewBar("Update");
-			this.repositoryItemComboBoxEnumerator = new RepositoryItemComboBox();
+			this.repositoryItemComboBoxEnumerator = new MeasuredComboBox();
 			this.repositoryItemComboBoxEnumerator.Items.AddRange(new object[] { NetworkChoice, DirectoryChoice });
 			this.repositoryItemComboBoxEnumerator.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 			this.repositoryItemLookUpEditPackage = new RepositoryItemLookUpEdit();
 			this.repositoryItemLookUpEditPackage.DataSource = MainDatabase.MainData.dataTableInstallPackage;
 			this.repositoryItemLookUpEditPackage.ValueMember = MainDatabase.MainData.dataColumnInstallPackageId.ColumnName;
 			this.repositoryItemLookUpEditPackage.DisplayMember = MainDatabase.MainData.dataColumnInstallPackageRevision.ColumnName;
-			this.repositoryItemTextEditComputer = new RepositoryItemTextEdit();
+			this.repositoryItemTextEditComputer = new MeasuredTextEdit();
+			this.repositoryItemTextEditComputer.NullText = "Computer name";
 			this.availableItemLookUpEdit1 = new AvailableItemLookUpEdit();
-			this.repositoryItemComboBoxRenew = new RepositoryItemComboBox();
+			this.repositoryItemComboBoxRenew = new MeasuredComboBox();
 			this.repositoryItemComboBoxRenew.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 			this.repositoryItemLookUpEditTransfer = new RepositoryItemLookUpEdit();
 			this.repositoryItemLookUpEditTransfer.DataSource = MainDatabase.MainData.dataTableHosts;
