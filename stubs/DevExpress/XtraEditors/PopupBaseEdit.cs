@@ -230,19 +230,66 @@ namespace DevExpress.XtraEditors
 			if (popup == null)
 				return;
 			Properties.RaisePopup(this);
-			ToolStripDropDown dropDown = new ToolStripDropDown();
-			ToolStripControlHost host = new ToolStripControlHost(popup);
-			host.AutoSize = false;
-			host.Size = new System.Drawing.Size(Math.Max(Width, popup.Width), popup.Height);
-			dropDown.Items.Add(host);
-			dropDown.Closed += delegate
+			popup.Visible = true;
+			// A borderless form owned by the editor's form: under Mono a ToolStripDropDown never gets the keyboard.
+			Form dropDown = new Form();
+			dropDown.FormBorderStyle = FormBorderStyle.None;
+			dropDown.ShowInTaskbar = false;
+			dropDown.StartPosition = FormStartPosition.Manual;
+			dropDown.Location = PointToScreen(new System.Drawing.Point(0, Height));
+			dropDown.Size = new System.Drawing.Size(Math.Max(Width, popup.Width), popup.Height);
+			dropDown.Left = Math.Max(0, Math.Min(dropDown.Left, Screen.FromControl(this).WorkingArea.Right - dropDown.Width));
+			popup.Location = System.Drawing.Point.Empty;
+			dropDown.Controls.Add(popup);
+			dropDown.KeyPreview = true;
+			dropDown.KeyDown += delegate(object s, KeyEventArgs k) { if (k.KeyCode == Keys.Escape) dropDown.Close(); };
+			dropDown.Deactivate += delegate { dropDown.Close(); };
+			OuterClick outerClick = new OuterClick(dropDown);
+			Application.AddMessageFilter(outerClick);
+			dropDown.FormClosing += delegate
 			{
+				Application.RemoveMessageFilter(outerClick);
+				EndEdits(popup);
+				// The popup control outlives the form.
+				dropDown.Controls.Remove(popup);
 				CloseUpEventArgs e = new CloseUpEventArgs(EditValue);
 				Properties.RaiseCloseUp(this, e);
 				if (e.AcceptValue)
 					UserEdit(e.Value);
 			};
-			dropDown.Show(this, 0, Height);
+			dropDown.Show(FindForm());
+		}
+
+		// Grids in the popup keep what was typed, the new row too, as when their focus leaves.
+		static void EndEdits(Control control)
+		{
+			DataGridView grid = control as DataGridView;
+			if (grid != null && grid.EndEdit() && grid.DataSource != null)
+				((CurrencyManager)grid.BindingContext[grid.DataSource, grid.DataMember]).EndCurrentEdit();
+			foreach (Control child in control.Controls)
+				EndEdits(child);
+		}
+
+		// Closes the popup form on a mouse press outside it; without a window manager it is never deactivated.
+		class OuterClick : IMessageFilter
+		{
+			readonly Form form;
+
+			public OuterClick(Form form)
+			{
+				this.form = form;
+			}
+
+			public bool PreFilterMessage(ref Message m)
+			{
+				const int WM_LBUTTONDOWN = 0x201, WM_RBUTTONDOWN = 0x204;
+				if (m.Msg != WM_LBUTTONDOWN && m.Msg != WM_RBUTTONDOWN)
+					return false;
+				Control target = Control.FromHandle(m.HWnd);
+				if (target == null || target.FindForm() != form)
+					form.Close();
+				return false;
+			}
 		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -119,8 +120,9 @@ namespace BrivaNo.Communication.Functions.Properties
 				neg.Visible = true;
 				view.Columns.Add(neg);
 			}
+			view.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
 			grid.MainView = view;
-			grid.DataSource = t;
+			grid.DataSource = new DataView(t);
 			grid.Dock = DockStyle.Fill;
 			popup.Controls.Add(grid);
 			popup.Size = new System.Drawing.Size(240, 160);
@@ -201,8 +203,13 @@ namespace BrivaNo.Communication.Functions.Properties
 			// 
 			// repository items
 			// 
+			this.repositoryItemSecurityEdit.Buttons.AddRange(new EditorButton[] {new EditorButton(ButtonPredefines.Combo)});
+			this.repositoryItemPopupContainerEditUser.Buttons.AddRange(new EditorButton[] {new EditorButton(ButtonPredefines.Combo)});
+			this.repositoryItemPopupContainerEditProcess.Buttons.AddRange(new EditorButton[] {new EditorButton(ButtonPredefines.Combo)});
+			this.repositoryItemPopupContainerEditPath.Buttons.AddRange(new EditorButton[] {new EditorButton(ButtonPredefines.Combo)});
 			this.repositoryItemSecurityEdit.PopupControl = this.popupContainerControlSecurity;
 			this.securityEditor.AttribsChanged += new EventHandler(this.securityEditor_AttribsChanged);
+			this.repositoryItemSecurityEdit.CloseUp += new CloseUpEventHandler(this.repositoryItemSecurityEdit_CloseUp);
 			this.repositoryItemPopupContainerEditUser.PopupControl = this.popupContainerControlRepositoryUser;
 			this.repositoryItemPopupContainerEditProcess.PopupControl = this.popupContainerControlProcess;
 			this.repositoryItemPopupContainerEditPath.PopupControl = this.popupContainerControlPath;
@@ -265,6 +272,11 @@ namespace BrivaNo.Communication.Functions.Properties
 		{
 			if (dataTableProperties.Rows.Count > 0)
 				dataTableProperties.Rows[0]["Security"] = securityEditor.Attribs;
+		}
+
+		private void repositoryItemSecurityEdit_CloseUp(object sender, CloseUpEventArgs e)
+		{
+			e.Value = securityEditor.Attribs;
 		}
 
 		private void data_Changed(object sender, DataColumnChangeEventArgs e)
