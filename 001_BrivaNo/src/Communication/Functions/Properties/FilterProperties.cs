@@ -92,6 +92,9 @@ namespace BrivaNo.Communication.Functions.Properties
 			dataTableUsers.RowDeleted += new DataRowChangeEventHandler(data_RowChanged);
 			dataTablePath.RowDeleted += new DataRowChangeEventHandler(data_RowChanged);
 			dataTableProcess.RowDeleted += new DataRowChangeEventHandler(data_RowChanged);
+			dataTableUsers.RowChanged += new DataRowChangeEventHandler(data_RowChanged);
+			dataTablePath.RowChanged += new DataRowChangeEventHandler(data_RowChanged);
+			dataTableProcess.RowChanged += new DataRowChangeEventHandler(data_RowChanged);
 			// The log filter sets its own type and updater and then refreshes itself.
 			if (GetType() == typeof(FilterProperties))
 				RefreshData();
