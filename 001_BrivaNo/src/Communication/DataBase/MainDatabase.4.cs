@@ -135,8 +135,8 @@ namespace BrivaNo.Communication.DataBase
 		}
 
 		/// <summary>
-		/// Runs the same ordered merge for rule groups. Only rows with a nonzero real ID take part,
-		/// so rows with real ID 0 are never updated or removed here.
+		/// Runs the same ordered merge for rule groups. Only group rows with a nonzero real ID take
+		/// part; the members of a group are merged by RefreshGroupBlockers.
 		/// </summary>
 		public static void RefreshRuleGroups()
 		{
@@ -146,7 +146,7 @@ namespace BrivaNo.Communication.DataBase
 				long [] ruleGroups = rd.GetBlockerIDs ( );
 				sort (ruleGroups);
 				// Rows are sorted by real ID to match the sorted server IDs.
-				System.Data.DataRow [] rows = MainData.dataTableRuleGroups.Select (MainData.dataColumnRealID.ColumnName + "<> 0", MainData.dataColumnRealID.ColumnName);
+				System.Data.DataRow [] rows = MainData.dataTableRuleGroups.Select (MainData.dataColumnRealID.ColumnName + "<> 0 and " + MainData.dataColumnRuleGroupType.ColumnName + " = " + (short) MainDatabase.Types.Role, MainData.dataColumnRealID.ColumnName);
 				int i = 0, j = 0;
 				while (i < ruleGroups.Length && j < rows.Length)
 					try

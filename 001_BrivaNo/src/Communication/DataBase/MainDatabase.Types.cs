@@ -25,7 +25,7 @@ namespace BrivaNo.Communication.DataBase
 			Quarantine			= 7,
 			Role				= 8,
 			Bound				= 8,
-			RuleGroup			= 9,
+			RuleGroup			= 8,
 			Rule				= 10,
 			Other				= 11,
 			AutoReport			= 12,
