@@ -1,0 +1,150 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using BrivaNo.Communication.DataBase;
+using BrivaNo.Communication.Functions.Blockers;
+using BrivaNo.Communication.Functions.Properties;
+using BrivaNo.Communication.PropertyWindows;
+using DevExpress.XtraBars;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Xunit;
+using Blockers = BrivaNo.Communication.Functions.Blockers.Dispatcher;
+
+namespace BrivaNo.Tests
+{
+	/// <summary>
+	/// New filters, log filters, device and printer filters, quarantines and rule groups from the
+	/// main window's buttons, against the stand-in server.
+	/// </summary>
+	[Collection("Program")]
+	public class BlockerTests
+	{
+		public BlockerTests(ProgramFixture program)
+		{
+			MainWindow.Open(program.Port);
+		}
+
+		static object Call(object target, string method, params object[] args)
+		{
+			return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
+		}
+
+		static object Field(object target, string name)
+		{
+			for (Type t = target.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+				if (f != null)
+					return f.GetValue(target);
+			}
+			return null;
+		}
+
+		/// <summary>Clicks the button as the tool bar does; the id of the blocker it made and its open property window.</summary>
+		static long Click(BarItem button, IBlockerDispatcher kind, out IPropertyBase window)
+		{
+			long[] before = kind.GetBlockerIDs();
+			typeof(BarItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { null });
+			long id = kind.GetBlockerIDs().Except(before).Single();
+			window = ((PropertyWindowBase)Main_Begin.main.MY_dP_Properties.view_Properties_onPanels1.Controls[0]).getPropertiesWindow();
+			Assert.Equal(id, window.BlockerID);
+			return id;
+		}
+
+		[Fact]
+		public void NewFilterSavesAPathAddedToItsList()
+		{
+			IPropertyBase window;
+			long id = Click(Main_Begin.main.barButtonItem_MBTBFI_NewFilter, Blockers.filterDispatcher, out window);
+			Assert.Equal("New Filter", window.name);
+			// A row added in the path popup's grid is the only change.
+			((DataTable)Field(window, "dataTablePath")).Rows.Add(new object[] { "C:\\Secret\\*", true });
+			Assert.True(window.Modified());
+			window.BlockerSave();
+			Assert.Equal(new[] { "-C:\\Secret\\*" }, Blockers.filterDispatcher.GetFilterInfo(id).Path);
+			Blockers.filterDispatcher.DeleteBlocker(id);
+		}
+
+		[Fact]
+		public void NewLogFilterSavesItsProcessesWithoutFlags()
+		{
+			IPropertyBase window;
+			long id = Click(Main_Begin.main.barButtonItem_MBTBLF_NewLogFilter, Blockers.logfilterDispatcher, out window);
+			Assert.IsType<LogFilterProperties>(window);
+			((DataTable)Field(window, "dataTableProcess")).Rows.Add(new object[] { "winword.exe" });
+			window.BlockerSave();
+			Assert.Equal(new[] { "winword.exe" }, Blockers.logfilterDispatcher.GetFilterInfo(id).Processes);
+			Blockers.logfilterDispatcher.DeleteBlocker(id);
+		}
+
+		[Fact]
+		public void DeviceMenuMakesADeviceFilter()
+		{
+			IPropertyBase window;
+			long id = Click(Main_Begin.main.barButtonItem_MBTBDE_NewUSBcont, Blockers.specialDeviceDispatcher, out window);
+			Assert.IsType<SpecialDeviceProperties>(window);
+			Assert.Equal("New Special Device Filter", Blockers.specialDeviceDispatcher.GetBlockerName(id));
+			Blockers.specialDeviceDispatcher.DeleteBlocker(id);
+		}
+
+		[Fact]
+		public void NewPrinterFilterKeepsItsNewName()
+		{
+			IPropertyBase window;
+			long id = Click(Main_Begin.main.barButtonItem_MBTBPRI_NewPrinter, Blockers.printerDispatcher, out window);
+			((DataTable)Field(window, "dataTableProperties")).Rows[0]["Name"] = "Laser only";
+			window.BlockerSave();
+			Assert.Equal("Laser only", Blockers.printerDispatcher.GetBlockerName(id));
+			Blockers.printerDispatcher.DeleteBlocker(id);
+		}
+
+		[Fact]
+		public void NewQuarantineOpensItsWindow()
+		{
+			IPropertyBase window;
+			long id = Click(Main_Begin.main.barButtonItem_MBTBQ_NewQuarantines, Blockers.quarantineDispatcher, out window);
+			Assert.IsType<QuarantineProperties>(window);
+			Assert.Equal("New Quarantine", window.name);
+			Blockers.quarantineDispatcher.DeleteBlocker(id);
+		}
+
+		[Fact]
+		public void NewRuleGroupKeepsADroppedFilterOverARefresh()
+		{
+			long filter = Blockers.filterDispatcher.AddBlocker("Member of a group");
+			MainDatabase.RefreshData();
+			IPropertyBase window;
+			long group = Click(Main_Begin.main.barButtonItem_MBTBRG_NewGroup, Blockers.ruleDispatcher, out window);
+			RuleTree tree = Main_Begin.main.dP_Rules1.ruleTree1;
+			// What a drop from the Filters panel onto the group does.
+			Call(tree, "AddBlocker", MainDatabase.GetRuleID(group, true), filter);
+			Assert.Equal(new[] { filter }, Blockers.ruleDispatcher.GetGroupBlockers(group));
+			MainDatabase.RefreshData();
+			// Another group changes; this one does not.
+			long other = Blockers.ruleDispatcher.AddBlocker("Other group");
+			MainDatabase.RefreshData();
+			Assert.Single(MainDatabase.MainData.dataTableRuleGroups.Select(MainDatabase.MainData.dataColumnRealID.ColumnName + "=" + filter + " and " +
+				MainDatabase.MainData.dataColumnRuleGroupParentID.ColumnName + "=" + MainDatabase.GetRuleID(group, true)));
+			Blockers.ruleDispatcher.DeleteBlocker(other);
+			Blockers.ruleDispatcher.DeleteBlocker(group);
+			Blockers.filterDispatcher.DeleteBlocker(filter);
+		}
+
+		[Fact]
+		public void DeleteRemovesARuleGroupLoadedFromTheServer()
+		{
+			long group = Blockers.ruleDispatcher.AddBlocker("Loaded group");
+			MainDatabase.DeleteAllTableRows();
+			MainDatabase.RefreshData();
+			RuleTree tree = Main_Begin.main.dP_Rules1.ruleTree1;
+			TreeList list = (TreeList)Field(tree, "ruleTreeBase1");
+			TreeListNode node = (TreeListNode)Call(tree, "findNode", group);
+			list.Selection.Clear();
+			list.Selection.Add(node);
+			tree.DeleteSelection();
+			Assert.DoesNotContain(group, Blockers.ruleDispatcher.GetBlockerIDs());
+		}
+	}
+}
