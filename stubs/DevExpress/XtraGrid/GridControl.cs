@@ -157,6 +157,12 @@ namespace DevExpress.XtraGrid
 		void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
 		{
 			GridColumn c = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
+			// The column's options can change after its grid column was made.
+			if (c != null && (!c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly))
+			{
+				e.Cancel = true;
+				return;
+			}
 			if (c == null || c.ColumnEdit == null || c.ColumnEdit is RepositoryItemCheckEdit || View == null)
 				return;
 			e.Cancel = true;
