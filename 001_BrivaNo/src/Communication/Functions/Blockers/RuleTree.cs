@@ -266,8 +266,10 @@ namespace BrivaNo.Communication.Functions.Blockers
 
             // A plain click with no drag ends with Scroll, which this control's drop handler sets
             // for rejected drops; combined with the hit still being on the edit box and the node
-            // still selected, it is treated as a click that opens the properties window.
-            if (done == DragDropEffects.Scroll && ruleTreeBase1.CalcHitInfo(point).HitInfoType == HitInfoType.EditBox && ruleTreeBase1.Selection.Contains(node))
+            // still selected, it is treated as a click that opens the properties window. Under Mono
+            // such a click drops nowhere and ends with None, on the node's cell.
+            HitInfoType hit = ruleTreeBase1.CalcHitInfo(point).HitInfoType;
+            if ((done == DragDropEffects.Scroll || done == DragDropEffects.None) && (hit == HitInfoType.EditBox || hit == HitInfoType.Cell) && ruleTreeBase1.Selection.Contains(node))
             {
                 // A RealID of 0 has no backing object, so there is nothing to open.
                 if ((long)node[colRealID] == 0)
