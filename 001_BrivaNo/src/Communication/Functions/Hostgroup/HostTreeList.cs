@@ -640,10 +640,9 @@ namespace BrivaNo.Communication.Functions.Hostgroup
                 // coordinates, so the point is converted before the hit test.
                 p = PointToClient(p);
                 node = this.CalcHitInfo(p).Node;
-                // Dropping on empty space, on the all-hosts node's own entry or on a node with the
-                // akcionData image does nothing. In that case base.OnDragDrop is not reached
-                // either.
-                if (node == null || !IsNodeValidReportTarget(node))
+                // Dropping on empty space or on a node with the akcionData image does nothing. In
+                // that case base.OnDragDrop is not reached either.
+                if (node == null || GetNodeType(node) != MainDatabase.Types.EveryHost && !IsNodeValidReportTarget(node))
                 {
                     return;
                 }
