@@ -197,16 +197,14 @@ namespace BrivaNo.Dock_Panels
 		}
 
 		/// <summary>
-		/// Takes a closed window out of the chooser; the first one left is selected.
+		/// Takes a closed window out of the chooser; the first one left is selected and brought to the front.
 		/// </summary>
 		public void barEditItemRemove(long id, MainDatabase.Types type)
 		{
 			ImageComboBoxItem item = FindItem(id, type);
 			if (item != null)
 				repositoryItemImageComboBox_DPProp.Items.RemoveAt(repositoryItemImageComboBox_DPProp.Items.IndexOf(item));
-			addingItem = true;
 			barEditItem_DPProp_ImageComboBoxEdit.EditValue = repositoryItemImageComboBox_DPProp.Items.Count > 0 ? repositoryItemImageComboBox_DPProp.Items[0].Value : null;
-			addingItem = false;
 		}
 
 		/// <summary>
