@@ -96,7 +96,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (Grid != null)
 				foreach (DataGridViewRow r in Grid.SelectedRows)
 					rows.Add(r.Index);
-			if (rows.Count == 0 && FocusedRowHandle >= 0)
+			if (rows.Count == 0 && FocusedRowHandle >= 0 && (Grid == null || !Grid.MultiSelect))
 				rows.Add(FocusedRowHandle);
 			rows.Sort();
 			return rows.ToArray();

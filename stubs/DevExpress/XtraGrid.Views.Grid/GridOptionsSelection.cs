@@ -7,6 +7,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public bool EnableAppearanceFocusedCell { get; set; }
 		public bool EnableAppearanceHideSelection { get; set; }
 		public bool InvertSelection { get; set; }
-		public bool MultiSelect { get; set; }
+		bool multiSelect;
+		internal System.Action Changed;
+
+		public bool MultiSelect
+		{
+			get { return multiSelect; }
+			set { multiSelect = value; if (Changed != null) Changed(); }
+		}
 	}
 }

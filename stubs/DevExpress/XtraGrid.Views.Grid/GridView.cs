@@ -15,6 +15,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 		GridOptionsSelection optionsSelection = new GridOptionsSelection();
 		GridOptionsView optionsView = new GridOptionsView();
 
+		public GridView()
+		{
+			optionsSelection.Changed = delegate { if (Grid != null) Grid.MultiSelect = optionsSelection.MultiSelect; };
+		}
+
 		public GridViewAppearances Appearance
 		{
 			get { return appearance; }

@@ -40,6 +40,8 @@ namespace DevExpress.XtraGrid
 			Grid.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(e); if (mainView != null) mainView.RaiseMouseDown(e); };
 			Grid.CurrentCellChanged += delegate { if (View != null && !Updating) View.RaiseFocusedRowChanged(); };
 			Grid.SelectionChanged += delegate { if (View != null && !Updating) View.RaiseSelectionChanged(); };
+			Grid.SelectionChanged += delegate { KeepSelection(); };
+			Grid.RowsRemoved += delegate { RestoreSelection(); };
 			Grid.EditingControlShowing += delegate { if (View != null) View.RaiseShownEditor(); };
 			Grid.Scroll += delegate(object s, ScrollEventArgs e) { if (mainView is GridView) ((GridView)mainView).RaiseScroll(e); };
 			Grid.RowValidating += delegate(object s, DataGridViewCellCancelEventArgs e) { if (mainView is GridView) e.Cancel = !((GridView)mainView).RaiseBeforeLeaveRow(e.RowIndex); };
@@ -94,6 +96,37 @@ namespace DevExpress.XtraGrid
 		ColumnView View
 		{
 			get { return mainView as ColumnView; }
+		}
+
+		// DevExpress keeps the other selected rows when a row leaves the data source and does not select
+		// the row that takes the focus; DataGridView selects only that row. The selection is kept while
+		// the grid shows the source's rows, and given back after a removal.
+		readonly List<object> selected = new List<object>();
+
+		static object Item(object o)
+		{
+			return o is System.Data.DataRowView ? ((System.Data.DataRowView)o).Row : o;
+		}
+
+		void KeepSelection()
+		{
+			System.Collections.IList list = Grid.DataSource == null ? null : ListBindingHelper.GetList(Grid.DataSource, Grid.DataMember) as System.Collections.IList;
+			if (list == null || list.Count != Grid.Rows.Count)
+				return;
+			selected.Clear();
+			foreach (DataGridViewRow r in Grid.SelectedRows)
+				selected.Add(Item(r.DataBoundItem));
+		}
+
+		void RestoreSelection()
+		{
+			if (!Grid.MultiSelect)
+				return;
+			List<object> keep = new List<object>(selected);
+			Grid.ClearSelection();
+			foreach (DataGridViewRow r in Grid.Rows)
+				if (keep.Contains(Item(r.DataBoundItem)))
+					r.Selected = true;
 		}
 
 		// A DataMember that the source does not have yet shows nothing.
