@@ -360,6 +360,9 @@ namespace DevExpress.XtraTreeList
 				DataGridViewColumn dc = c.ColumnEdit is RepositoryItemCheckEdit ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
 				dc.HeaderText = c.Caption;
 				dc.Width = Math.Max(c.Width, c.MinWidth);
+				// The columns share the tree's width in the ratio of their widths, as DevExpress' default AutoWidth does.
+				dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+				dc.FillWeight = Math.Max(dc.Width, 1);
 				dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
 				dc.SortMode = DataGridViewColumnSortMode.Programmatic;
 				dc.Tag = c;
