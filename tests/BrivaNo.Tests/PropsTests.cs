@@ -1,0 +1,103 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrivaNo.Communication;
+using BrivaNo.Communication.DataBase;
+using BrivaNo.Communication.Functions.Blockers;
+using BrivaNo.Communication.Functions.Hostgroup;
+using BrivaNo.Communication.PropertyWindows;
+using DevExpress.XtraBars;
+using Xunit;
+
+namespace BrivaNo.Tests
+{
+	/// <summary>
+	/// Applying blockers to hosts, the Properties panel's save buttons and the generic delete,
+	/// through the main window against the stand-in server.
+	/// </summary>
+	[Collection("Program")]
+	public class PropsTests
+	{
+		static CFilterDispatcher Filters
+		{
+			get { return Communication.Functions.Blockers.Dispatcher.filterDispatcher; }
+		}
+
+		public PropsTests(ProgramFixture program)
+		{
+			MainWindow.Open(program.Port);
+		}
+
+		/// <summary>Runs a private handler of the main window as its menu item does.</summary>
+		static void Click(string handler, BarItem item)
+		{
+			typeof(Main_Begin).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { item, new ItemClickEventArgs(item, null) });
+		}
+
+		static DataTable Properties(Control window)
+		{
+			return (DataTable)((PropertyWindowBase)window).getPropertiesWindow().PropertyVGrid.DataSource;
+		}
+
+		[Fact]
+		public void FilterDroppedOnEveryHostAppliesToEveryHost()
+		{
+			long id = Filters.AddBlocker("Every host rule");
+			using (Form form = new Form())
+			{
+				// A Hosts panel of its own, shown, so that the drop point finds its node.
+				BrivaNo.Dock_Panels.DP_Hosts hosts = new BrivaNo.Dock_Panels.DP_Hosts();
+				hosts.Dock = DockStyle.Fill;
+				form.Controls.Add(hosts);
+				form.Show();
+				Application.DoEvents();
+				HostTreeList tree = hosts.hostTreeList1;
+				Point p = Enumerable.Range(0, tree.Height).Select(y => new Point(20, y)).First(pt => tree.CalcHitInfo(pt).Node != null && tree.GetNodeType(tree.CalcHitInfo(pt).Node) == MainDatabase.Types.EveryHost);
+				Point screen = tree.PointToScreen(p);
+				DragEventArgs drop = new DragEventArgs((IDataObject)CDragDropHandler.CreateDragData(new long[] { id }, MainDatabase.Types.Filter), 0, screen.X, screen.Y, DragDropEffects.Copy, DragDropEffects.Copy);
+				typeof(HostTreeList).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { drop });
+			}
+			Assert.Contains(id, Filters.GetBlockerListOfEveryHost());
+			Filters.DeleteBlocker(id);
+		}
+
+		[Fact]
+		public void SaveAllSavesEveryWindowAndSaveAndCloseShowsTheNextOne()
+		{
+			long[] ids = { Filters.AddBlocker("A"), Filters.AddBlocker("B"), Filters.AddBlocker("C") };
+			foreach (long id in ids)
+				Main_Begin.AddPropertiesWindow(id, MainDatabase.Types.Filter);
+			Control.ControlCollection windows = Main_Begin.main.MY_dP_Properties.view_Properties_onPanels1.Controls;
+			Properties(windows[0]).Rows[0]["Name"] = "C renamed";
+			Properties(windows[2]).Rows[0]["Name"] = "A renamed";
+			Click("ButtonSaveAll_ItemClick", Main_Begin.main.ButtonSaveAll);
+			Assert.Equal("A renamed", Filters.GetBlockerName(ids[0]));
+			Assert.Equal("C renamed", Filters.GetBlockerName(ids[2]));
+
+			// The chooser names the window that the panel shows after the front one is closed.
+			Click("ButtonSave_ItemClick", Main_Begin.main.barButtonItem_MBFM_SaveAndClose);
+			Assert.DoesNotContain(windows.Cast<Control>(), w => w is PropertyWindowBase && PropertyWindowBase.getWindowID((PropertyWindowBase)w).id == ids[2]);
+			Assert.Equal(PropertyWindowBase.getWindowID((PropertyWindowBase)windows[0]), Main_Begin.main.MY_dP_Properties.barEditItem_DPProp_ImageComboBoxEdit.EditValue);
+			PropertyWindowBase.CloseAll();
+			foreach (long id in ids)
+				Filters.DeleteBlocker(id);
+		}
+
+		[Fact]
+		public void DeleteRemovesOnlyTheSelectedFilter()
+		{
+			long keep = Filters.AddBlocker("Keep"), gone = Filters.AddBlocker("Gone");
+			MainDatabase.RefreshData();
+			BlockerGrid grid = (BlockerGrid)Main_Begin.main.My_dP_Filters.Controls.Cast<Control>().First(c => c is BlockerGrid);
+			int row = Enumerable.Range(0, grid.BlockerGridView.RowCount).First(r => (long)grid.BlockerGridView.GetDataRow(r)[MainDatabase.MainData.dataColumnBlockerID] == gone);
+			grid.BlockerGridView.FocusedRowHandle = row;
+			Main_Begin.main.My_dP_Filters.DeleteSelection();
+			Assert.DoesNotContain(gone, Filters.GetBlockerIDs());
+			Assert.Contains(keep, Filters.GetBlockerIDs());
+			Filters.DeleteBlocker(keep);
+		}
+	}
+}
