@@ -374,6 +374,16 @@ namespace BrivaNo
 
 		private void barButtonItem_MBME_Clear_ItemClick(object sender, ItemClickEventArgs e)
 		{
+			// From the Properties panel's bars, or the menu while that panel is active: the dependencies shown lose the selected ones.
+			BrivaNo.Communication.PropertyWindows.PropertyWindowBase window=MY_dP_Properties.view_Properties_onPanels1.Controls.Count>0?MY_dP_Properties.view_Properties_onPanels1.Controls[0] as BrivaNo.Communication.PropertyWindows.PropertyWindowBase:null;
+			bool properties=e.Link!=null && (e.Link.Bar==bar_MB_Properties || e.Link.Bar==MY_dP_Properties.bar_DPProp_ToolBar) || (e.Link==null || e.Link.Bar==null) && dockManager_MB.ActivePanel==dockPanel_MB_Properties;
+			if (properties && window!=null && window.IsTypeVisible(BrivaNo.Communication.PropertyWindows.PropertyWindowBase.SubItems.Dependency))
+			{
+				foreach (Control c in window.Controls)
+					if (c is BrivaNo.Communication.Functions.Dependencies.DependencyList)
+						(c as BrivaNo.Communication.Functions.Dependencies.DependencyList).ClearSelection();
+				return;
+			}
 			barButtonItem_MBPM_Clear_ItemClick(sender, e);
 		}
 

@@ -36,6 +36,7 @@ namespace BrivaNo.Communication.Functions.Dependencies
 			this.dataTableDependencies.Columns.Add("ID", typeof(long));
 			this.dataTableDependencies.Columns.Add("Type", typeof(string));
 			this.dataTableDependencies.Columns.Add("Name", typeof(string));
+			this.dataTableDependencies.Columns.Add("Kind", typeof(MainDatabase.Types));
 			foreach (string field in new string[] {"Type", "Name"})
 			{
 				GridColumn col = new GridColumn();
@@ -56,7 +57,26 @@ namespace BrivaNo.Communication.Functions.Dependencies
 
 		protected void Add(long id, MainDatabase.Types type, string name)
 		{
-			dataTableDependencies.Rows.Add(new object[] {id, MainDatabase.GetString(type.ToString()), name});
+			dataTableDependencies.Rows.Add(new object[] {id, MainDatabase.GetString(type.ToString()), name, type});
+		}
+
+		/// <summary>
+		/// Takes the object shown from the selected one: a blocker off a host, a host group or every host, a host out of its group.
+		/// </summary>
+		protected abstract void Remove(long id, MainDatabase.Types kind);
+
+		/// <summary>
+		/// Edit > Clear: removes the selected dependencies.
+		/// </summary>
+		public void ClearSelection()
+		{
+			foreach (int row in gridViewDependencies.GetSelectedRows())
+			{
+				DataRow r = gridViewDependencies.GetDataRow(row);
+				if (r != null)
+					Remove((long)r["ID"], (MainDatabase.Types)r["Kind"]);
+			}
+			RefreshData();
 		}
 
 		/// <summary>
@@ -111,6 +131,11 @@ namespace BrivaNo.Communication.Functions.Dependencies
 		{
 			AddBlockers(delegate(IBlockerDispatcher d) { return d.GetBlockerListOfHost(MyID); });
 		}
+
+		protected override void Remove(long id, MainDatabase.Types kind)
+		{
+			Blockers.Dispatcher.getDispatcherByType(kind).RemoveBlockerToHost(MyID, id);
+		}
 	}
 
 	/// <summary>
@@ -131,6 +156,14 @@ namespace BrivaNo.Communication.Functions.Dependencies
 			foreach (long host in Hostgroup.HostGroupDispatcher.GetHostListOfHostGroup(MyID))
 				Add(host, MainDatabase.Types.Host, MainDatabase.GetHostName(host));
 		}
+
+		protected override void Remove(long id, MainDatabase.Types kind)
+		{
+			if (kind == MainDatabase.Types.Host)
+				Hostgroup.HostGroupDispatcher.RemoveHostFromHostGroup(MyID, id);
+			else
+				Blockers.Dispatcher.getDispatcherByType(kind).RemoveBlockerToHostGroup(MyID, id);
+		}
 	}
 
 	/// <summary>
@@ -148,6 +181,11 @@ namespace BrivaNo.Communication.Functions.Dependencies
 		protected override void Fill()
 		{
 			AddBlockers(delegate(IBlockerDispatcher d) { return d.GetBlockerListOfEveryHost(); });
+		}
+
+		protected override void Remove(long id, MainDatabase.Types kind)
+		{
+			Blockers.Dispatcher.getDispatcherByType(kind).RemoveBlockerToEveryHost(id);
 		}
 	}
 
@@ -182,6 +220,17 @@ namespace BrivaNo.Communication.Functions.Dependencies
 			foreach (long host in Hostgroup.HostGroupDispatcher.GetHostList())
 				if (Array.IndexOf(d.GetBlockerListOfHost(host), MyID) >= 0)
 					Add(host, MainDatabase.Types.Host, MainDatabase.GetHostName(host));
+		}
+
+		protected override void Remove(long id, MainDatabase.Types kind)
+		{
+			IBlockerDispatcher d = Blockers.Dispatcher.getDispatcherByType(MyType);
+			if (kind == MainDatabase.Types.EveryHost)
+				d.RemoveBlockerToEveryHost(MyID);
+			else if (kind == MainDatabase.Types.HostGroup)
+				d.RemoveBlockerToHostGroup(id, MyID);
+			else
+				d.RemoveBlockerToHost(id, MyID);
 		}
 	}
 }
