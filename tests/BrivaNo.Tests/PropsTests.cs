@@ -65,6 +65,25 @@ namespace BrivaNo.Tests
 		}
 
 		[Fact]
+		public void ClearTakesTheSelectedDependencyOffTheHost()
+		{
+			long id = Filters.AddBlocker("Host rule");
+			Filters.AddBlockerToHost(12, id);
+			Main_Begin.AddPropertiesWindow(12, MainDatabase.Types.Host);
+			PropertyWindowBase window = (PropertyWindowBase)Main_Begin.main.MY_dP_Properties.view_Properties_onPanels1.Controls[0];
+			window.ShowWindow(PropertyWindowBase.SubItems.Dependency);
+			DevExpress.XtraGrid.GridControl list = (DevExpress.XtraGrid.GridControl)window.Controls.Find("gridControlDependencies", true)[0];
+			((DevExpress.XtraGrid.Views.Base.ColumnView)list.MainView).FocusedRowHandle = 0;
+			// The Clear button of the Properties panel's bar.
+			BarItem clear = Main_Begin.main.barButtonItem_MBME_Clear;
+			BarItemLink link = clear.Links.Cast<BarItemLink>().First(l => l.Bar == Main_Begin.main.bar_MB_Properties || l.Bar == Main_Begin.main.MY_dP_Properties.bar_DPProp_ToolBar);
+			typeof(Main_Begin).GetMethod("barButtonItem_MBME_Clear_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { clear, new ItemClickEventArgs(clear, link) });
+			Assert.DoesNotContain(id, Filters.GetBlockerListOfHost(12));
+			PropertyWindowBase.CloseAll();
+			Filters.DeleteBlocker(id);
+		}
+
+		[Fact]
 		public void SaveAllSavesEveryWindowAndSaveAndCloseShowsTheNextOne()
 		{
 			long[] ids = { Filters.AddBlocker("A"), Filters.AddBlocker("B"), Filters.AddBlocker("C") };
