@@ -55,8 +55,9 @@ namespace DevExpress.XtraVerticalGrid
 			grid.CellClick += Grid_CellClick;
 			grid.CurrentCellChanged += delegate { if (!updating) FocusChanged(); };
 			grid.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
-			grid.GotFocus += delegate(object s, EventArgs e) { OnGotFocus(e); };
-			grid.LostFocus += delegate(object s, EventArgs e) { OnLostFocus(e); };
+			// The grid and its in-place editor are one control: it has the focus while either has it.
+			Enter += delegate(object s, EventArgs e) { OnGotFocus(e); };
+			Leave += delegate(object s, EventArgs e) { OnLostFocus(e); };
 			grid.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(e); };
 			Controls.Add(grid);
 		}
