@@ -73,7 +73,8 @@ namespace BrivaNo.Tests
 			PropertyWindowBase window = (PropertyWindowBase)Main_Begin.main.MY_dP_Properties.view_Properties_onPanels1.Controls[0];
 			window.ShowWindow(PropertyWindowBase.SubItems.Dependency);
 			DevExpress.XtraGrid.GridControl list = (DevExpress.XtraGrid.GridControl)window.Controls.Find("gridControlDependencies", true)[0];
-			((DevExpress.XtraGrid.Views.Base.ColumnView)list.MainView).FocusedRowHandle = 0;
+			DevExpress.XtraGrid.Views.Base.ColumnView rows = (DevExpress.XtraGrid.Views.Base.ColumnView)list.MainView;
+			rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).First(r => (long)rows.GetDataRow(r)["ID"] == id);
 			// The Clear button of the Properties panel's bar.
 			BarItem clear = Main_Begin.main.barButtonItem_MBME_Clear;
 			BarItemLink link = clear.Links.Cast<BarItemLink>().First(l => l.Bar == Main_Begin.main.bar_MB_Properties || l.Bar == Main_Begin.main.MY_dP_Properties.bar_DPProp_ToolBar);
