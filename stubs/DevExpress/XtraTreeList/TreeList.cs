@@ -481,7 +481,15 @@ namespace DevExpress.XtraTreeList
 		void BuildNodes()
 		{
 			HashSet<object> expanded = new HashSet<object>(byKey.Where(p => p.Value.Expanded).Select(p => p.Key));
-			object focusedKey = focused == null || focused.Record == null ? null : GetRecordValue(focused.Record, KeyFieldName);
+			object focusedKey = null;
+			// A focused record that has just left the source (its node was deleted) leaves no node focused.
+			try
+			{
+				focusedKey = focused == null || focused.Record == null ? null : GetRecordValue(focused.Record, KeyFieldName);
+			}
+			catch (System.Data.DataException)
+			{
+			}
 			byKey.Clear();
 			nodes.List.Clear();
 			List<TreeListNode> all = new List<TreeListNode>();
