@@ -63,6 +63,8 @@ namespace DevExpress.XtraTreeList
 			grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			grid.MultiSelect = false;
 			grid.BackgroundColor = SystemColors.Window;
+			// As OptionsView.AutoWidth of DevExpress, true by default: the columns share the tree's width.
+			grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 			grid.CellFormatting += Grid_CellFormatting;
 			grid.CellPainting += Grid_CellPainting;
 			grid.CellMouseDown += Grid_CellMouseDown;
@@ -360,9 +362,7 @@ namespace DevExpress.XtraTreeList
 				DataGridViewColumn dc = c.ColumnEdit is RepositoryItemCheckEdit ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
 				dc.HeaderText = c.Caption;
 				dc.Width = Math.Max(c.Width, c.MinWidth);
-				// The columns share the tree's width in the ratio of their widths, as DevExpress' default AutoWidth does.
-				dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-				dc.FillWeight = Math.Max(dc.Width, 1);
+				dc.FillWeight = Math.Max(1, dc.Width);
 				dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
 				dc.SortMode = DataGridViewColumnSortMode.Programmatic;
 				dc.Tag = c;
@@ -481,15 +481,9 @@ namespace DevExpress.XtraTreeList
 		void BuildNodes()
 		{
 			HashSet<object> expanded = new HashSet<object>(byKey.Where(p => p.Value.Expanded).Select(p => p.Key));
-			object focusedKey = null;
-			// A focused record that has just left the source (its node was deleted) leaves no node focused.
-			try
-			{
-				focusedKey = focused == null || focused.Record == null ? null : GetRecordValue(focused.Record, KeyFieldName);
-			}
-			catch (System.Data.DataException)
-			{
-			}
+			// The focused record may be a row that left its table (a cleared table): no key to find again.
+			System.Data.DataRowView focusedRow = focused == null ? null : focused.Record as System.Data.DataRowView;
+			object focusedKey = focused == null || focused.Record == null || focusedRow != null && (focusedRow.Row.RowState == System.Data.DataRowState.Detached || focusedRow.Row.RowState == System.Data.DataRowState.Deleted) ? null : GetRecordValue(focused.Record, KeyFieldName);
 			byKey.Clear();
 			nodes.List.Clear();
 			List<TreeListNode> all = new List<TreeListNode>();
