@@ -98,6 +98,7 @@ namespace BrivaNo
 
 		void OnConnect()
 		{
+			BrivaNo.Communication.Authentication.Auth_Component_Changer.Change_According_Auth();
 			writeWelcomeText();
 			if (RegistryHandler.RunMonitor)
 				MonitorCollector.StartCollecting();

@@ -51,6 +51,8 @@ namespace BrivaNo.Communication.ServerCommunication
 		private static TcpClient control;
 		private static Stream controlStream;
 		private static long session;
+		private static string loggedServer;
+		private static long loggedSession;
 
 		private static object threadLock = new object();
 		private static Dictionary<int,ThreadStruct> threads = new Dictionary<int,ThreadStruct>();
@@ -68,6 +70,20 @@ namespace BrivaNo.Communication.ServerCommunication
 				serverName = name;
 				closeControl();
 				session = 0;
+			}
+		}
+
+		/// <summary>
+		/// Goes back to the server and session of the last successful login (a login dialog left
+		/// without logging in).
+		/// </summary>
+		public static void RestoreConnectInfo()
+		{
+			lock (commLock)
+			{
+				serverName = loggedServer;
+				closeControl();
+				session = loggedSession;
 			}
 		}
 
@@ -98,6 +114,8 @@ namespace BrivaNo.Communication.ServerCommunication
 					for (int i=0; i<words.Length; i++)
 						words[i] = (uint)answer.getDWord();
 					session = id;
+					loggedServer = serverName;
+					loggedSession = id;
 					rights = words;
 					return result;
 				}

@@ -1,0 +1,119 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BrivaNo.Communication.Authentication;
+using BrivaNo.Communication.DataBase;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraTreeList.Nodes;
+using Xunit;
+using Operators = BrivaNo.Communication.Functions.Operators.Dispatcher;
+
+namespace BrivaNo.Tests
+{
+	/// <summary>
+	/// The login dialog and the main window's switch to a server (Home, "Select a server to connect",
+	/// its "..." button) against the stand-in server.
+	/// </summary>
+	[Collection("Program")]
+	public class LoginTests
+	{
+		const uint OperatorsPanel = 4294909954;
+		string server;
+
+		public LoginTests(ProgramFixture program)
+		{
+			MainWindow.Open(program.Port);
+			server = "127.0.0.1:" + program.Port;
+		}
+
+		/// <summary>An operator of the server with the password "pw" and every right but the operators' ones.</summary>
+		static string Viewer()
+		{
+			string name = "viewer" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			long id = Operators.CreateUser(name);
+			Assert.True(Operators.SetPassword(id, "pw"));
+			uint[] words = Enumerable.Repeat(0xFFFFFFFFu, 20).ToArray();
+			words[11] = 0;
+			Authentication.SecurityDescriptor rights = new Authentication.SecurityDescriptor();
+			rights.initElement(words);
+			Assert.True(Operators.SetDescriptor(id, rights));
+			return name;
+		}
+
+		/// <summary>Fills the dialog as a user does and presses OK.</summary>
+		static void Fill(LoginScreen screen, string server, string user, string password)
+		{
+			screen.Controls.Find("comboBoxEdit_Server", true)[0].Text = server;
+			screen.Controls.Find("textEdit_User", true)[0].Text = user;
+			screen.Controls.Find("textEdit_Password", true)[0].Text = password;
+			((Button)screen.Controls.Find("simpleButton_Ok", true)[0]).PerformClick();
+		}
+
+		/// <summary>The main window's switch to a server, logging in with the dialog it opens.</summary>
+		void Switch(string user, string password)
+		{
+			Main_Begin main = Main_Begin.main;
+			if (progressBar.progress == null)
+				new progressBar();
+			Timer timer = new Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				LoginScreen screen = Application.OpenForms.OfType<LoginScreen>().FirstOrDefault();
+				if (screen == null)
+					return;
+				timer.Stop();
+				Fill(screen, server, user, password);
+			};
+			timer.Start();
+			main.imageComboBoxEdit2.EditValue = server;
+			main.imageComboBoxEdit2.Properties.RaiseButtonClick(main.imageComboBoxEdit2, new ButtonPressedEventArgs(main.imageComboBoxEdit2.Properties.Buttons[1]));
+			timer.Dispose();
+		}
+
+		[Fact]
+		public void RightPasswordLogsInWithTheOperatorsRights()
+		{
+			string viewer = Viewer();
+			using (LoginScreen screen = new LoginScreen())
+			{
+				screen.Show();
+				Fill(screen, server, viewer, "pw");
+				Assert.Equal(DialogResult.OK, screen.DialogResult);
+			}
+			Assert.False(Authentication.Enabled(OperatorsPanel));
+			Assert.True(Authentication.Enabled(16712705));
+		}
+
+		[Fact]
+		public void WrongPasswordIsRefusedTheDialogStaysAndTheSessionGoesOn()
+		{
+			using (LoginScreen screen = new LoginScreen())
+			{
+				screen.Show();
+				Fill(screen, server, "admin", "wrong");
+				Assert.True(screen.Visible);
+				Assert.NotEqual(DialogResult.OK, screen.DialogResult);
+				screen.Close();
+			}
+			foreach (Form window in Application.OpenForms.OfType<Comm_Window>().ToArray())
+				window.Close();
+			// Left without logging in, the admin's session still answers.
+			Assert.Contains("admin", Operators.GetIDs().Select(Operators.GetName));
+		}
+
+		[Fact]
+		public void SwitchingServerShowsItsHostsAndTheOperatorsRights()
+		{
+			Main_Begin main = Main_Begin.main;
+			Switch(Viewer(), "pw");
+			object name = main.MY_dP_Hosts.hostTreeList1.Columns["Name"];
+			TreeListNode hosts = main.MY_dP_Hosts.hostTreeList1.Nodes.Cast<TreeListNode>().First(n => (string)n[name] == MainDatabase.GetString("Hosts"));
+			Assert.Equal(new[] { "FILESERVER", "PC-ANNA", "PC-BELA" }, hosts.Nodes.Cast<TreeListNode>().Select(n => (string)n[name]).OrderBy(n => n));
+			Assert.All(main.dockPanel_MB_Operators.Controls.Cast<Control>(), c => Assert.False(c.Enabled));
+
+			Switch("admin", "admin");
+			Assert.All(main.dockPanel_MB_Operators.Controls.Cast<Control>(), c => Assert.True(c.Enabled));
+		}
+	}
+}
