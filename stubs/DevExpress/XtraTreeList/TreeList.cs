@@ -63,6 +63,8 @@ namespace DevExpress.XtraTreeList
 			grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			grid.MultiSelect = false;
 			grid.BackgroundColor = SystemColors.Window;
+			// As OptionsView.AutoWidth of DevExpress, true by default: the columns share the tree's width.
+			grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 			grid.CellFormatting += Grid_CellFormatting;
 			grid.CellPainting += Grid_CellPainting;
 			grid.CellMouseDown += Grid_CellMouseDown;
@@ -360,6 +362,7 @@ namespace DevExpress.XtraTreeList
 				DataGridViewColumn dc = c.ColumnEdit is RepositoryItemCheckEdit ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
 				dc.HeaderText = c.Caption;
 				dc.Width = Math.Max(c.Width, c.MinWidth);
+				dc.FillWeight = Math.Max(1, dc.Width);
 				dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
 				dc.SortMode = DataGridViewColumnSortMode.Programmatic;
 				dc.Tag = c;
