@@ -106,9 +106,12 @@ namespace BrivaNo.Tests
 		public void SwitchingServerShowsItsHostsAndTheOperatorsRights()
 		{
 			Main_Begin main = Main_Begin.main;
+			DevExpress.XtraTreeList.TreeList tree = main.MY_dP_Hosts.hostTreeList1;
+			object name = tree.Columns["Name"];
+			// The Hosts node has the focus, as after opening it.
+			tree.FocusedNode = tree.Nodes.Cast<TreeListNode>().First(n => (string)n[name] == MainDatabase.GetString("Hosts"));
 			Switch(Viewer(), "pw");
-			object name = main.MY_dP_Hosts.hostTreeList1.Columns["Name"];
-			TreeListNode hosts = main.MY_dP_Hosts.hostTreeList1.Nodes.Cast<TreeListNode>().First(n => (string)n[name] == MainDatabase.GetString("Hosts"));
+			TreeListNode hosts = tree.Nodes.Cast<TreeListNode>().Single(n => (string)n[name] == MainDatabase.GetString("Hosts"));
 			Assert.Equal(new[] { "FILESERVER", "PC-ANNA", "PC-BELA" }, hosts.Nodes.Cast<TreeListNode>().Select(n => (string)n[name]).OrderBy(n => n));
 			Assert.All(main.dockPanel_MB_Operators.Controls.Cast<Control>(), c => Assert.False(c.Enabled));
 

@@ -481,7 +481,9 @@ namespace DevExpress.XtraTreeList
 		void BuildNodes()
 		{
 			HashSet<object> expanded = new HashSet<object>(byKey.Where(p => p.Value.Expanded).Select(p => p.Key));
-			object focusedKey = focused == null || focused.Record == null ? null : GetRecordValue(focused.Record, KeyFieldName);
+			// The focused record may be a row that left its table (a cleared table): no key to find again.
+			System.Data.DataRowView focusedRow = focused == null ? null : focused.Record as System.Data.DataRowView;
+			object focusedKey = focused == null || focused.Record == null || focusedRow != null && (focusedRow.Row.RowState == System.Data.DataRowState.Detached || focusedRow.Row.RowState == System.Data.DataRowState.Deleted) ? null : GetRecordValue(focused.Record, KeyFieldName);
 			byKey.Clear();
 			nodes.List.Clear();
 			List<TreeListNode> all = new List<TreeListNode>();
