@@ -1,8 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using BrivaNo.Communication;
 using BrivaNo.Communication.Authentication;
 using BrivaNo.Communication.DataBase;
+using BrivaNo.Communication.Functions.Hostgroup;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
@@ -117,6 +119,65 @@ namespace BrivaNo.Tests
 
 			Switch("admin", "admin");
 			Assert.All(main.dockPanel_MB_Operators.Controls.Cast<Control>(), c => Assert.True(c.Enabled));
+		}
+	}
+
+	/// <summary>
+	/// Host groups and agent settings of the hosts, as the Hosts panel's tree asks for them.
+	/// </summary>
+	[Collection("Program")]
+	public class HostTests
+	{
+		HostTreeList tree;
+
+		public HostTests(ProgramFixture program)
+		{
+			MainWindow.Open(program.Port);
+			tree = Main_Begin.main.MY_dP_Hosts.hostTreeList1;
+		}
+
+		TreeListNode Node(string name)
+		{
+			Func<TreeListNodes, TreeListNode> find = null;
+			find = list => list.Cast<TreeListNode>().Select(n => (string)n["Name"] == name ? n : find(n.Nodes)).FirstOrDefault(n => n != null);
+			return find(tree.Nodes);
+		}
+
+		/// <summary>Lets the main window's refresh bring the server's changes, until done.</summary>
+		static void WaitFor(Func<bool> done)
+		{
+			for (int i = 0; i < 100 && !done(); i++)
+			{
+				MainDatabase.RefreshData();
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(50);
+			}
+		}
+
+		[Fact]
+		public void HostGroupTakesAHostOnceAndShowsItInTheTree()
+		{
+			string name = "Lab " + Guid.NewGuid().ToString("N").Substring(0, 8);
+			long group = HostGroupDispatcher.CreateHostGroup(name);
+			Assert.Equal((int)ErrorTypes.Err_Success, HostGroupDispatcher.AddHostToHostGroup(group, 12));
+			Assert.Equal((int)ErrorTypes.DB_ExistingBlocker, HostGroupDispatcher.AddHostToHostGroup(group, 12));
+			WaitFor(() => Node(name) != null && Node(name).Nodes.Count > 0);
+			Assert.Equal(new[] { "FILESERVER" }, Node(name).Nodes.Cast<TreeListNode>().Select(n => (string)n["Name"]));
+			Assert.True(HostGroupDispatcher.DeleteHostGroup(group));
+		}
+
+		[Fact]
+		public void NewStorageAccessGoesToTheSelectedHost()
+		{
+			tree.FocusedNode = Node("PC-BELA");
+			tree.FocusedNode.Selected = true;
+			tree.subitemNewDeviceActionBlocked_Click(null, null);
+			Assert.Equal((int)MainDatabase.Host.NewDevice.Blocked, HostGroupDispatcher.GetHostInfo(11).newDevice);
+			WaitFor(() => Convert.ToInt32(Node("PC-BELA")["NewDevice"]) == (int)MainDatabase.Host.NewDevice.Blocked);
+			Assert.Equal((int)MainDatabase.Host.NewDevice.Blocked, Convert.ToInt32(Node("PC-BELA")["NewDevice"]));
+			tree.FocusedNode = Node("PC-BELA");
+			tree.FocusedNode.Selected = true;
+			tree.subitemNewDeviceActionReadOnly_Click(null, null);
 		}
 	}
 }
