@@ -141,6 +141,9 @@ namespace DevExpress.XtraVerticalGrid
 		{
 			base.OnHandleCreated(e);
 			refreshPending = false;
+			// A data member that its data set only got after EndInit (its own EndInit came later) is found now.
+			if (list == null && dataSource != null)
+				Bind();
 			RefreshView();
 		}
 
