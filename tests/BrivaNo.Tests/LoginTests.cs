@@ -87,19 +87,30 @@ namespace BrivaNo.Tests
 			Assert.True(Authentication.Enabled(16712705));
 		}
 
+		/// <summary>The texts of the message windows shown, which are closed.</summary>
+		static string Shown()
+		{
+			Comm_Window[] windows = Application.OpenForms.OfType<Comm_Window>().ToArray();
+			string text = string.Join("|", windows.Select(w => w.Controls.Find("label1", true)[0].Text));
+			foreach (Form window in windows)
+				window.Close();
+			return text;
+		}
+
 		[Fact]
-		public void WrongPasswordIsRefusedTheDialogStaysAndTheSessionGoesOn()
+		public void RefusedLoginShowsWhyTheDialogStaysAndTheSessionGoesOn()
 		{
 			using (LoginScreen screen = new LoginScreen())
 			{
 				screen.Show();
 				Fill(screen, server, "admin", "wrong");
+				Assert.Contains("password is wrong", Shown());
+				Fill(screen, "127.0.0.1:1", "admin", "admin");
+				Assert.Contains("cannot be reached", Shown());
 				Assert.True(screen.Visible);
 				Assert.NotEqual(DialogResult.OK, screen.DialogResult);
 				screen.Close();
 			}
-			foreach (Form window in Application.OpenForms.OfType<Comm_Window>().ToArray())
-				window.Close();
 			// Left without logging in, the admin's session still answers.
 			Assert.Contains("admin", Operators.GetIDs().Select(Operators.GetName));
 		}
