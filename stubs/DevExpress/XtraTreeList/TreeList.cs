@@ -392,6 +392,8 @@ namespace DevExpress.XtraTreeList
 			grid.ReadOnly = !OptionsBehavior.Editable;
 			grid.MultiSelect = OptionsSelection.MultiSelect;
 			grid.ColumnHeadersVisible = OptionsView.ShowColumns;
+			// Columns are resized at their headers; without them a click by a column's edge selects its node.
+			grid.AllowUserToResizeColumns = OptionsView.ShowColumns;
 			grid.RowHeadersVisible = OptionsView.ShowIndicator;
 			grid.CellBorderStyle = OptionsView.ShowHorzLines ? (OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.Single : DataGridViewCellBorderStyle.SingleHorizontal) : (OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None);
 			grid.Rows.Clear();
