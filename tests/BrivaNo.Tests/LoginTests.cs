@@ -77,6 +77,8 @@ namespace BrivaNo.Tests
 		public void RightPasswordLogsInWithTheOperatorsRights()
 		{
 			string viewer = Viewer();
+			string before = "server-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			RegistryHandler.ServerName = before;
 			using (LoginScreen screen = new LoginScreen())
 			{
 				screen.Show();
@@ -85,6 +87,10 @@ namespace BrivaNo.Tests
 			}
 			Assert.False(Authentication.Enabled(OperatorsPanel));
 			Assert.True(Authentication.Enabled(16712705));
+			// The server joins the list that File > Connect to offers; the one before stays.
+			Assert.Equal(server, RegistryHandler.ServerName);
+			Assert.Contains(before, RegistryHandler.ServerList);
+			Assert.Contains(server, RegistryHandler.ServerList);
 		}
 
 		/// <summary>The texts of the message windows shown, which are closed.</summary>

@@ -68,9 +68,11 @@ namespace BrivaNo.Communication
 			get { return GetString("ServerName","localhost"); }
 			set
 			{
+				// Read before the name changes: without a stored list the list is the name.
+				string[] list = ServerList;
 				reg.SetRegString(Settings,"ServerName",value);
-				if (Array.IndexOf(ServerList,value)<0)
-					ServerList = (string.Join(";",ServerList)+";"+value).Trim(';').Split(';');
+				if (Array.IndexOf(list,value)<0)
+					ServerList = (string.Join(";",list)+";"+value).Trim(';').Split(';');
 			}
 		}
 
