@@ -142,8 +142,8 @@ namespace DevExpress.XtraVerticalGrid
 		{
 			base.OnHandleCreated(e);
 			refreshPending = false;
-			// A data set's tables come in at its own EndInit, after this control's: bind again then.
-			if (list == null)
+			// A data member that its data set only got after EndInit (its own EndInit came later) is found now.
+			if (list == null && dataSource != null)
 				Bind();
 			RefreshView();
 		}
