@@ -87,6 +87,7 @@ namespace BrivaNo.Tests
 		[Fact]
 		public void SaveAllSavesEveryWindowAndSaveAndCloseShowsTheNextOne()
 		{
+			PropertyWindowBase.CloseAll();
 			long[] ids = { Filters.AddBlocker("A"), Filters.AddBlocker("B"), Filters.AddBlocker("C") };
 			foreach (long id in ids)
 				Main_Begin.AddPropertiesWindow(id, MainDatabase.Types.Filter);

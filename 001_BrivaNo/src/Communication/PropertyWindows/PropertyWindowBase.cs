@@ -599,6 +599,8 @@ namespace BrivaNo.Communication.PropertyWindows
 			}
 
 			
+			// The chooser lists the window under the id it was opened with (a new object's id changes when it is saved).
+			long openedID = getWindowID(this).id;
 			//remove the window from the master window indentification.
 			for (int i=0; i<windows.Length; i++)
 			{
@@ -625,7 +627,7 @@ namespace BrivaNo.Communication.PropertyWindows
 			{
 				// Windows without a property control (Archive, EveryHost) throw here, and the
 				// catch removes the bar item using the statistics ID or the EveryHost key instead.
-				Main_Begin.main.MY_dP_Properties.barEditItemRemove(this.getPropertiesWindow().BlockerID, this.getPropertiesWindow().GetMyType());
+				Main_Begin.main.MY_dP_Properties.barEditItemRemove(openedID, this.getPropertiesWindow().GetMyType());
 			}
 			catch (Exception E)
 			{
