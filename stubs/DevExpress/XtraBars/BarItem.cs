@@ -383,6 +383,13 @@ namespace DevExpress.XtraBars
 		{
 			InnerList.Clear();
 		}
+
+		internal void ClearLinks(BarManager manager)
+		{
+			for (int i = InnerList.Count - 1; i >= 0; i--)
+				if (((BarItemLink)InnerList[i]).Manager == manager)
+					InnerList.RemoveAt(i);
+		}
 	}
 
 	public class LinkPersistInfo

@@ -99,8 +99,9 @@ namespace DevExpress.XtraBars
 			if (initializing || form == null || (!built && bars.Count == 0))
 				return;
 			built = true;
+			// Only this manager's links: an item linked into another manager's bars keeps its links there.
 			foreach (BarItem item in items)
-				item.Links.ClearLinks();
+				item.Links.ClearLinks(this);
 			ArrayList sorted = new ArrayList(bars);
 			sorted.Sort(new RowComparer());
 			foreach (DockStyle side in new DockStyle[] { DockStyle.Top, DockStyle.Bottom, DockStyle.Left, DockStyle.Right })
