@@ -250,7 +250,12 @@ namespace DevExpress.XtraTreeList
 				RefreshView();
 			}
 			else
+			{
+				// A table bound in its BeginInit gets its columns at its EndInit.
+				if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted)
+					properties = ListBindingHelper.GetListItemProperties(list);
 				BuildNodes();
+			}
 		}
 
 		protected override void OnDragOver(DragEventArgs e)
