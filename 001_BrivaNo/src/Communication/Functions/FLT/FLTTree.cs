@@ -798,10 +798,10 @@ namespace BrivaNo.Communication.Functions.FLT
             loadingPage.State = LoadingPage.States.Num;
 
             // HandleMessage can run off the UI thread, so the switch to the grid is marshalled
-            // with BeginInvoke.
-            if (this.InvokeRequired)
+            // with BeginInvoke, through the main window while this page has no handle yet.
+            if (Main_Begin.main.InvokeRequired)
             {
-                this.BeginInvoke(new System.Windows.Forms.MethodInvoker(this.ChangeToGrid));
+                Main_Begin.main.BeginInvoke(new System.Windows.Forms.MethodInvoker(this.ChangeToGrid));
             }
             else{
                 ChangeToGrid();

@@ -181,8 +181,9 @@ namespace BrivaNo.Communication.Functions.Report
 				});
 			}
 			this.loadingPage.State = LoadingPage.States.Num;
-			if (this.InvokeRequired)
-				this.BeginInvoke(new MethodInvoker(delegate { this.AddRows(rows); }));
+			// Through the main window: a page not yet shown has no handle to marshal with.
+			if (Main_Begin.main.InvokeRequired)
+				Main_Begin.main.BeginInvoke(new MethodInvoker(delegate { this.AddRows(rows); }));
 			else
 				this.AddRows(rows);
 		}
