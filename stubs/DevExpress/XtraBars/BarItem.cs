@@ -384,11 +384,17 @@ namespace DevExpress.XtraBars
 			InnerList.Clear();
 		}
 
+		/// <summary>Takes off the links of one manager's bars, leaving those of others (merged tool bars).</summary>
 		internal void ClearLinks(BarManager manager)
 		{
 			for (int i = InnerList.Count - 1; i >= 0; i--)
 				if (((BarItemLink)InnerList[i]).Manager == manager)
 					InnerList.RemoveAt(i);
+		}
+
+		internal void RemoveLink(BarItemLink link)
+		{
+			InnerList.Remove(link);
 		}
 	}
 

@@ -99,7 +99,6 @@ namespace DevExpress.XtraBars
 			if (initializing || form == null || (!built && bars.Count == 0))
 				return;
 			built = true;
-			// Only this manager's links: an item linked into another manager's bars keeps its links there.
 			foreach (BarItem item in items)
 				item.Links.ClearLinks(this);
 			ArrayList sorted = new ArrayList(bars);
@@ -285,6 +284,9 @@ namespace DevExpress.XtraBars
 			Strip.Visible = visible && !optionsBar.Hidden;
 			if (Side == System.Windows.Forms.DockStyle.Left || Side == System.Windows.Forms.DockStyle.Right)
 				Strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+			// The old strip's links go, also from items of another manager merged into this bar.
+			foreach (BarItemLink link in itemLinks)
+				link.Item.Links.RemoveLink(link);
 			itemLinks.ClearLinks();
 			Strip.Tag = this;
 			manager.Fill(Strip.Items, linksPersistInfo, itemLinks, this, Strip is MenuStrip);

@@ -141,6 +141,9 @@ namespace DevExpress.XtraVerticalGrid
 		{
 			base.OnHandleCreated(e);
 			refreshPending = false;
+			// A data set's tables come in at its own EndInit, after this control's: bind again then.
+			if (list == null)
+				Bind();
 			RefreshView();
 		}
 
@@ -167,6 +170,9 @@ namespace DevExpress.XtraVerticalGrid
 
 		void List_ListChanged(object sender, ListChangedEventArgs e)
 		{
+			// Columns added to or taken from a bound table after binding.
+			if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted)
+				properties = ListBindingHelper.GetListItemProperties(list);
 			if (activeEditor == null)
 				RefreshView();
 		}
