@@ -495,7 +495,13 @@ namespace BrivaNo
 		private void barButtonItem_MBPAR_RunNow_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			if (IsReportType())
+			{
 				ButtonSave_ItemClick(sender, e);
+				// A report or FLT runs into a page of its tab; an auto report only saves.
+				Communication.Functions.Properties.ReportProperties report = (main.MY_dP_Properties.view_Properties_onPanels1.Controls[0] as Communication.PropertyWindows.PropertyWindowBase).getPropertiesWindow() as Communication.Functions.Properties.ReportProperties;
+				if (report != null)
+					AddReport(report.BuildMessage(), report.name, report is Communication.Functions.Properties.FLTProperties, report.BlockerID, report);
+			}
 		}
 
 		private void hyperLinkEdit_NewReport_OpenLink(object sender, OpenLinkEventArgs e)

@@ -1,13 +1,17 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BrivaNo.Communication;
 using BrivaNo.Communication.Functions.FLT;
 using BrivaNo.Communication.Functions.Monitor;
+using BrivaNo.Communication.Functions.Properties;
+using BrivaNo.Communication.PropertyWindows;
 using BrivaNo.Communication.Functions.Report;
 using BrivaNo.Communication.PositionLoader;
+using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
 using Xunit;
 
@@ -36,6 +40,29 @@ namespace BrivaNo.Tests
 				Thread.Sleep(50);
 			}
 			Application.DoEvents();
+		}
+
+		/// <summary>Clicks a bar item of the main window: runs its handler.</summary>
+		static void Click(string handler, BarItem item)
+		{
+			typeof(Main_Begin).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { item, new ItemClickEventArgs(item, null) });
+		}
+
+		[Fact]
+		public void RunOfANewReportShowsTheChosenHostsEvents()
+		{
+			Main_Begin main = Main_Begin.main;
+			Click("barButtonItem_MBReports_New_ItemClick", main.barButtonItem_MBReports_New);
+			IPropertyBase report = ((PropertyWindowBase)main.MY_dP_Properties.view_Properties_onPanels1.Controls[0]).getPropertiesWindow();
+			DataRow parameters = ((DataTable)report.PropertyVGrid.DataSource).Rows[0];
+			parameters["From"] = new DateTime(2026, 12, 13);
+			parameters["To"] = new DateTime(2026, 12, 14);
+			parameters["Host"] = "PC-ANNA";
+			Click("barButtonItem_MBPAR_RunNow_ItemClick", main.barButtonItem_MBPAR_RunNow);
+			ReportGrid grid = (ReportGrid)main.taB_Reports_ToolBars1.taB_Reports_DockPanels1.taB_Reports1.xtraTabControl_TAB_Reports.SelectedTabPage.Controls[0];
+			Wait(() => grid.isResult);
+			DataTable rows = (DataTable)grid.Controls.OfType<LoadGridControl>().First().DataSource;
+			Assert.Equal(new[] { "E:\\plan.xls", "E:\\report.doc" }, rows.Rows.Cast<DataRow>().Select(r => (string)r["New Entry"]).OrderBy(n => n));
 		}
 
 		[Fact]

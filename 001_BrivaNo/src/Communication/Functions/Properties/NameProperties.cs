@@ -343,12 +343,50 @@ namespace BrivaNo.Communication.Functions.Properties
 	{
 		private static int counter = 0;
 		private string reportName;
+		protected LocalizableVGridColumn rowTo;
 
 		protected ReportProperties(long id, string defaultName) : base(id)
 		{
 			reportName = MainDatabase.GetString(defaultName) + " " + (++counter).ToString();
 			rowDescription.Visible = false;
+			// What Run asks for: the time window, one host (empty: every host) and a path (prefix for a report).
+			dataTableProperties.Columns.Add("From", typeof(DateTime)).DefaultValue = DateTime.Today;
+			dataTableProperties.Columns.Add("To", typeof(DateTime)).DefaultValue = DateTime.Today.AddDays(1);
+			dataTableProperties.Columns.Add("Host", typeof(string)).DefaultValue = "";
+			dataTableProperties.Columns.Add("Path", typeof(string)).DefaultValue = "";
+			CategoryRow parameters = new CategoryRow("Parameters");
+			foreach (string field in new string[] {"From", "To", "Host", "Path"})
+			{
+				LocalizableVGridColumn row = new LocalizableVGridColumn();
+				row.Properties.Caption = field;
+				row.Properties.FieldName = field;
+				parameters.ChildRows.Add(row);
+				if (field == "To")
+					rowTo = row;
+			}
+			vGridControl1.Rows.Add(parameters);
 			RefreshData();
+		}
+
+		/// <summary>
+		/// The report request: [T from][T to][Q host, 0 = every host][S path prefix][D event mask, 0 = every event].
+		/// </summary>
+		public virtual ServerCommunication.CMessage BuildMessage()
+		{
+			DataRow row = dataTableProperties.Rows[0];
+			ServerCommunication.CMessage message = new ServerCommunication.CMessage(0x00FF0701);
+			message.addDWord64(ServerCommunication.Time.toInt64((DateTime)row["From"]));
+			message.addDWord64(ServerCommunication.Time.toInt64((DateTime)row["To"]));
+			message.addDWord64(HostID());
+			message.addStringLength((string)row["Path"]);
+			message.addDWord(0);
+			return message;
+		}
+
+		protected long HostID()
+		{
+			DataRow[] hosts = MainDatabase.MainData.dataTableHosts.Select(MainDatabase.MainData.dataColumnHostName.ColumnName + " = '" + ((string)dataTableProperties.Rows[0]["Host"]).Replace("'", "''") + "'");
+			return hosts.Length > 0 ? (long)hosts[0][MainDatabase.MainData.dataColumnHostID] : 0;
 		}
 
 		public static ReportProperties Create(long id)
@@ -385,6 +423,16 @@ namespace BrivaNo.Communication.Functions.Properties
 
 		private FLTProperties(long id) : base(id, "FLT")
 		{
+			rowTo.Visible = false;
+		}
+
+		/// <summary>
+		/// The whole life cycle of the path on the host.
+		/// </summary>
+		public override ServerCommunication.CMessage BuildMessage()
+		{
+			DataRow row = dataTableProperties.Rows[0];
+			return Report.ReportGrid.builtMessage(Report.ReportGrid.FLT_TYPES.Cycle, (DateTime)row["From"], HostID(), (string)row["Path"]);
 		}
 
 		public static new FLTProperties Create(long id)
