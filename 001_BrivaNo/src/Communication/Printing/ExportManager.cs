@@ -39,7 +39,7 @@ namespace BrivaNo.Communication.Printing
 			if(DialogResult.OK == dialog.saveFileDialog.ShowDialog())
 			{
 				// Append the extension of the selected format if none was given
-				if(dialog.saveFileDialog.FileName.Substring(dialog.saveFileDialog.FileName.LastIndexOf('\\')).IndexOf('.') < 0)
+				if(dialog.saveFileDialog.FileName.Substring(dialog.saveFileDialog.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar)).IndexOf('.') < 0)
 				{
 					// Drops the star from the pattern, so "*.xls" adds ".xls"; FilterIndex is
 					// one-based, hence the minus one.
@@ -228,7 +228,7 @@ namespace BrivaNo.Communication.Printing
 			if(DialogResult.OK == dialog.saveFileDialog.ShowDialog())
 			{
 				// Append the extension of the selected format if none was given
-				if(dialog.saveFileDialog.FileName.Substring(dialog.saveFileDialog.FileName.LastIndexOf('\\')).IndexOf('.') < 0)
+				if(dialog.saveFileDialog.FileName.Substring(dialog.saveFileDialog.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar)).IndexOf('.') < 0)
 				{
 					// Same one-based index rule as for grids, using the tree extension list.
 					dialog.saveFileDialog.FileName += FLTExportExtensions[dialog.saveFileDialog.FilterIndex-1].Substring(1);
