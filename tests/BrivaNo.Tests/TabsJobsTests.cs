@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -8,6 +9,7 @@ using BrivaNo.Communication;
 using BrivaNo.Communication.Functions.FLT;
 using BrivaNo.Communication.Functions.Monitor;
 using BrivaNo.Communication.Functions.Properties;
+using BrivaNo.Communication.Functions.ServerConsole;
 using BrivaNo.Communication.PropertyWindows;
 using BrivaNo.Communication.Functions.Report;
 using BrivaNo.Communication.PositionLoader;
@@ -46,6 +48,53 @@ namespace BrivaNo.Tests
 		static void Click(string handler, BarItem item)
 		{
 			typeof(Main_Begin).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { item, new ItemClickEventArgs(item, null) });
+		}
+
+		[Fact]
+		public void PrintAndExportFollowWhetherTheFLTPageHoldsAResult()
+		{
+			Main_Begin main = Main_Begin.main;
+			main.xtraTabControl_MT.SelectedTabPageIndex = 3;
+			ContextMenuBuilder.CreateFLT((int)MonitorPage.FLTType.CraeteAll, new DateTime(2026, 12, 13), 10, "E:\\report.doc");
+			FLTTree found = (FLTTree)main.taB_FLT_Toolbar1.taB_FLT_DockPanel1.taB_Reports1.xtraTabControl_TAB_Reports.SelectedTabPage.Controls[0];
+			Wait(() => found.isResult && main.barButtonItem_Export.Enabled);
+			Assert.True(main.barButtonItem_MBMF_Print.Enabled && main.barButtonItem_MBMF_PrintPreview.Enabled);
+			ContextMenuBuilder.CreateFLT((int)MonitorPage.FLTType.CraeteAll, new DateTime(2026, 12, 13), 10, "E:\\nothing.doc");
+			Wait(() => !main.barButtonItem_Export.Enabled);
+			Assert.False(main.barButtonItem_MBMF_Print.Enabled || main.barButtonItem_MBMF_PrintPreview.Enabled);
+		}
+
+		[Fact]
+		public void StartedMonitorShowsAnEventTheServerGets()
+		{
+			Main_Begin main = Main_Begin.main;
+			Click("barButtonItem_MBPM_Start_ItemClick", main.barButtonItem_MBPM_Start);
+			try
+			{
+				Thread.Sleep(500);
+				string data = File.ReadAllText(program.DataFile);
+				File.WriteAllText(program.DataFile, data.Replace("</Server>", "<Event time=\"2026-12-13T10:00:00\" host=\"11\" code=\"1\" result=\"2\" user=\"bela\" newentry=\"C:\\monitored.txt\" />\n</Server>"));
+				DataTable events = MonitorCollector.Collector.dataTable;
+				Wait(() => events.Rows.Cast<DataRow>().Any(r => (string)r["New Entry"] == "C:\\monitored.txt"));
+				Assert.Contains(events.Rows.Cast<DataRow>(), r => (string)r["New Entry"] == "C:\\monitored.txt" && (long)r["ClientID"] == 11);
+				Assert.False(main.barButtonItem_MBPM_Start.Enabled);
+			}
+			finally
+			{
+				Click("barButtonItem_MBPM_Stop_ItemClick", main.barButtonItem_MBPM_Stop);
+			}
+			Assert.False(MonitorCollector.Collector.Running);
+		}
+
+		[Fact]
+		public void ServerLogShowsTheLoginAsAuthSuccess()
+		{
+			ServerConsolePage page = Main_Begin.main.serverConsolePage1;
+			page.ClearData();
+			page.Init();
+			Wait(() => page.ConsoleTable.Rows.Count > 0);
+			DataRow login = page.ConsoleTable.Rows.Cast<DataRow>().Last(r => (string)r["Description"] == "login: admin");
+			Assert.Equal(ServerConsolePage.Categories.AuthSuccess, (ServerConsolePage.Categories)login["Category"]);
 		}
 
 		[Fact]
