@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Repository;
@@ -15,7 +16,7 @@ using DevExpress.XtraTreeList;
 
 namespace DevExpress.XtraGrid
 {
-	public class GridControl : UserControl, ISupportInitialize
+	public class GridControl : UserControl, ISupportInitialize, IPrintable
 	{
 		internal readonly DataGridView Grid = new DataGridView();
 		internal bool Initializing;
@@ -213,6 +214,41 @@ namespace DevExpress.XtraGrid
 				rows.Add(cells.ToArray());
 			}
 			ExportWriter.Write(fileName, format, header.ToArray(), rows);
+		}
+
+		// Printing, as DevExpress's grid is printable: the shown columns' captions head every page
+		// ("DetailHeader"), the shown rows follow ("Detail"), each cell its shown text at the column's width.
+		UserControl IPrintable.PropertyEditorControl
+		{
+			get { return null; }
+		}
+
+		void IPrintable.AcceptChanges() {}
+		void IPrintable.RejectChanges() {}
+		void IPrintable.ShowHelp() {}
+		bool IPrintable.HasPropertyEditor() { return false; }
+		bool IPrintable.SupportsHelp() { return false; }
+		void IPrintable.Initialize(IPrintingSystem ps, ILink link) {}
+		void IPrintable.Finalize(IPrintingSystem ps, ILink link) {}
+
+		void IPrintable.CreateArea(string areaName, IBrickGraphics graph)
+		{
+			float y = 0, height = Grid.RowTemplate.Height;
+			foreach (DataGridViewRow r in areaName == "DetailHeader" ? new DataGridViewRow[] { null } : areaName == "Detail" ? (IEnumerable<DataGridViewRow>)Grid.Rows.Cast<DataGridViewRow>() : new DataGridViewRow[0])
+			{
+				if (r != null && r.IsNewRow)
+					continue;
+				float x = 0;
+				foreach (DataGridViewColumn c in Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex))
+				{
+					TextBrick brick = new TextBrick();
+					brick.Text = r == null ? c.HeaderText : Convert.ToString(r.Cells[c.Index].FormattedValue);
+					brick.BackColor = r == null ? Color.Gainsboro : Color.White;
+					graph.DrawBrick(brick, new RectangleF(x, y, c.Width, height));
+					x += c.Width;
+				}
+				y += height;
+			}
 		}
 
 		public void BeginInit()
