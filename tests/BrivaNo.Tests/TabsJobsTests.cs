@@ -87,6 +87,23 @@ namespace BrivaNo.Tests
 		}
 
 		[Fact]
+		public void MonitorDepthBelowThirtyIsRaisedToThirty()
+		{
+			Main_Begin main = Main_Begin.main;
+			int depth = RegistryHandler.MonitorMaxDepth;
+			try
+			{
+				main.MonitorDepthEdit.EditValue = "12";
+				Assert.Equal(30, RegistryHandler.MonitorMaxDepth);
+				Assert.Equal("30", main.MonitorDepthEdit.EditValue);
+			}
+			finally
+			{
+				main.MonitorDepthEdit.EditValue = depth.ToString();
+			}
+		}
+
+		[Fact]
 		public void ServerLogShowsTheLoginAsAuthSuccess()
 		{
 			ServerConsolePage page = Main_Begin.main.serverConsolePage1;
