@@ -50,8 +50,24 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public void MakeRowVisible(int rowHandle, bool invalidate)
 		{
 			if (IsValid(rowHandle) && !Grid.Rows[rowHandle].Displayed)
+			{
 				Grid.FirstDisplayedScrollingRowIndex = rowHandle;
+				ScrollBar bar = monoScrollBar == null ? null : monoScrollBar.GetValue(Grid) as ScrollBar;
+				if (bar != null && monoScroll != null && bar.Visible)
+				{
+					int y = 0;
+					for (int i = 0; i < rowHandle; i++)
+						if (Grid.Rows[i].Visible)
+							y += Grid.Rows[i].Height;
+					bar.Value = Math.Max(bar.Minimum, Math.Min(y, bar.Maximum - bar.LargeChange + 1));
+					monoScroll.Invoke(Grid, new object[] { bar, new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value) });
+				}
+			}
 		}
+
+		// Mono's DataGridView keeps its view when FirstDisplayedScrollingRowIndex is set; its scroll bar is moved as by the user.
+		static readonly System.Reflection.FieldInfo monoScrollBar = typeof(DataGridView).GetField("verticalScrollBar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+		static readonly System.Reflection.MethodInfo monoScroll = typeof(DataGridView).GetMethod("OnVScrollBarScroll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 
 		protected virtual void OnVertScroll(object sender, ScrollEventArgs e)
 		{
