@@ -1,0 +1,146 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BrivaNo.Communication;
+using BrivaNo.Communication.Functions.FLT;
+using BrivaNo.Communication.Functions.Monitor;
+using BrivaNo.Communication.Functions.Properties;
+using BrivaNo.Communication.Functions.ServerConsole;
+using BrivaNo.Communication.PropertyWindows;
+using BrivaNo.Communication.Functions.Report;
+using BrivaNo.Communication.PositionLoader;
+using DevExpress.XtraBars;
+using DevExpress.XtraTreeList;
+using Xunit;
+
+namespace BrivaNo.Tests
+{
+	/// <summary>
+	/// Monitor, report, FLT, server log and print/export, through the main window against the stand-in server.
+	/// </summary>
+	[Collection("Program")]
+	public class TabsJobsTests
+	{
+		ProgramFixture program;
+
+		public TabsJobsTests(ProgramFixture program)
+		{
+			this.program = program;
+			MainWindow.Open(program.Port);
+		}
+
+		/// <summary>Pumps the window's messages until done holds (or 10 s pass).</summary>
+		static void Wait(Func<bool> done)
+		{
+			for (int i = 0; i < 200 && !done(); i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			Application.DoEvents();
+		}
+
+		/// <summary>Clicks a bar item of the main window: runs its handler.</summary>
+		static void Click(string handler, BarItem item)
+		{
+			typeof(Main_Begin).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { item, new ItemClickEventArgs(item, null) });
+		}
+
+		[Fact]
+		public void PrintAndExportFollowWhetherTheFLTPageHoldsAResult()
+		{
+			Main_Begin main = Main_Begin.main;
+			main.xtraTabControl_MT.SelectedTabPageIndex = 3;
+			ContextMenuBuilder.CreateFLT((int)MonitorPage.FLTType.CraeteAll, new DateTime(2026, 12, 13), 10, "E:\\report.doc");
+			FLTTree found = (FLTTree)main.taB_FLT_Toolbar1.taB_FLT_DockPanel1.taB_Reports1.xtraTabControl_TAB_Reports.SelectedTabPage.Controls[0];
+			Wait(() => found.isResult && main.barButtonItem_Export.Enabled);
+			Assert.True(main.barButtonItem_MBMF_Print.Enabled && main.barButtonItem_MBMF_PrintPreview.Enabled);
+			ContextMenuBuilder.CreateFLT((int)MonitorPage.FLTType.CraeteAll, new DateTime(2026, 12, 13), 10, "E:\\nothing.doc");
+			Wait(() => !main.barButtonItem_Export.Enabled);
+			Assert.False(main.barButtonItem_MBMF_Print.Enabled || main.barButtonItem_MBMF_PrintPreview.Enabled);
+		}
+
+		[Fact]
+		public void StartedMonitorShowsAnEventTheServerGets()
+		{
+			Main_Begin main = Main_Begin.main;
+			Click("barButtonItem_MBPM_Start_ItemClick", main.barButtonItem_MBPM_Start);
+			try
+			{
+				Thread.Sleep(500);
+				string data = File.ReadAllText(program.DataFile);
+				File.WriteAllText(program.DataFile, data.Replace("</Server>", "<Event time=\"2026-12-13T10:00:00\" host=\"11\" code=\"1\" result=\"2\" user=\"bela\" newentry=\"C:\\monitored.txt\" />\n</Server>"));
+				DataTable events = MonitorCollector.Collector.dataTable;
+				Wait(() => events.Rows.Cast<DataRow>().Any(r => (string)r["New Entry"] == "C:\\monitored.txt"));
+				Assert.Contains(events.Rows.Cast<DataRow>(), r => (string)r["New Entry"] == "C:\\monitored.txt" && (long)r["ClientID"] == 11);
+				Assert.False(main.barButtonItem_MBPM_Start.Enabled);
+			}
+			finally
+			{
+				Click("barButtonItem_MBPM_Stop_ItemClick", main.barButtonItem_MBPM_Stop);
+			}
+			Assert.False(MonitorCollector.Collector.Running);
+		}
+
+		[Fact]
+		public void MonitorDepthBelowThirtyIsRaisedToThirty()
+		{
+			Main_Begin main = Main_Begin.main;
+			int depth = RegistryHandler.MonitorMaxDepth;
+			try
+			{
+				main.MonitorDepthEdit.EditValue = "12";
+				Assert.Equal(30, RegistryHandler.MonitorMaxDepth);
+				Assert.Equal("30", main.MonitorDepthEdit.EditValue);
+			}
+			finally
+			{
+				main.MonitorDepthEdit.EditValue = depth.ToString();
+			}
+		}
+
+		[Fact]
+		public void ServerLogShowsTheLoginAsAuthSuccess()
+		{
+			ServerConsolePage page = Main_Begin.main.serverConsolePage1;
+			page.ClearData();
+			page.Init();
+			Wait(() => page.ConsoleTable.Rows.Count > 0);
+			DataRow login = page.ConsoleTable.Rows.Cast<DataRow>().Last(r => (string)r["Description"] == "login: admin");
+			Assert.Equal(ServerConsolePage.Categories.AuthSuccess, (ServerConsolePage.Categories)login["Category"]);
+		}
+
+		[Fact]
+		public void RunOfANewReportShowsTheChosenHostsEvents()
+		{
+			Main_Begin main = Main_Begin.main;
+			Click("barButtonItem_MBReports_New_ItemClick", main.barButtonItem_MBReports_New);
+			IPropertyBase report = ((PropertyWindowBase)main.MY_dP_Properties.view_Properties_onPanels1.Controls[0]).getPropertiesWindow();
+			DataRow parameters = ((DataTable)report.PropertyVGrid.DataSource).Rows[0];
+			parameters["From"] = new DateTime(2026, 12, 13);
+			parameters["To"] = new DateTime(2026, 12, 14);
+			parameters["Host"] = "PC-ANNA";
+			Click("barButtonItem_MBPAR_RunNow_ItemClick", main.barButtonItem_MBPAR_RunNow);
+			ReportGrid grid = (ReportGrid)main.taB_Reports_ToolBars1.taB_Reports_DockPanels1.taB_Reports1.xtraTabControl_TAB_Reports.SelectedTabPage.Controls[0];
+			Wait(() => grid.isResult);
+			DataTable rows = (DataTable)grid.Controls.OfType<LoadGridControl>().First().DataSource;
+			Assert.Equal(new[] { "E:\\plan.xls", "E:\\report.doc" }, rows.Rows.Cast<DataRow>().Select(r => (string)r["New Entry"]).OrderBy(n => n));
+		}
+
+		[Fact]
+		public void SeekOriginFromTheMonitorShowsTheFileInTheFLTTab()
+		{
+			Main_Begin main = Main_Begin.main;
+			main.xtraTabControl_MT.SelectedTabPageIndex = 1;
+			ContextMenuBuilder.CreateFLT((int)MonitorPage.FLTType.SeekOrigin, new DateTime(2026, 12, 13, 8, 20, 0), 10, "E:\\plan.xls");
+			FLTTree tree = (FLTTree)main.taB_FLT_Toolbar1.taB_FLT_DockPanel1.taB_Reports1.xtraTabControl_TAB_Reports.SelectedTabPage.Controls[0];
+			TreeList list = tree.Controls.OfType<TreeList>().First();
+			Wait(() => list.Nodes.Count > 0);
+			Assert.Equal("E:\\plan.xls", list.Nodes[0].GetValue(list.Columns["NewEntry"]));
+		}
+	}
+}
