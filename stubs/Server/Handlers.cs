@@ -971,6 +971,7 @@ namespace Server
 				}
 			});
 			Add(MessageType.UpdateGetVersionInfosFromName, c => { string n = c.S(); DataRow h = c.s.Rows("Host").FirstOrDefault(x => (string)x["name"] == n); c.Q(h == null ? 0 : (long)h["id"]); });
+			AutoReports.Register();
 		}
 	}
 }

@@ -45,6 +45,7 @@ namespace Server
 			}
 			store = new Store(args[1]);
 			store.EventAdded += e => Send(Protocol.MONITOR_START, null, Event(e));
+			store.EventAdded += e => AutoReports.Trigger(store, e);
 			store.LineAdded += l => { CMessage m = new CMessage(Protocol.CONSOLE_LINE); m.addStringLength(l); Send(Protocol.CONSOLE_START, null, m); };
 			foreach (Type t in new[] { typeof(Protocol), typeof(CCommunicationCommands), typeof(CMessageDef), typeof(Message_TypeIndex), typeof(MessageType) })
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(uint) || f.FieldType.IsEnum))
@@ -294,7 +295,7 @@ namespace Server
 		/// FLT:      [D FLT_TYPES][T time][Q host][S path]: the events of that path (old or new entry);
 		///           FromTime (0) only those at or after the time.
 		/// FLT_FOLDER: [T time][S folder]: the events at or after the time under the folder.
-		/// AUTOREPORT_RUN: [Q auto report][Q run]: the events between the run's start and stop.
+		/// AUTOREPORT_RUN: [Q auto report][Q run]: the events the run selected (AutoReports.Events).
 		/// </summary>
 		static void Report(CMessage q, Stream stream)
 		{
@@ -303,6 +304,7 @@ namespace Server
 			string path = "";
 			int mask = 0;
 			bool exact = false;
+			DataRow run = null;
 			if (q.Type == REPORT)
 			{
 				from = Time.toDateTime(q.getDWord64());
@@ -329,16 +331,10 @@ namespace Server
 			else
 			{
 				q.getDWord64();
-				DataRow run = store.Rows("Run", "id", q.getDWord64()).FirstOrDefault();
-				if (run == null)
-					to = from;
-				else
-				{
-					from = (DateTime)run["start"];
-					to = (DateTime)run["stop"];
-				}
+				run = store.Rows("Run", "id", q.getDWord64()).FirstOrDefault();
+				to = from;
 			}
-			DataRow[] events = store.Rows("Event").Where(e => (DateTime)e["time"] >= from && (DateTime)e["time"] <= to
+			DataRow[] events = run != null ? AutoReports.Events(store, run) : store.Rows("Event").Where(e => (DateTime)e["time"] >= from && (DateTime)e["time"] <= to
 				&& (host == 0 || (long)e["host"] == host) && (mask == 0 || ((int)e["code"] & mask) != 0)
 				&& (path == "" || new[] { (string)e["oldentry"], (string)e["newentry"] }.Any(p => exact ? string.Equals(p, path, StringComparison.OrdinalIgnoreCase) : p.StartsWith(path, StringComparison.OrdinalIgnoreCase)))).ToArray();
 			new CMessage(Protocol.REPORT_BEGIN).WriteTo(stream);

@@ -170,8 +170,12 @@ namespace DevExpress.XtraEditors.Repository
 			set
 			{
 				popupControl = value;
+				// As in DevExpress, a popup control shows only when its editor pops it up.
 				if (value != null)
+				{
 					value.PopupContainerProperties = this;
+					value.Visible = false;
+				}
 			}
 		}
 

@@ -230,6 +230,7 @@ namespace DevExpress.XtraEditors
 			if (popup == null)
 				return;
 			Properties.RaisePopup(this);
+			popup.Visible = true;
 			ToolStripDropDown dropDown = new ToolStripDropDown();
 			ToolStripControlHost host = new ToolStripControlHost(popup);
 			host.AutoSize = false;

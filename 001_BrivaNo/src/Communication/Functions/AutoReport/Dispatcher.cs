@@ -33,7 +33,7 @@ namespace BrivaNo.Communication.Functions.AutoReport
 	///   Post     = [D category][D delete][D email], Ids emailaddresses (operator ids),
 	///              [S emailserver][D emailport]
 	///   Runs     = [D n] n x ([Q ID][D elements][D blockedElements][T startTime][T stopTime], Ids clients)
-	/// The enums go as their numbers (declaration order from 0).
+	/// The enums go as their numbers (declaration order from 0; ScheduleType from 1).
 	/// </summary>
 	public class Dispatcher
 	{
@@ -149,9 +149,10 @@ namespace BrivaNo.Communication.Functions.AutoReport
 
 		public class ScheduleInfo
 		{
+			/// <summary>Time is 1: the Auto Reports tab lists start types 1 and 262146, the Alerts tab the rest.</summary>
 			public enum ScheduleType
 			{
-				Time,
+				Time = 1,
 				EventThresHold,
 				EventEventMatch,
 				EventMaual

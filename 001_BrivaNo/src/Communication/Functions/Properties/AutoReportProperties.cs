@@ -28,10 +28,10 @@ namespace BrivaNo.Communication.Functions.Properties
 			// Unknown values fall through to SetFLT rather than failing.
 			switch( val )
 			{
-                case 1:
+                case (int)ReportType.EventReportType:
 					SetReport();
 					break;
-                case 7:
+                case (int)ReportType.EventNotificationType:
                     SetAlertEvent();
                     break;
 				default:
@@ -85,8 +85,8 @@ namespace BrivaNo.Communication.Functions.Properties
             InitRows( IsAlert );
             RefreshAllRows();
             // Rows[0] must exist here: the row is read straight after RefreshData and throws on an
-            // empty table. The stored report type picks the panel, 1 for report, 7 for alert
-            // event, anything else the default.
+            // empty table. The stored report type picks the panel: report, alert event, anything
+            // else the default.
             SetState( (int)dataTable.Rows[0][dataColumnBaseReportType] );
             // Self-assignments run the property setters again, so the editors pick up the values
             // loaded by RefreshData.

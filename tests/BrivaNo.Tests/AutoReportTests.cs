@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using BrivaNo.Communication.DataBase;
+using BrivaNo.Communication.Functions.Operators;
+using BrivaNo.Communication.Functions.Properties;
+using AutoReportDispatcher = BrivaNo.Communication.Functions.AutoReport.Dispatcher;
+using Xunit;
+
+namespace BrivaNo.Tests
+{
+	/// <summary>
+	/// Auto reports, alerts and operators through the main window's pages against the stand-in server.
+	/// </summary>
+	[Collection("Program")]
+	public class AutoReportTests
+	{
+		/// <summary>An auto report or alert page that the test fills in like a user.</summary>
+		class EditableAutoReport : AutoReportProperties
+		{
+			public EditableAutoReport(long id, bool autoReport) : base(id, autoReport) { }
+			public void Set(string name, AutoReportDispatcher.BaseInfo.ReportTypes type, long host)
+			{
+				DataRow row = dataTable.Rows[0];
+				row[dataColumnBaseName] = name;
+				row[dataColumnBaseReportType] = (int)type;
+				row[dataColumnReportID] = host;
+				row[dataColumnScheduleHostID] = host;
+			}
+		}
+
+		ProgramFixture program;
+
+		public AutoReportTests(ProgramFixture program)
+		{
+			this.program = program;
+			MainWindow.Open(program.Port);
+		}
+
+		/// <summary>The rows of a table that the main window's refresh brings (10 s at most).</summary>
+		static DataRow[] WaitFor(DataTable table, string filter, int count)
+		{
+			DataRow[] rows = table.Select(filter);
+			for (int i = 0; i < 100 && rows.Length < count; i++)
+			{
+				Thread.Sleep(100);
+				MainDatabase.RefreshData();
+				Application.DoEvents();
+				rows = table.Select(filter);
+			}
+			return rows;
+		}
+
+		[Fact]
+		public void AutoReportIsSavedRunAndItsRunListed()
+		{
+			EditableAutoReport page = new EditableAutoReport(0, true);
+			page.Set("Files of PC-ANNA", AutoReportDispatcher.BaseInfo.ReportTypes.Report, 10);
+			page.BlockerSave();
+			Assert.False(page.Modified());
+			long id = page.MyID;
+			MainDatabase data = MainDatabase.MainData;
+			Assert.Single(WaitFor(data.dataTableAutoReports, data.dataColumnAutoReportID.ColumnName + "=" + id, 1));
+
+			page.RunMe();
+			// PC-ANNA's two events, one of them blocked.
+			DataRow run = Assert.Single(WaitFor(data.dataTableAutoReportRuns, data.dataColumnAutoReportReportID.ColumnName + "=" + id, 1));
+			Assert.Equal(2, run[data.dataColumnAutoReportRunElements]);
+			Assert.Equal(1, run[data.dataColumnAutoReportRunBlocks]);
+			AutoReportDispatcher.DeleteAutoReport(new AutoReportDispatcher.OperationResult(id));
+		}
+	}
+}
