@@ -495,7 +495,12 @@ namespace BrivaNo
 		private void barButtonItem_MBPAR_RunNow_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			if (IsReportType())
+			{
 				ButtonSave_ItemClick(sender, e);
+				Communication.Functions.Properties.IRunnable runnable = (main.MY_dP_Properties.view_Properties_onPanels1.Controls[0] as Communication.PropertyWindows.PropertyWindowBase).getPropertiesWindow() as Communication.Functions.Properties.IRunnable;
+				if (runnable != null)
+					runnable.RunMe();
+			}
 		}
 
 		private void hyperLinkEdit_NewReport_OpenLink(object sender, OpenLinkEventArgs e)

@@ -2,11 +2,13 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.Operators;
 using BrivaNo.Communication.Functions.Properties;
+using DevExpress.XtraBars;
 using AutoReportDispatcher = BrivaNo.Communication.Functions.AutoReport.Dispatcher;
 using Xunit;
 
@@ -65,7 +67,10 @@ namespace BrivaNo.Tests
 			MainDatabase data = MainDatabase.MainData;
 			Assert.Single(WaitFor(data.dataTableAutoReports, data.dataColumnAutoReportID.ColumnName + "=" + id, 1));
 
-			page.RunMe();
+			// Opened from the list and run with Properties ▸ Run.
+			Main_Begin.AddPropertiesWindow(id, MainDatabase.Types.CProduct_AutoReport_PassiveReport);
+			Assert.Equal(DevExpress.XtraBars.BarItemVisibility.Always, Main_Begin.main.barButtonItem_MBPAR_RunNow.Visibility);
+			typeof(Main_Begin).GetMethod("barButtonItem_MBPAR_RunNow_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { null, new ItemClickEventArgs(Main_Begin.main.barButtonItem_MBPAR_RunNow, null) });
 			// PC-ANNA's two events, one of them blocked.
 			DataRow run = Assert.Single(WaitFor(data.dataTableAutoReportRuns, data.dataColumnAutoReportReportID.ColumnName + "=" + id, 1));
 			Assert.Equal(2, run[data.dataColumnAutoReportRunElements]);

@@ -53,8 +53,9 @@ namespace BrivaNo.Communication.DataBase
 			Sniffer				= 38,
 			TreeListPrintPlus	= 39,
 			TreeListPrintMinus	= 40,
-			CProduct_AutoReport_ActiveReport	= 41,
-			CProduct_AutoReport_PassiveReport	= 42,
+			// The Alerts and the Auto Reports tab's lists open their entries under these names.
+			CProduct_AutoReport_ActiveReport	= Alert,
+			CProduct_AutoReport_PassiveReport	= AutoReport,
 			Floppy_Drives		= 50,
 			CDDVD_Writers,
 			Infrared,

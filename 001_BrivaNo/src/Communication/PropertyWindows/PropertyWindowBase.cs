@@ -681,14 +681,14 @@ namespace BrivaNo.Communication.PropertyWindows
 				{
 					if (windows[i].id == id && windows[i].type == type)
 					{
-						// This overload sets showRun to false for a saved AutoReport and to true
-						// for a new one, which is the reverse of BuildWindows.
+						// As in BuildWindows: Run is hidden for a new AutoReport and shown for a
+						// saved one.
 						if (!(windows[i].window.getPropertiesWindow() as AutoReportProperties).isNewAutoReport)
 						{
-							setToolbarButtonState(type, false);
+							setToolbarButtonState(type, true);
 							break;
 						}
-						setToolbarButtonState(type, true);
+						setToolbarButtonState(type, false);
 						break;
 					}
 				}

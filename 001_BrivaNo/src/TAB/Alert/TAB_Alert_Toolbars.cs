@@ -56,7 +56,7 @@ namespace BrivaNo.TAB.Alert
 			this.bar_TAB_Alert.Text = "TAB Alert";
 			this.autoReportView1.AutoReportMode = false;
 			this.autoReportView1.Dock = DockStyle.Top;
-			this.autoReportView1.Height = 200;
+			this.autoReportView1.Height = 400;
 			this.autoReportView1.Name = "autoReportView1";
 			this.splitter1.Dock = DockStyle.Top;
 			this.taB_Alert_Dockpanel1.Dock = DockStyle.Fill;

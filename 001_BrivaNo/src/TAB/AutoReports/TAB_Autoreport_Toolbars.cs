@@ -56,7 +56,7 @@ namespace BrivaNo.TAB.AutoReports
 			this.bar_TAB_AutoReport.Text = "TAB AutoReports";
 			this.autoReportView1.AutoReportMode = true;
 			this.autoReportView1.Dock = DockStyle.Top;
-			this.autoReportView1.Height = 200;
+			this.autoReportView1.Height = 400;
 			this.autoReportView1.Name = "autoReportView1";
 			this.splitter1.Dock = DockStyle.Top;
 			this.taB_Autoreport_DockPanel1.Dock = DockStyle.Fill;
