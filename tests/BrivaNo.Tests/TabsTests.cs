@@ -1,10 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using BrivaNo.Communication;
@@ -77,74 +73,29 @@ namespace BrivaNo.Tests
 	}
 
 	/// <summary>
-	/// The Auto Reports tab against a loopback answerer holding auto reports 7 and 8 (the stand-in server keeps
-	/// none yet): it answers a delete (0xFFFF0713 [Q id]) with 1 and every other request with 0.
+	/// The Auto Reports tab against the stand-in server.
 	/// </summary>
 	[Collection("Program")]
-	public class AutoReportTabTests : IDisposable
+	public class AutoReportTabTests
 	{
-		private TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-		private HashSet<long> reports = new HashSet<long> { 7, 8 };
-
-		public AutoReportTabTests()
+		public AutoReportTabTests(ProgramFixture program)
 		{
-			listener.Start();
-			new Thread(Serve) { IsBackground = true }.Start();
-			Dispatcher.SetConnectInfo("127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+			MainWindow.Open(program.Port);
 		}
 
-		public void Dispose()
-		{
-			listener.Stop();
-		}
-
-		private void Serve()
-		{
-			try
-			{
-				while (true)
-				{
-					TcpClient client = listener.AcceptTcpClient();
-					new Thread(delegate()
-					{
-						try
-						{
-							Stream stream = client.GetStream();
-							while (true)
-							{
-								CMessage request = CMessage.ReadFrom(stream);
-								CMessage reply = new CMessage(request.Type);
-								if (request.Type == 0xFFFF0713)
-									lock (reports)
-										reply.addDWord(reports.Remove(request.getDWord64()) ? 1 : 0);
-								else
-									reply.addDWord(0);
-								reply.WriteTo(stream);
-							}
-						}
-						catch (Exception)
-						{
-						}
-					}) { IsBackground = true }.Start();
-				}
-			}
-			catch (Exception)
-			{
-			}
-		}
-
-		[Fact(Skip = "the main window's refresh polls this listener; moves to the stand-in server's auto-report handlers")]
+		[Fact]
 		public void DeleteActiveRemovesTheSelectedAutoReport()
 		{
+			Communication.Functions.AutoReport.Dispatcher.AutoReportInfo info = new Communication.Functions.AutoReport.Dispatcher.AutoReportInfo();
+			info.baseInfo.reportName = "daily";
+			info.baseInfo.startType = Communication.Functions.AutoReport.Dispatcher.ScheduleInfo.ScheduleType.Time;
+			long id = Communication.Functions.AutoReport.Dispatcher.CreateAutoReport(info).id;
 			DataTable table = MainDatabase.MainData.dataTableAutoReports;
-			DataRow row = table.NewRow();
-			row[MainDatabase.MainData.dataColumnAutoReportID] = 7L;
-			row[MainDatabase.MainData.dataColumnAutoReportName] = "daily";
-			row[MainDatabase.MainData.dataColumnAutoReportStartType] = 1;
-			foreach (DataColumn c in table.Columns)
-				if (row.IsNull(c) && !c.AllowDBNull)
-					row[c] = c.DataType == typeof(DateTime) ? DateTime.Now : c.DataType == typeof(string) ? "" : Convert.ChangeType(0, c.DataType);
-			table.Rows.Add(row);
+			for (int i = 0; i < 100 && table.Select(MainDatabase.MainData.dataColumnAutoReportID.ColumnName + "=" + id).Length == 0; i++)
+			{
+				Thread.Sleep(100);
+				MainDatabase.RefreshData();
+			}
 			using (Form form = new Form())
 			{
 				TAB_Autoreport_Toolbars tab = new TAB_Autoreport_Toolbars();
@@ -157,9 +108,7 @@ namespace BrivaNo.Tests
 				view.ActiveControl = view.Controls.Find("gridControlAutoReports", true)[0];
 				tab.DeleteActive();
 			}
-			if (row.RowState != DataRowState.Detached)
-				table.Rows.Remove(row);
-			Assert.Equal(new long[] { 8 }, reports.ToArray());
+			Assert.DoesNotContain(id, Communication.Functions.AutoReport.Dispatcher.GetAutoReports());
 		}
 	}
 }
