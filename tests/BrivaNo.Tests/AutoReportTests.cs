@@ -77,5 +77,45 @@ namespace BrivaNo.Tests
 			Assert.Equal(1, run[data.dataColumnAutoReportRunBlocks]);
 			AutoReportDispatcher.DeleteAutoReport(new AutoReportDispatcher.OperationResult(id));
 		}
+
+		[Fact]
+		public void AlertRunsWhenItsEventArrives()
+		{
+			EditableAutoReport page = new EditableAutoReport(0, false);
+			page.Set("Storage on PC-BELA", AutoReportDispatcher.BaseInfo.ReportTypes.AlertEvent, 11);
+			page.BlockerSave();
+			long id = page.MyID;
+			// The agent's event, as the user writes it into the server's data file.
+			File.WriteAllText(program.DataFile, File.ReadAllText(program.DataFile).Replace("</Server>",
+				"<Event time=\"2026-12-13T11:00:00\" host=\"11\" code=\"4096\" result=\"2\" user=\"bela\" newentry=\"G:\\\" /></Server>"));
+			MainDatabase data = MainDatabase.MainData;
+			DataRow run = Assert.Single(WaitFor(data.dataTableAutoReportRuns, data.dataColumnAutoReportReportID.ColumnName + "=" + id, 1));
+			Assert.Equal(1, run[data.dataColumnAutoReportRunBlocks]);
+			AutoReportDispatcher.DeleteAutoReport(new AutoReportDispatcher.OperationResult(id));
+		}
+
+		static void Click(string handler, BarItem item)
+		{
+			typeof(Main_Begin).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { null, new ItemClickEventArgs(item, null) });
+		}
+
+		[Fact]
+		public void NewOperatorGetsNameAndEMail()
+		{
+			Click("barButtonItem_MBTBOP_NewOperator_ItemClick", null);
+			IPropertyBase page = ((Communication.PropertyWindows.PropertyWindowBase)Main_Begin.main.MY_dP_Properties.view_Properties_onPanels1.Controls[0]).getPropertiesWindow();
+			Assert.IsType<OperatorProperties>(page);
+			long id = page.BlockerID;
+			// Typed into the page's name and e-mail rows, then File ▸ Save.
+			DataTable properties = (DataTable)typeof(NameProperties).GetField("dataTableProperties", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+			properties.Rows[0]["Name"] = "carl";
+			properties.Rows[0]["Description"] = "carl@example.com";
+			Assert.True(page.Modified());
+			Click("ButtonSave_ItemClick", Main_Begin.main.ButtonSave);
+			MainDatabase data = MainDatabase.MainData;
+			Assert.Single(WaitFor(data.dataTableOperators, data.dataColumnOperatorName.ColumnName + "='carl'", 1));
+			Assert.Equal("carl@example.com", Dispatcher.GetEmail(id));
+			Assert.True(Dispatcher.DeleteUser(id));
+		}
 	}
 }
