@@ -96,7 +96,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (Grid != null)
 				foreach (DataGridViewRow r in Grid.SelectedRows)
 					rows.Add(r.Index);
-			if (rows.Count == 0 && FocusedRowHandle >= 0)
+			if (rows.Count == 0 && FocusedRowHandle >= 0 && FocusedRowHandle != unselectedFocus)
 				rows.Add(FocusedRowHandle);
 			rows.Sort();
 			return rows.ToArray();
@@ -113,10 +113,15 @@ namespace DevExpress.XtraGrid.Views.Base
 				Grid.SelectAll();
 		}
 
+		/// <summary>The focused row that UnselectRow took out of the selection; it counts as selected no more.</summary>
+		int unselectedFocus = InvalidRowHandle;
+
 		public void UnselectRow(int rowHandle)
 		{
 			if (IsValid(rowHandle))
 				Grid.Rows[rowHandle].Selected = false;
+			if (rowHandle == FocusedRowHandle)
+				unselectedFocus = rowHandle;
 		}
 
 		public void ValidateEditor()
