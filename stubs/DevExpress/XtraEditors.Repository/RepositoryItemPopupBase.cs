@@ -162,6 +162,12 @@ namespace DevExpress.XtraEditors.Repository
 	{
 		PopupContainerControl popupControl;
 
+		/// <summary>As in DevExpress, the editor has a drop-down button that pops the control up.</summary>
+		public RepositoryItemPopupContainerEdit()
+		{
+			Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
+		}
+
 		public bool CloseOnLostFocus { get; set; }
 		public bool CloseOnOuterMouseClick { get; set; }
 		public PopupContainerControl PopupControl
