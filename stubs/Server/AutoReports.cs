@@ -11,7 +11,7 @@ namespace Server
 {
 	public static class AutoReports
 	{
-		const int Report = 2, AlertEvent = 5, EventEventMatch = 3, Fault = (int)MessageTypes.Result.RESULT_FAULT;
+		const int Report = 2, EventEventMatch = 3, Fault = (int)MessageTypes.Result.RESULT_FAULT;
 
 		/// <summary>
 		/// What a stored definition selects: the match of an alert, or the parameters of a report.
@@ -40,7 +40,7 @@ namespace Server
 			return absolute ? time : DateTime.Now.AddSeconds(offset);
 		}
 
-		/// <summary>Reads the stored Schedule Params Post of a definition.</summary>
+		/// <summary>Reads the stored Schedule Params Post of a definition: what an alert matches, what a report searches.</summary>
 		static Selection Read(DataRow report)
 		{
 			string hex = (string)report["data"];
@@ -56,7 +56,7 @@ namespace Server
 			p.users = Strings(m);
 			p.from = When(m);
 			p.to = When(m);
-			return (int)report["type"] == AlertEvent ? match : p;
+			return (int)report["starttype"] == EventEventMatch ? match : p;
 		}
 
 		/// <summary>
@@ -66,8 +66,7 @@ namespace Server
 		/// </summary>
 		static bool Matches(DataRow report, Selection s, DataRow e)
 		{
-			int type = (int)report["type"];
-			bool flt = type != Report && type != AlertEvent;
+			bool flt = (int)report["starttype"] != EventEventMatch && (int)report["type"] != Report;
 			string[] entries = { (string)e["oldentry"], (string)e["newentry"] };
 			return (s.clients.All(c => c == 0) || s.clients.Contains((long)e["host"]))
 				&& (flt || s.events == 0 || ((int)e["code"] & s.events) != 0)
