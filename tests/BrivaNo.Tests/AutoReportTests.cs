@@ -79,6 +79,20 @@ namespace BrivaNo.Tests
 		}
 
 		[Fact]
+		public void RefusedAutoReportIsCreatedByTheNextSave()
+		{
+			EditableAutoReport page = new EditableAutoReport(0, true);
+			page.Set("", AutoReportDispatcher.BaseInfo.ReportTypes.Report, 10);
+			page.BlockerSave();
+			Assert.True(page.isNewAutoReport);
+			Assert.Equal(0, page.MyID);
+			page.Set("Named", AutoReportDispatcher.BaseInfo.ReportTypes.Report, 10);
+			page.BlockerSave();
+			Assert.False(page.isNewAutoReport);
+			AutoReportDispatcher.DeleteAutoReport(new AutoReportDispatcher.OperationResult(page.MyID));
+		}
+
+		[Fact]
 		public void AlertRunsWhenItsEventArrives()
 		{
 			EditableAutoReport page = new EditableAutoReport(0, false);
