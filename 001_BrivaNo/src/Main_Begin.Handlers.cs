@@ -508,7 +508,10 @@ namespace BrivaNo
 			if (IsReportType())
 			{
 				ButtonSave_ItemClick(sender, e);
-				// A report or FLT runs into a page of its tab; an auto report only saves.
+				Communication.Functions.Properties.IRunnable runnable = (main.MY_dP_Properties.view_Properties_onPanels1.Controls[0] as Communication.PropertyWindows.PropertyWindowBase).getPropertiesWindow() as Communication.Functions.Properties.IRunnable;
+				if (runnable != null)
+					runnable.RunMe();
+				// A report or FLT runs into a page of its tab; an auto report runs itself.
 				Communication.Functions.Properties.ReportProperties report = (main.MY_dP_Properties.view_Properties_onPanels1.Controls[0] as Communication.PropertyWindows.PropertyWindowBase).getPropertiesWindow() as Communication.Functions.Properties.ReportProperties;
 				if (report != null)
 					AddReport(report.BuildMessage(), report.name, report is Communication.Functions.Properties.FLTProperties, report.BlockerID, report);
