@@ -126,6 +126,16 @@ namespace DevExpress.XtraBars
 				if (c != null && c.Dock == side)
 					return c;
 			}
+			// Dock controls of the designer that name no side take them in the order they were added: top, bottom, left, right.
+			foreach (object o in dockControls)
+			{
+				BarDockControl c = o as BarDockControl;
+				if (c != null && c.Dock == DockStyle.None && c.Parent != null)
+				{
+					c.Dock = side;
+					return c;
+				}
+			}
 			BarDockControl created = new BarDockControl();
 			created.Dock = side;
 			dockControls.Add(created);
