@@ -416,6 +416,8 @@ namespace BrivaNo
 				this.StartPosition = FormStartPosition.Manual;
 				this.Location = RegistryHandler.mainWindowPosition;
 			}
+			// The saved size is shown as it is: scaling to the font at load would widen it at every start.
+			this.AutoScale=false;
 			// A width of 1000 stands for "no saved size", and the designer size is kept.
 			if (RegistryHandler.mainWindowSize.Width!=1000)
 				this.Size=RegistryHandler.mainWindowSize;
