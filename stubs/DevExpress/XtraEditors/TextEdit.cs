@@ -194,8 +194,18 @@ namespace DevExpress.XtraEditors
 			link.ImageAlign = ContentAlignment.MiddleLeft;
 			link.LinkClicked += delegate
 			{
+				OpenLinkEventArgs e = new OpenLinkEventArgs(EditValue);
 				if (OpenLink != null)
-					OpenLink(this, new OpenLinkEventArgs(EditValue));
+					OpenLink(this, e);
+				// Unless a handler took it, the link opens by itself (a web address in the browser).
+				if (!e.Handled)
+					try
+					{
+						System.Diagnostics.Process.Start(Convert.ToString(e.EditValue));
+					}
+					catch (Exception)
+					{
+					}
 			};
 		}
 
@@ -219,8 +229,8 @@ namespace DevExpress.XtraEditors
 		protected override void ApplyProperties()
 		{
 			LinkLabel link = (LinkLabel)Inner;
-			link.Image = Properties.Image;
-			link.Padding = new Padding(Properties.Image != null ? Properties.Image.Width + 2 : 0, 0, 0, 0);
+			// The image is drawn in the editor's own left padding: on the link label it covered the text's start.
+			Padding = new Padding(Properties.Image != null ? Properties.Image.Width + 2 : 0, 0, 0, 0);
 			if (!Properties.LinkColor.IsEmpty)
 				link.LinkColor = Properties.LinkColor;
 			base.ApplyProperties();
@@ -229,6 +239,13 @@ namespace DevExpress.XtraEditors
 		protected override void ShowValue()
 		{
 			Inner.Text = Properties.GetDisplayText(EditValue);
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			if (Properties.Image != null)
+				e.Graphics.DrawImage(Properties.Image, 0, (Height - Properties.Image.Height) / 2);
 		}
 	}
 }
