@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars.Docking
@@ -87,13 +88,22 @@ namespace DevExpress.XtraBars.Docking
 			return e.Cancel;
 		}
 
-		/// <summary>The layout is kept by the designer code and the per-panel settings; nothing is stored here.</summary>
+		/// <summary>The layout stored is which panels are shown: a line of name and visibility per panel; the rest is kept by the designer code.</summary>
 		public void SaveToStream(Stream stream)
 		{
+			string text = "";
+			foreach (DockPanel p in Panels)
+				text += p.Name + "\t" + (int)p.Visibility + "\n";
+			byte[] bytes = Encoding.UTF8.GetBytes(text);
+			stream.Write(bytes, 0, bytes.Length);
 		}
 
 		public void RestoreFromStream(Stream stream)
 		{
+			foreach (string line in new StreamReader(stream, Encoding.UTF8).ReadToEnd().Split('\n'))
+				foreach (DockPanel p in Panels)
+					if (line.StartsWith(p.Name + "\t") && (int)p.Visibility != int.Parse(line.Substring(p.Name.Length + 1)))
+						p.Visibility = (DockVisibility)int.Parse(line.Substring(p.Name.Length + 1));
 		}
 
 		public void BeginInit()

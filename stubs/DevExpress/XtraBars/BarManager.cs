@@ -66,13 +66,22 @@ namespace DevExpress.XtraBars
 		public AnimationType MenuAnimationType { get; set; }
 		public Bar StatusBar { get; set; }
 
-		/// <summary>The layout comes from the designer code and the per-bar settings; nothing is stored here.</summary>
+		/// <summary>The layout stored is which bars are shown: a line of bar name and visibility per bar; the rest comes from the designer code.</summary>
 		public void SaveToStream(Stream stream)
 		{
+			string text = "";
+			foreach (Bar bar in bars)
+				text += bar.BarName + "\t" + bar.Visible + "\n";
+			byte[] bytes = System.Text.Encoding.UTF8.GetBytes(text);
+			stream.Write(bytes, 0, bytes.Length);
 		}
 
 		public void RestoreFromStream(Stream stream)
 		{
+			foreach (string line in new StreamReader(stream, System.Text.Encoding.UTF8).ReadToEnd().Split('\n'))
+				foreach (Bar bar in bars)
+					if (line.StartsWith(bar.BarName + "\t"))
+						bar.Visible = bool.Parse(line.Substring(bar.BarName.Length + 1));
 		}
 
 		public void SetPopupContextMenu(Control control, PopupMenu menu)
