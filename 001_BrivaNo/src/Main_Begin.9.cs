@@ -107,7 +107,6 @@ namespace BrivaNo
 					}
 					else if (args[i]=="/check")
 					{
-						i++;
 						CheckLanguageFiles = true;
 					}
 					i++;

@@ -48,8 +48,8 @@ namespace BrivaNo.Communication.Localization
                 newRow.text = (string)MainDatabase.MainData.dataTableLanguage.Rows[i][MainDatabase.MainData.dataColumnLanguageNew];
                 lg._string.Add_stringRow(newRow);
             }
-            // The output path is fixed and the file is overwritten on every export.
-            XMLRegistry.MyStream fs = new XMLRegistry.MyStream("C:\\EEOSLangll.xml", false);
+            // The output file sits in the user's folder and is overwritten on every export.
+            XMLRegistry.MyStream fs = new XMLRegistry.MyStream(RegistryHandler.GetLocalPath()+"EEOSLangll.xml", false);
             lg.WriteXml(fs);
             fs.Close();
         }
