@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrivaNo.Communication;
+using BrivaNo.Communication.Localization;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking;
+using Xunit;
+
+namespace BrivaNo.Tests
+{
+	/// <summary>
+	/// Language, workspace, About and the message window's "don't display again", through the main window.
+	/// </summary>
+	[Collection("Program")]
+	public class UiTests
+	{
+		public UiTests(ProgramFixture program)
+		{
+			MainWindow.Open(program.Port);
+		}
+
+		static void Handler(string name, object item)
+		{
+			typeof(Main_Begin).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { item, new ItemClickEventArgs(item as BarItem, null) });
+		}
+
+		[Fact]
+		public void LanguageComboRelabelsTheWindowAndEnglishBringsTheDefaultBack()
+		{
+			Main_Begin main = Main_Begin.main;
+			string file = RegistryHandler.GetLocalPath() + "Languages" + Path.DirectorySeparatorChar + "EEOSLangde.xml";
+			language la = new language();
+			language.headerRow header = la.header.NewheaderRow();
+			header.language = "Deutsch";
+			header.version = 1;
+			la.header.AddheaderRow(header);
+			la._string.Add_stringRow("Home", "Startseite", "0");
+			Directory.CreateDirectory(Path.GetDirectoryName(file));
+			using (XMLRegistry.MyStream stream = new XMLRegistry.MyStream(file, false))
+				la.WriteXml(stream);
+			try
+			{
+				main.LoadLanguageFiles();
+				main.imageComboBoxEdit3.EditValue = file;
+				Assert.Equal("Startseite", main.xtraTabPage_MT_Home.Text);
+				main.imageComboBoxEdit3.EditValue = "";
+				Assert.Equal("Home", main.xtraTabPage_MT_Home.Text);
+			}
+			finally
+			{
+				RegistryHandler.LocalFile = "";
+				File.Delete(file);
+			}
+		}
+
+		[Fact]
+		public void UserWorkspaceKeepsHiddenPanelAndBarAndDefaultShowsThem()
+		{
+			Main_Begin main = Main_Begin.main;
+			typeof(Main_Begin).GetMethod("Main_Begin_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
+			main.barCheckItem_MB_ServerLog.Checked = false;
+			main.bar_MB_GetStart.Visible = false;
+			Handler("barButtonItem_Workspace_user_ItemClick", main.barButtonItem_Workspace_user);
+
+			Handler("barButtonItem_Workspace_Default_ItemClick", main.barButtonItem_Workspace_Default);
+			Assert.Equal(DockVisibility.Visible, main.dockPanel_MB_ServerLog.Visibility);
+			Assert.True(main.bar_MB_GetStart.Visible);
+
+			Handler("barButtonItem1_ItemClick_1", main.barButtonItem1);
+			Assert.Equal(DockVisibility.Hidden, main.dockPanel_MB_ServerLog.Visibility);
+			Assert.False(main.bar_MB_GetStart.Visible);
+			Handler("barButtonItem_Workspace_Default_ItemClick", main.barButtonItem_Workspace_Default);
+			main.barCheckItem_MB_ServerLog.Checked = true;
+		}
+
+		[Fact]
+		public void AboutShowsTheProductAndVersion()
+		{
+			string caption = null;
+			Timer close = new Timer();
+			close.Interval = 200;
+			close.Tick += delegate
+			{
+				Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Main_Begin.main && f.Modal);
+				if (box == null)
+					return;
+				caption = box.Text;
+				close.Stop();
+				box.Close();
+			};
+			close.Start();
+			Handler("barButtonItem_MBMH_About_ItemClick", Main_Begin.main.barButtonItem_MBMH_About);
+			Assert.Equal("About", caption);
+		}
+
+		[Fact]
+		public void DontDisplayAgainIsKeptAndTheMessageStaysAway()
+		{
+			int index = (int)Comm_Window.CheckIndexes.LicenceMerge_Success;
+			try
+			{
+				Comm_Window.Message(222, 226, false, Comm_Window.CheckIndexes.LicenceMerge_Success, Comm_Window.MessageType.Success);
+				Comm_Window window = Application.OpenForms.OfType<Comm_Window>().Last();
+				((DevExpress.XtraEditors.CheckEdit)window.Controls.Find("checkEdit_CW_HideThis", true)[0]).Checked = true;
+				window.Close();
+				RegistryHandler.reg.SaveToFile();
+				XMLRegistry.XMLRegistry saved = new XMLRegistry.XMLRegistry(RegistryHandler.GetLocalPath() + "settings.xml");
+				saved.LoadFromFile();
+				Assert.Equal(1u, saved.GetRegDWORD("Settings\\MessageCheckBoxes", "Check" + index, 0));
+
+				int open = Application.OpenForms.OfType<Comm_Window>().Count();
+				Comm_Window.Message(222, 226, false, Comm_Window.CheckIndexes.LicenceMerge_Success, Comm_Window.MessageType.Success);
+				Assert.Equal(open, Application.OpenForms.OfType<Comm_Window>().Count());
+			}
+			finally
+			{
+				RegistryHandler.SetCheckBox(index, false);
+			}
+		}
+	}
+}
