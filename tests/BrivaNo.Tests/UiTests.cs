@@ -57,6 +57,34 @@ namespace BrivaNo.Tests
 		}
 
 		[Fact]
+		public void ExportWritesEveryTextIntoTheUsersFolder()
+		{
+			LocalExporter.ExportToExport();
+			string file = RegistryHandler.GetLocalPath() + "EEOSLangll.xml";
+			language la = new language();
+			using (XMLRegistry.MyStream stream = new XMLRegistry.MyStream(file, true))
+				la.ReadXml(stream);
+			File.Delete(file);
+			Assert.Contains(la._string.Rows.Cast<System.Data.DataRow>(), r => (string)r["id"] == "Home" && (string)r["text"] == "Home");
+		}
+
+		[Fact]
+		public void LanguageFileWithoutHeaderIsNotListed()
+		{
+			string folder = RegistryHandler.GetLocalPath() + "Languages" + Path.DirectorySeparatorChar;
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(folder + "EEOSLangxx.xml", "<language xmlns=\"http://tempuri.org/language.xsd\"><string><id>Home</id><text>x</text></string></language>");
+			try
+			{
+				Assert.DoesNotContain(LocalExporter.LookUpLanguageFiles(), l => l.twoCharName == "XX");
+			}
+			finally
+			{
+				File.Delete(folder + "EEOSLangxx.xml");
+			}
+		}
+
+		[Fact]
 		public void UserWorkspaceKeepsHiddenPanelAndBarAndDefaultShowsThem()
 		{
 			Main_Begin main = Main_Begin.main;
