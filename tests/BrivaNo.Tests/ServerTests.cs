@@ -67,8 +67,11 @@ namespace BrivaNo.Tests
 			Communication.Authentication.Authentication.Init(rights);
 			if (Main_Begin.main != null)
 			{
-				Communication.DataBase.MainDatabase.DeleteAllTableRows();
-				Communication.DataBase.MainDatabase.RefreshData();
+				// As the window's own switch to another server does: its refresh thread stops first.
+				Communication.ServerCommunication.Dispatcher.CloseServerDependentThreads();
+				if (Communication.Authentication.progressBar.progress == null)
+					new Communication.Authentication.progressBar();
+				Main_Begin.main.RefreshWholeData();
 				return;
 			}
 			// The network the main window's printer enumeration finds (the libmpr replacement's listing).
