@@ -96,7 +96,7 @@ namespace BrivaNo.Communication.Authentication
 			LoginResult result = Dispatcher.Login(textEdit_User.Text, textEdit_Password.Text, out rights);
 			if (result != LoginResult.Success)
 			{
-				string reason = result == LoginResult.NoConnection ? "The server {0} cannot be reached." : "The user name or the password is wrong.";
+				string reason = result == LoginResult.NoConnection ? "The server {0} cannot be reached" : "The user name or the password is wrong";
 				Comm_Window.Message_TextNotLocalized(264, string.Format(MainDatabase.GetString(reason), server), false, Comm_Window.CheckIndexes.No_Check, Comm_Window.MessageType.Error);
 				return false;
 			}
