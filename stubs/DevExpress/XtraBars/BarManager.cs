@@ -109,7 +109,7 @@ namespace DevExpress.XtraBars
 				return;
 			built = true;
 			foreach (BarItem item in items)
-				item.Links.ClearLinks();
+				item.Links.ClearLinks(this);
 			ArrayList sorted = new ArrayList(bars);
 			sorted.Sort(new RowComparer());
 			foreach (DockStyle side in new DockStyle[] { DockStyle.Top, DockStyle.Bottom, DockStyle.Left, DockStyle.Right })
@@ -293,6 +293,9 @@ namespace DevExpress.XtraBars
 			Strip.Visible = visible && !optionsBar.Hidden;
 			if (Side == System.Windows.Forms.DockStyle.Left || Side == System.Windows.Forms.DockStyle.Right)
 				Strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+			// The old strip's links go, also from items of another manager merged into this bar.
+			foreach (BarItemLink link in itemLinks)
+				link.Item.Links.RemoveLink(link);
 			itemLinks.ClearLinks();
 			Strip.Tag = this;
 			manager.Fill(Strip.Items, linksPersistInfo, itemLinks, this, Strip is MenuStrip);
