@@ -131,10 +131,15 @@ namespace BrivaNo.Tests
 		[Fact]
 		public void HomeStatisticsCountTheServersObjects()
 		{
+			long group = Communication.Functions.Blockers.Dispatcher.ruleDispatcher.AddBlocker("Counted group");
+			MainDatabase.RefreshData();
 			Main_Begin.main.statWrite();
 			DataRow row = Main_Begin.main.dataTableStat.Rows[0];
 			Assert.Equal(MainDatabase.MainData.dataTableHosts.Rows.Count, row["Hosts"]);
 			Assert.Equal(1, row["Operators"]);
+			// The rule groups' root row is not counted.
+			Assert.Equal(Communication.Functions.Blockers.Dispatcher.ruleDispatcher.GetBlockerIDs().Length, row["Rules"]);
+			Communication.Functions.Blockers.Dispatcher.ruleDispatcher.DeleteBlocker(group);
 		}
 
 		[Fact]

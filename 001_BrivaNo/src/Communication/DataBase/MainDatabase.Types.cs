@@ -26,7 +26,7 @@ namespace BrivaNo.Communication.DataBase
 			Role				= 8,
 			Bound				= 8,
 			RuleGroup			= 8,
-			Rule				= 10,
+			Rule				= 8,
 			Other				= 11,
 			AutoReport			= 12,
 			Alert				= 13,
