@@ -508,11 +508,12 @@ namespace BrivaNo
 			if (IsReportType())
 			{
 				ButtonSave_ItemClick(sender, e);
-				Communication.Functions.Properties.IRunnable runnable = (main.MY_dP_Properties.view_Properties_onPanels1.Controls[0] as Communication.PropertyWindows.PropertyWindowBase).getPropertiesWindow() as Communication.Functions.Properties.IRunnable;
+				// An auto report runs itself; a report or FLT runs into a page of its tab.
+				object shown = (main.MY_dP_Properties.view_Properties_onPanels1.Controls[0] as Communication.PropertyWindows.PropertyWindowBase).getPropertiesWindow();
+				Communication.Functions.Properties.IRunnable runnable = shown as Communication.Functions.Properties.IRunnable;
 				if (runnable != null)
 					runnable.RunMe();
-				// A report or FLT runs into a page of its tab; an auto report runs itself.
-				Communication.Functions.Properties.ReportProperties report = (main.MY_dP_Properties.view_Properties_onPanels1.Controls[0] as Communication.PropertyWindows.PropertyWindowBase).getPropertiesWindow() as Communication.Functions.Properties.ReportProperties;
+				Communication.Functions.Properties.ReportProperties report = shown as Communication.Functions.Properties.ReportProperties;
 				if (report != null)
 					AddReport(report.BuildMessage(), report.name, report is Communication.Functions.Properties.FLTProperties, report.BlockerID, report);
 			}
