@@ -31,11 +31,6 @@ namespace BrivaNo.Tests
 		}
 
 		/// <summary>Clicks a bar item of the main window: runs its handler.</summary>
-		static void Click(string handler)
-		{
-			typeof(Main_Begin).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { null, null });
-		}
-
 		/// <summary>The control the last opened properties window shows.</summary>
 		static T Shown<T>() where T : Control
 		{
@@ -75,7 +70,7 @@ namespace BrivaNo.Tests
 			string[] before = RegistryHandler.ServerList;
 			try
 			{
-				Click("barSubItem_MB_Servers_ItemClick");
+				MainWindow.Click("barSubItem_MB_Servers_ItemClick", null);
 				ServerProperties server = Shown<ServerProperties>();
 				((DataTable)server.PropertyVGrid.DataSource).Rows[0]["Name"] = "backup:4870";
 				server.BlockerSave();
@@ -115,7 +110,7 @@ namespace BrivaNo.Tests
 			WithArchive(40, "November 2026", "2026-11-01T00:00:00", "2026-11-30T23:59:59");
 			try
 			{
-				Click("barButtonItem2_ItemClick");
+				MainWindow.Click("barButtonItem2_ItemClick", null);
 				Assert.Equal(40, Archives.selectedID);
 				Assert.Contains("November 2026", Main_Begin.main.barStaticItem1.Caption);
 				XmlDocument doc = new XmlDocument();
@@ -147,7 +142,7 @@ namespace BrivaNo.Tests
 		{
 			// The example's events of PC-ANNA (10) in the morning of 13 December; PC-BELA's come later.
 			WithArchive(41, "Morning", "2026-12-13T08:00:00", "2026-12-13T08:59:59");
-			Click("barButtonItem_MB_ArchiveStat_ItemClick");
+			MainWindow.Click("barButtonItem_MB_ArchiveStat_ItemClick", null);
 			VGridControl grid = Shown<ArchiveStatistics>().Controls.OfType<VGridControl>().First();
 			DataTable table = ((DataSet)grid.DataSource).Tables[grid.DataMember];
 			Assert.Equal("Morning", table.Rows[0]["Name"]);

@@ -108,15 +108,10 @@ namespace BrivaNo.Tests
 			AutoReportDispatcher.DeleteAutoReport(new AutoReportDispatcher.OperationResult(id));
 		}
 
-		static void Click(string handler, BarItem item)
-		{
-			typeof(Main_Begin).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { null, new ItemClickEventArgs(item, null) });
-		}
-
 		[Fact]
 		public void NewOperatorGetsNameAndEMail()
 		{
-			Click("barButtonItem_MBTBOP_NewOperator_ItemClick", null);
+			MainWindow.Click("barButtonItem_MBTBOP_NewOperator_ItemClick", null);
 			IPropertyBase page = ((Communication.PropertyWindows.PropertyWindowBase)Main_Begin.main.MY_dP_Properties.view_Properties_onPanels1.Controls[0]).getPropertiesWindow();
 			Assert.IsType<OperatorProperties>(page);
 			long id = page.BlockerID;
@@ -125,7 +120,7 @@ namespace BrivaNo.Tests
 			properties.Rows[0]["Name"] = "carl";
 			properties.Rows[0]["Description"] = "carl@example.com";
 			Assert.True(page.Modified());
-			Click("ButtonSave_ItemClick", Main_Begin.main.ButtonSave);
+			MainWindow.Click("ButtonSave_ItemClick", Main_Begin.main.ButtonSave);
 			MainDatabase data = MainDatabase.MainData;
 			Assert.Single(WaitFor(data.dataTableOperators, data.dataColumnOperatorName.ColumnName + "='carl'", 1));
 			Assert.Equal("carl@example.com", Dispatcher.GetEmail(id));

@@ -32,11 +32,6 @@ namespace BrivaNo.Tests
 		}
 
 		/// <summary>Runs a private handler of the main window as its menu item does.</summary>
-		static void Click(string handler, BarItem item)
-		{
-			typeof(Main_Begin).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { item, new ItemClickEventArgs(item, null) });
-		}
-
 		static DataTable Properties(Control window)
 		{
 			return (DataTable)((PropertyWindowBase)window).getPropertiesWindow().PropertyVGrid.DataSource;
@@ -94,12 +89,12 @@ namespace BrivaNo.Tests
 			Control.ControlCollection windows = Main_Begin.main.MY_dP_Properties.view_Properties_onPanels1.Controls;
 			Properties(windows[0]).Rows[0]["Name"] = "C renamed";
 			Properties(windows[2]).Rows[0]["Name"] = "A renamed";
-			Click("ButtonSaveAll_ItemClick", Main_Begin.main.ButtonSaveAll);
+			MainWindow.Click("ButtonSaveAll_ItemClick", Main_Begin.main.ButtonSaveAll);
 			Assert.Equal("A renamed", Filters.GetBlockerName(ids[0]));
 			Assert.Equal("C renamed", Filters.GetBlockerName(ids[2]));
 
 			// The chooser names the window that the panel shows after the front one is closed.
-			Click("ButtonSave_ItemClick", Main_Begin.main.barButtonItem_MBFM_SaveAndClose);
+			MainWindow.Click("ButtonSave_ItemClick", Main_Begin.main.barButtonItem_MBFM_SaveAndClose);
 			Assert.DoesNotContain(windows.Cast<Control>(), w => w is PropertyWindowBase && PropertyWindowBase.getWindowID((PropertyWindowBase)w).id == ids[2]);
 			Assert.Equal(PropertyWindowBase.getWindowID((PropertyWindowBase)windows[0]), Main_Begin.main.MY_dP_Properties.barEditItem_DPProp_ImageComboBoxEdit.EditValue);
 			PropertyWindowBase.CloseAll();

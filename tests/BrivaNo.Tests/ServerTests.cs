@@ -80,6 +80,14 @@ namespace BrivaNo.Tests
 			Environment.SetEnvironmentVariable("BRIVANO_NETWORK", listing);
 			new Main_Begin();
 		}
+
+		/// <summary>
+		/// Runs a handler of the main window as a click on its bar item does (no item: no event data).
+		/// </summary>
+		public static void Click(string handler, DevExpress.XtraBars.BarItem item)
+		{
+			typeof(Main_Begin).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { item, item == null ? null : new DevExpress.XtraBars.ItemClickEventArgs(item, null) });
+		}
 	}
 
 	public class ProgramFixture : ServerFixture

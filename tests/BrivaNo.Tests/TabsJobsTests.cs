@@ -45,11 +45,6 @@ namespace BrivaNo.Tests
 		}
 
 		/// <summary>Clicks a bar item of the main window: runs its handler.</summary>
-		static void Click(string handler, BarItem item)
-		{
-			typeof(Main_Begin).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { item, new ItemClickEventArgs(item, null) });
-		}
-
 		[Fact]
 		public void PrintAndExportFollowWhetherTheFLTPageHoldsAResult()
 		{
@@ -68,7 +63,7 @@ namespace BrivaNo.Tests
 		public void StartedMonitorShowsAnEventTheServerGets()
 		{
 			Main_Begin main = Main_Begin.main;
-			Click("barButtonItem_MBPM_Start_ItemClick", main.barButtonItem_MBPM_Start);
+			MainWindow.Click("barButtonItem_MBPM_Start_ItemClick", main.barButtonItem_MBPM_Start);
 			try
 			{
 				Thread.Sleep(500);
@@ -81,7 +76,7 @@ namespace BrivaNo.Tests
 			}
 			finally
 			{
-				Click("barButtonItem_MBPM_Stop_ItemClick", main.barButtonItem_MBPM_Stop);
+				MainWindow.Click("barButtonItem_MBPM_Stop_ItemClick", main.barButtonItem_MBPM_Stop);
 			}
 			Assert.False(MonitorCollector.Collector.Running);
 		}
@@ -118,13 +113,13 @@ namespace BrivaNo.Tests
 		public void RunOfANewReportShowsTheChosenHostsEvents()
 		{
 			Main_Begin main = Main_Begin.main;
-			Click("barButtonItem_MBReports_New_ItemClick", main.barButtonItem_MBReports_New);
+			MainWindow.Click("barButtonItem_MBReports_New_ItemClick", main.barButtonItem_MBReports_New);
 			IPropertyBase report = ((PropertyWindowBase)main.MY_dP_Properties.view_Properties_onPanels1.Controls[0]).getPropertiesWindow();
 			DataRow parameters = ((DataTable)report.PropertyVGrid.DataSource).Rows[0];
 			parameters["From"] = new DateTime(2026, 12, 13);
 			parameters["To"] = new DateTime(2026, 12, 14);
 			parameters["Host"] = "PC-ANNA";
-			Click("barButtonItem_MBPAR_RunNow_ItemClick", main.barButtonItem_MBPAR_RunNow);
+			MainWindow.Click("barButtonItem_MBPAR_RunNow_ItemClick", main.barButtonItem_MBPAR_RunNow);
 			ReportGrid grid = (ReportGrid)main.taB_Reports_ToolBars1.taB_Reports_DockPanels1.taB_Reports1.xtraTabControl_TAB_Reports.SelectedTabPage.Controls[0];
 			Wait(() => grid.isResult);
 			DataTable rows = (DataTable)grid.Controls.OfType<LoadGridControl>().First().DataSource;

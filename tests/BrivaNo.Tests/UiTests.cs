@@ -22,11 +22,6 @@ namespace BrivaNo.Tests
 			MainWindow.Open(program.Port);
 		}
 
-		static void Handler(string name, object item)
-		{
-			typeof(Main_Begin).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { item, new ItemClickEventArgs(item as BarItem, null) });
-		}
-
 		[Fact]
 		public void LanguageComboRelabelsTheWindowAndEnglishBringsTheDefaultBack()
 		{
@@ -91,16 +86,16 @@ namespace BrivaNo.Tests
 			typeof(Main_Begin).GetMethod("Main_Begin_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
 			main.barCheckItem_MB_ServerLog.Checked = false;
 			main.bar_MB_GetStart.Visible = false;
-			Handler("barButtonItem_Workspace_user_ItemClick", main.barButtonItem_Workspace_user);
+			MainWindow.Click("barButtonItem_Workspace_user_ItemClick", main.barButtonItem_Workspace_user);
 
-			Handler("barButtonItem_Workspace_Default_ItemClick", main.barButtonItem_Workspace_Default);
+			MainWindow.Click("barButtonItem_Workspace_Default_ItemClick", main.barButtonItem_Workspace_Default);
 			Assert.Equal(DockVisibility.Visible, main.dockPanel_MB_ServerLog.Visibility);
 			Assert.True(main.bar_MB_GetStart.Visible);
 
-			Handler("barButtonItem1_ItemClick_1", main.barButtonItem1);
+			MainWindow.Click("barButtonItem1_ItemClick_1", main.barButtonItem1);
 			Assert.Equal(DockVisibility.Hidden, main.dockPanel_MB_ServerLog.Visibility);
 			Assert.False(main.bar_MB_GetStart.Visible);
-			Handler("barButtonItem_Workspace_Default_ItemClick", main.barButtonItem_Workspace_Default);
+			MainWindow.Click("barButtonItem_Workspace_Default_ItemClick", main.barButtonItem_Workspace_Default);
 			main.barCheckItem_MB_ServerLog.Checked = true;
 		}
 
