@@ -35,28 +35,14 @@ namespace BrivaNo.Tests
   <Denied op=""0xFFFF0818"" />
 </Server>";
 
-		Process server;
-		string dataFile;
+		ServerFixture server;
 
 		public DataLayerServerTests()
 		{
-			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-			l.Start();
-			int port = ((IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop();
-			string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(DataLayerServerTests).Assembly.Location), "../../../../.."));
-			dataFile = Path.Combine(Path.GetTempPath(), "datalayer-" + port + ".xml");
-			File.WriteAllText(dataFile, Data);
-			string exe = Path.Combine(root, "stubs/Server/bin/Debug/net48/Server.exe");
-			bool mono = Type.GetType("Mono.Runtime") != null;
-			ProcessStartInfo psi = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + port + " \"" + dataFile + "\"");
-			psi.UseShellExecute = false;
-			psi.RedirectStandardOutput = true;
-			server = Process.Start(psi);
+			server = new ServerFixture(Data);
 			try
 			{
-				Assert.StartsWith("Listening", server.StandardOutput.ReadLine());
-				MainWindow.Open(port);
+				MainWindow.Open(server.Port);
 			}
 			catch
 			{
@@ -67,9 +53,7 @@ namespace BrivaNo.Tests
 
 		public void Dispose()
 		{
-			server.Kill();
-			server.WaitForExit();
-			File.Delete(dataFile);
+			server.Dispose();
 		}
 
 		static string[] Column(DataTable table, DataColumn column)

@@ -26,7 +26,12 @@ namespace BrivaNo.Tests
 		public int Port;
 		public string DataFile;
 
-		public ServerFixture()
+		public ServerFixture() : this(null)
+		{
+		}
+
+		/// <summary>With data, the server starts on that data file instead of the example.</summary>
+		internal ServerFixture(string data)
 		{
 			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
 			l.Start();
@@ -34,7 +39,10 @@ namespace BrivaNo.Tests
 			l.Stop();
 			string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ServerFixture).Assembly.Location), "../../../../.."));
 			DataFile = Path.Combine(Path.GetTempPath(), "server-" + Port + ".xml");
-			File.Copy(Path.Combine(root, "stubs/Server/example.xml"), DataFile, true);
+			if (data != null)
+				File.WriteAllText(DataFile, data);
+			else
+				File.Copy(Path.Combine(root, "stubs/Server/example.xml"), DataFile, true);
 			string exe = Path.Combine(root, "stubs/Server/bin/Debug/net48/Server.exe");
 			bool mono = Type.GetType("Mono.Runtime") != null;
 			ProcessStartInfo psi = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + Port + " \"" + DataFile + "\"");
