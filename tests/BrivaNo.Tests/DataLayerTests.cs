@@ -24,6 +24,8 @@ namespace BrivaNo.Tests
 		{
 			listener.Start();
 			new Thread(Serve) { IsBackground = true }.Start();
+			// The main window's refresh thread, where a test built it, would poll this server too.
+			BrivaNo.Communication.ServerCommunication.Dispatcher.CloseServerDependentThreads();
 			BrivaNo.Communication.ServerCommunication.Dispatcher.SetConnectInfo("127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
 		}
 

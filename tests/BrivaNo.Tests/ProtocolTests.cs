@@ -19,6 +19,8 @@ namespace BrivaNo.Tests
 		{
 			TcpListener listener = new TcpListener(IPAddress.Loopback,0);
 			listener.Start();
+			// The main window's refresh thread, where a test built it, would poll this server too.
+			Dispatcher.CloseServerDependentThreads();
 			Dispatcher.SetConnectInfo("127.0.0.1:"+((IPEndPoint)listener.LocalEndpoint).Port);
 			new Thread(delegate()
 			{
