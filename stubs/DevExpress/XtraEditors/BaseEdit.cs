@@ -81,6 +81,14 @@ namespace DevExpress.XtraEditors
 			c.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
 		}
 
+		/// <summary>Passes the focus to the hosted control, which takes the keys, as DevExpress' editor does.</summary>
+		protected override void OnGotFocus(EventArgs e)
+		{
+			base.OnGotFocus(e);
+			if (Inner != null)
+				Inner.Focus();
+		}
+
 		/// <summary>Shows the settings of Properties on the hosted control.</summary>
 		protected virtual void ApplyProperties()
 		{

@@ -321,6 +321,8 @@ namespace DevExpress.XtraVerticalGrid
 					return false;
 				activeEditor = null;
 				SetValue(row, record, args.Value);
+				// Shown at once: the rebuild waits while the editor of the next clicked cell is open.
+				grid[e.ColumnIndex, e.RowIndex].Value = DisplayText(row, GetValue(row, record));
 				RefreshView();
 				return true;
 			});
