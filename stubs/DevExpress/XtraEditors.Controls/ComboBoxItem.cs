@@ -13,6 +13,9 @@ namespace DevExpress.XtraEditors.Controls
 
 		public object Value { get; set; }
 
+		/// <summary>The collection holding the item, told of a changed text (stand-in helper).</summary>
+		internal ChangingCollection Owner;
+
 		public override string ToString()
 		{
 			return Convert.ToString(Value);
@@ -28,7 +31,19 @@ namespace DevExpress.XtraEditors.Controls
 			ImageIndex = imageIndex;
 		}
 
-		public string Description { get; set; }
+		string description;
+
+		/// <summary>The shown text; editors showing the item show a new one at once.</summary>
+		public string Description
+		{
+			get { return description; }
+			set
+			{
+				description = value;
+				if (Owner != null)
+					Owner.OnChanged();
+			}
+		}
 		public int ImageIndex { get; set; }
 
 		public override string ToString()
@@ -74,7 +89,7 @@ namespace DevExpress.XtraEditors.Controls
 			OnChanged();
 		}
 
-		protected void OnChanged()
+		protected internal void OnChanged()
 		{
 			if (Changed != null)
 				Changed(this, EventArgs.Empty);
@@ -83,6 +98,13 @@ namespace DevExpress.XtraEditors.Controls
 
 	public class ComboBoxItemCollection : ChangingCollection
 	{
+		protected override void OnInsertComplete(int index, object value)
+		{
+			if (value is ComboBoxItem)
+				((ComboBoxItem)value).Owner = this;
+			base.OnInsertComplete(index, value);
+		}
+
 		public object this[int index]
 		{
 			get { return List[index]; }
