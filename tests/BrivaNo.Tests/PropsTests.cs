@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,8 +10,11 @@ using BrivaNo.Communication;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.Blockers;
 using BrivaNo.Communication.Functions.Hostgroup;
+using BrivaNo.Communication.Localization;
 using BrivaNo.Communication.PropertyWindows;
 using DevExpress.XtraBars;
+using DevExpress.XtraVerticalGrid.Events;
+using DevExpress.XtraVerticalGrid.Rows;
 using Xunit;
 
 namespace BrivaNo.Tests
@@ -114,6 +119,41 @@ namespace BrivaNo.Tests
 			Assert.DoesNotContain(gone, Filters.GetBlockerIDs());
 			Assert.Contains(keep, Filters.GetBlockerIDs());
 			Filters.DeleteBlocker(keep);
+		}
+
+		static IEnumerable<BaseRow> AllRows(VGridRows rows)
+		{
+			return rows.Cast<BaseRow>().SelectMany(r => new[] { r }.Concat(AllRows(r.ChildRows)));
+		}
+
+		[Fact]
+		public void RowsOfTheFilterFLTAndAutoReportWindowsTakeTheFocusWithoutAnError()
+		{
+			PropertyWindowBase.CloseAll();
+			long id = Filters.AddBlocker("Focused rows");
+			Main_Begin.AddPropertiesWindow(id, MainDatabase.Types.Filter);
+			MainWindow.Click("barButtonItem_MBPF_StandardFLT_New_ItemClick", null);
+			MainWindow.Click("barButtonItem_MBPAR_AutoReport_New_ItemClick", null);
+			string log = Logger.LogFile;
+			Logger.LogFile = Path.GetTempFileName();
+			try
+			{
+				// Each row as it takes the focus: the panel shows its description.
+				foreach (PropertyWindowBase window in Main_Begin.main.MY_dP_Properties.view_Properties_onPanels1.Controls.OfType<PropertyWindowBase>())
+				{
+					LocalizableVgridControl grid = (LocalizableVgridControl)window.getPropertiesWindow().PropertyVGrid;
+					foreach (BaseRow row in AllRows(grid.Rows))
+						grid.LocalizableVgridControl_FocusedRowChanged(grid, new FocusedRowChangedEventArgs(row, null));
+				}
+				Assert.Equal("", File.ReadAllText(Logger.LogFile));
+			}
+			finally
+			{
+				File.Delete(Logger.LogFile);
+				Logger.LogFile = log;
+				PropertyWindowBase.CloseAll();
+				Filters.DeleteBlocker(id);
+			}
 		}
 	}
 }

@@ -153,6 +153,7 @@ namespace BrivaNo.Communication.Functions.Properties
 			LocalizableVGridColumn row = new LocalizableVGridColumn();
 			row.Properties.FieldName = column == null ? "" : column.ColumnName;
 			row.Properties.Caption = caption;
+			row.Description = "";
 			row.Properties.RowEdit = edit;
 			vGridControlAutoReport.Rows.Add(row);
 			return row;

@@ -43,8 +43,10 @@ namespace BrivaNo.Communication.Functions.Properties
 			this.dataTableProperties.Columns.Add("Description", typeof(string)).DefaultValue = "";
 			this.rowName.Properties.Caption = "Name";
 			this.rowName.Properties.FieldName = "Name";
+			this.rowName.Description = "";
 			this.rowDescription.Properties.Caption = "Description";
 			this.rowDescription.Properties.FieldName = "Description";
+			this.rowDescription.Description = "";
 			this.categoryRowSettings.ChildRows.AddRange(new BaseRow[] {this.rowName, this.rowDescription});
 			this.vGridControl1.Dock = DockStyle.Fill;
 			this.vGridControl1.Name = "vGridControl1";
@@ -367,6 +369,7 @@ namespace BrivaNo.Communication.Functions.Properties
 				LocalizableVGridColumn row = new LocalizableVGridColumn();
 				row.Properties.Caption = field;
 				row.Properties.FieldName = field;
+				row.Description = "";
 				parameters.ChildRows.Add(row);
 				if (field == "To")
 					rowTo = row;
