@@ -1,13 +1,16 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using BrivaNo.Communication;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.AutoInstall;
 using BrivaNo.Communication.Functions.Blockers;
 using BrivaNo.Communication.Functions.Licences;
 using BrivaNo.Communication.PositionLoader;
 using BrivaNo.Communication.Printing;
+using BrivaNo.Communication.PropertyWindows;
 using BrivaNo.Communication.ServerCommunication;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
@@ -22,8 +25,11 @@ namespace BrivaNo.Tests
 	[Collection("Program")]
 	public class CenterTests
 	{
+		ProgramFixture program;
+
 		public CenterTests(ProgramFixture program)
 		{
+			this.program = program;
 			MainWindow.Open(program.Port);
 		}
 
@@ -95,6 +101,29 @@ namespace BrivaNo.Tests
 			Licences_HostTree tree = new Licences_HostTree();
 			TreeListNode node = tree.treeList_licences_hosts.Nodes.Cast<TreeListNode>().First(n => Convert.ToInt64(n[tree.colHostID]) == 11);
 			Assert.True(Convert.ToInt64(node[tree.colLicenceID]) > 0);
+		}
+
+		[Fact]
+		public void SearchUpdatesShowsTheServerAndPortOfTheSession()
+		{
+			string name = RegistryHandler.ServerName;
+			string[] list = RegistryHandler.ServerList;
+			// As the login to this server keeps it.
+			RegistryHandler.ServerName = "127.0.0.1:" + program.Port;
+			try
+			{
+				PropertyWindowBase.CloseAll();
+				Main_Begin.AddPropertiesWindow(0, MainDatabase.Types.InternetConnection);
+				PropertyWindowBase window = (PropertyWindowBase)Main_Begin.main.MY_dP_Properties.view_Properties_onPanels1.Controls[0];
+				DataRow row = ((DataTable)window.getPropertiesWindow().PropertyVGrid.DataSource).Rows[0];
+				Assert.Equal(new object[] { "127.0.0.1", program.Port.ToString() }, row.ItemArray);
+			}
+			finally
+			{
+				RegistryHandler.ServerName = name;
+				RegistryHandler.ServerList = list;
+				PropertyWindowBase.CloseAll();
+			}
 		}
 	}
 }

@@ -482,7 +482,15 @@ namespace BrivaNo.Communication.Functions.Properties
 		protected override void Read(out string name, out string description)
 		{
 			name = RegistryHandler.ServerName;
-			description = (RegistryHandler.ServerPort == 0 ? ServerCommunication.Wire.DefaultPort : RegistryHandler.ServerPort).ToString();
+			int port = RegistryHandler.ServerPort == 0 ? ServerCommunication.Wire.DefaultPort : RegistryHandler.ServerPort;
+			// A "host:port" name carries its own port, as the Dispatcher reads it.
+			int colon = name.LastIndexOf(':'), own;
+			if (colon > 0 && name.IndexOf(':') == colon && int.TryParse(name.Substring(colon + 1), out own))
+			{
+				port = own;
+				name = name.Substring(0, colon);
+			}
+			description = port.ToString();
 		}
 
 		protected override void Write(string name, string description)
