@@ -137,5 +137,25 @@ namespace BrivaNo.Tests
 			Wait(() => list.Nodes.Count > 0);
 			Assert.Equal("E:\\plan.xls", list.Nodes[0].GetValue(list.Columns["NewEntry"]));
 		}
+
+		[Fact]
+		public void FLTStandardTracesThePathFromItsFromTimeOn()
+		{
+			Main_Begin main = Main_Begin.main;
+			// E:\report.doc was created on PC-ANNA at 08:15.
+			foreach (int hour in new[] { 8, 9 })
+			{
+				MainWindow.Click("barButtonItem_MBPF_StandardFLT_New_ItemClick", main.barButtonItem_MBPF_StandardFLT_New);
+				IPropertyBase flt = ((PropertyWindowBase)main.MY_dP_Properties.view_Properties_onPanels1.Controls[0]).getPropertiesWindow();
+				DataRow parameters = ((DataTable)flt.PropertyVGrid.DataSource).Rows[0];
+				parameters["From"] = new DateTime(2026, 12, 13, hour, 0, 0);
+				parameters["Host"] = "PC-ANNA";
+				parameters["Path"] = "E:\\report.doc";
+				MainWindow.Click("barButtonItem_MBPAR_RunNow_ItemClick", main.barButtonItem_MBPAR_RunNow);
+				FLTTree tree = (FLTTree)main.taB_FLT_Toolbar1.taB_FLT_DockPanel1.taB_Reports1.xtraTabControl_TAB_Reports.SelectedTabPage.Controls[0];
+				Wait(() => tree.MayPrint());
+				Assert.Equal(hour == 8, tree.isResult);
+			}
+		}
 	}
 }

@@ -437,12 +437,12 @@ namespace BrivaNo.Communication.Functions.Properties
 		}
 
 		/// <summary>
-		/// The whole life cycle of the path on the host.
+		/// The path's events on the host from the From time on.
 		/// </summary>
 		public override ServerCommunication.CMessage BuildMessage()
 		{
 			DataRow row = dataTableProperties.Rows[0];
-			return Report.ReportGrid.builtMessage(Report.ReportGrid.FLT_TYPES.Cycle, (DateTime)row["From"], HostID(), (string)row["Path"]);
+			return Report.ReportGrid.builtMessage(Report.ReportGrid.FLT_TYPES.FromTime, (DateTime)row["From"], HostID(), (string)row["Path"]);
 		}
 
 		public static new FLTProperties Create(long id)
