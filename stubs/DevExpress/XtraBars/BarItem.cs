@@ -92,7 +92,14 @@ namespace DevExpress.XtraBars
 		{
 			t.ToolTipText = hint;
 			t.Enabled = enabled;
-			t.Available = visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
+			bool available = visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
+			if (t.Available != available)
+			{
+				t.Available = available;
+				// Mono lays the strip out again only when asked: an item shown later had no place on it.
+				if (t.Owner != null)
+					t.Owner.PerformLayout();
+			}
 			int w = link.UserWidth > 0 ? link.UserWidth : width;
 			if (w > 0 && !(t is ToolStripMenuItem))
 			{

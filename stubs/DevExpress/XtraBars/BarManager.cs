@@ -176,6 +176,7 @@ namespace DevExpress.XtraBars
 					continue;
 				}
 				link.ToolItem = item.CreateToolItem(link, inMenu);
+				link.ToolItem.Tag = link;
 				item.Apply(link.ToolItem, link);
 				target.Add(link.ToolItem);
 			}
@@ -299,6 +300,61 @@ namespace DevExpress.XtraBars
 			itemLinks.ClearLinks();
 			Strip.Tag = this;
 			manager.Fill(Strip.Items, linksPersistInfo, itemLinks, this, Strip is MenuStrip);
+			if (!(Strip is MenuStrip || Strip is StatusStrip))
+				AddMoreButton();
+		}
+
+		/// <summary>As DevExpress does, the links that don't fit are hidden and a "»" button at the bar's end shows them as a menu (Mono's own overflow paints them over the bar).</summary>
+		void AddMoreButton()
+		{
+			ToolStripDropDownButton more = new ToolStripDropDownButton("»");
+			more.Overflow = ToolStripItemOverflow.Never;
+			more.ShowDropDownArrow = false;
+			more.AutoToolTip = false;
+			Strip.CanOverflow = false;
+			Strip.Items.Add(more);
+			Strip.LayoutCompleted += delegate
+			{
+				bool hidden = HiddenItems(more).Count > 0;
+				if (more.Available != hidden)
+					more.Available = hidden;
+			};
+			more.DropDownOpening += delegate
+			{
+				more.DropDownItems.Clear();
+				foreach (ToolStripItem t in HiddenItems(more))
+					if (!(t is ToolStripSeparator && more.DropDownItems.Count == 0))
+						more.DropDownItems.Add(MenuCopy(t));
+			};
+		}
+
+		ArrayList HiddenItems(ToolStripItem more)
+		{
+			ArrayList hidden = new ArrayList();
+			foreach (ToolStripItem t in Strip.Items)
+				if (t != more && t.Available && t.Placement != ToolStripItemPlacement.Main)
+					hidden.Add(t);
+			return hidden;
+		}
+
+		/// <summary>A menu item doing what the tool item t of a link does; a drop-down's items are copied with it.</summary>
+		static ToolStripItem MenuCopy(ToolStripItem t)
+		{
+			BarItemLink link = t.Tag as BarItemLink;
+			if (link == null)
+				return new ToolStripSeparator();
+			ToolStripItem copy;
+			if (t is ToolStripDropDownItem)
+			{
+				ToolStripMenuItem menu = new ToolStripMenuItem();
+				foreach (ToolStripItem sub in ((ToolStripDropDownItem)t).DropDownItems)
+					menu.DropDownItems.Add(MenuCopy(sub));
+				copy = menu;
+			}
+			else
+				copy = link.Item.CreateToolItem(link, true);
+			link.Item.Apply(copy, link);
+			return copy;
 		}
 	}
 
