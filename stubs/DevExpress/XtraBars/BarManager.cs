@@ -287,12 +287,13 @@ namespace DevExpress.XtraBars
 					Strip.Parent.Controls.Remove(Strip);
 				Strip.Dispose();
 			}
-			Strip = manager.MainMenu == this ? new MenuStrip() : manager.StatusBar == this ? new StatusStrip() : new ToolStrip();
+			bool vertical = Side == System.Windows.Forms.DockStyle.Left || Side == System.Windows.Forms.DockStyle.Right;
+			Strip = manager.MainMenu == this ? new MenuStrip() : manager.StatusBar == this ? new StatusStrip() : vertical ? new VerticalBarStrip() : new ToolStrip();
 			Strip.Dock = Side;
 			Strip.Text = text;
 			Strip.Enabled = enabled;
 			Strip.Visible = visible && !optionsBar.Hidden;
-			if (Side == System.Windows.Forms.DockStyle.Left || Side == System.Windows.Forms.DockStyle.Right)
+			if (vertical)
 				Strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
 			// The old strip's links go, also from items of another manager merged into this bar.
 			foreach (BarItemLink link in itemLinks)
@@ -446,6 +447,71 @@ namespace DevExpress.XtraBars
 				Height = size;
 			else
 				Width = size;
+		}
+	}
+
+	/// <summary>A bar docked left or right draws its links' captions turned by 90 degrees, as DevExpress does (Mono's own vertical text is unreadable).</summary>
+	class VerticalBarStrip : ToolStrip
+	{
+		public VerticalBarStrip()
+		{
+			Renderer = new TurnedTextRenderer();
+		}
+
+		protected override void OnLayout(LayoutEventArgs e)
+		{
+			foreach (ToolStripItem t in Items)
+				if (Turned(t))
+				{
+					t.AutoSize = false;
+					t.Size = TurnedSize(t);
+				}
+			base.OnLayout(e);
+		}
+
+		/// <summary>As wide as its widest link (Mono adds a drop-down's arrow to its width).</summary>
+		public override Size GetPreferredSize(Size proposedSize)
+		{
+			int width = 0;
+			foreach (ToolStripItem t in Items)
+				if (t.Available)
+					width = Math.Max(width, Turned(t) ? TurnedSize(t).Width : t.GetPreferredSize(Size.Empty).Width);
+			return new Size(width + Padding.Horizontal, base.GetPreferredSize(proposedSize).Height);
+		}
+
+		static Size TurnedSize(ToolStripItem t)
+		{
+			Size text = TextRenderer.MeasureText(t.Text, t.Font);
+			return new Size(text.Height + 8, text.Width + 8 + (t is ToolStripDropDownItem ? 10 : 0));
+		}
+
+		static bool Turned(ToolStripItem t)
+		{
+			return !t.IsOnDropDown && !(t is ToolStripSeparator || t is ToolStripControlHost) && t.DisplayStyle != ToolStripItemDisplayStyle.Image;
+		}
+
+		class TurnedTextRenderer : ToolStripProfessionalRenderer
+		{
+			protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
+			{
+				if (!Turned(e.Item))
+				{
+					base.OnRenderItemText(e);
+					return;
+				}
+				System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
+				e.Graphics.TranslateTransform((e.Item.Width + e.TextFont.Height) / 2, 4);
+				e.Graphics.RotateTransform(90);
+				TextRenderer.DrawText(e.Graphics, e.Text, e.TextFont, Point.Empty, e.TextColor);
+				e.Graphics.Restore(state);
+			}
+
+			protected override void OnRenderArrow(ToolStripArrowRenderEventArgs e)
+			{
+				if (e.Item != null && Turned(e.Item))
+					e.ArrowRectangle = new Rectangle(0, e.Item.Height - 12, e.Item.Width, 8);
+				base.OnRenderArrow(e);
+			}
 		}
 	}
 
