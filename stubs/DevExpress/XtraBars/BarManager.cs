@@ -288,7 +288,7 @@ namespace DevExpress.XtraBars
 				Strip.Dispose();
 			}
 			bool vertical = Side == System.Windows.Forms.DockStyle.Left || Side == System.Windows.Forms.DockStyle.Right;
-			Strip = manager.MainMenu == this ? new MenuStrip() : manager.StatusBar == this ? new StatusStrip() : vertical ? new VerticalBarStrip() : new ToolStrip();
+			Strip = manager.MainMenu == this ? new MenuStrip() : manager.StatusBar == this ? new BarStatusStrip() : vertical ? new VerticalBarStrip() : new ToolStrip();
 			Strip.Dock = Side;
 			Strip.Text = text;
 			Strip.Enabled = enabled;
@@ -447,6 +447,19 @@ namespace DevExpress.XtraBars
 				Height = size;
 			else
 				Width = size;
+		}
+	}
+
+	/// <summary>The status bar is one line high (Mono's status strip adds up its items' heights as if they stood one above the other).</summary>
+	class BarStatusStrip : StatusStrip
+	{
+		public override Size GetPreferredSize(Size proposedSize)
+		{
+			int height = 0;
+			foreach (ToolStripItem t in Items)
+				if (t.Available)
+					height = Math.Max(height, t.GetPreferredSize(Size.Empty).Height + t.Margin.Vertical);
+			return new Size(base.GetPreferredSize(proposedSize).Width, height + Padding.Vertical);
 		}
 	}
 
