@@ -322,8 +322,10 @@ namespace DevExpress.XtraBars
 				t.DropDownItems.Clear();
 				foreach (Bar bar in link.Manager.Bars)
 				{
-					Bar b = bar;
-					ToolStripMenuItem i = new ToolStripMenuItem(b.Text);
+					if (bar.OptionsBar.Hidden)
+						continue;
+					Bar b = bar.ShownBy();
+					ToolStripMenuItem i = new ToolStripMenuItem(bar.Text);
 					i.Checked = b.Visible;
 					i.Click += delegate { b.Visible = !b.Visible; };
 					t.DropDownItems.Add(i);

@@ -279,6 +279,32 @@ namespace DevExpress.XtraBars
 			}
 		}
 
+		/// <summary>The bar showing this one's links: a hidden bar whose links were all merged into a bar of another
+		/// manager (a panel's tool bar) is shown by that bar.</summary>
+		internal Bar ShownBy()
+		{
+			if (visible || linksPersistInfo.Count == 0 || linksPersistInfo[0].Item == null)
+				return this;
+			foreach (BarItemLink candidate in linksPersistInfo[0].Item.Links)
+			{
+				Bar other = candidate.Bar;
+				if (other == null || other.Manager == Manager)
+					continue;
+				bool all = true;
+				foreach (LinkPersistInfo info in linksPersistInfo)
+				{
+					bool found = info.Item == null;
+					if (!found)
+						foreach (BarItemLink l in info.Item.Links)
+							found |= l.Bar == other;
+					all &= found;
+				}
+				if (all)
+					return other;
+			}
+			return this;
+		}
+
 		internal void Build(BarManager manager)
 		{
 			if (Strip != null)
