@@ -248,6 +248,121 @@ namespace DevExpress.XtraBars.Docking
 				p.SetManager(manager);
 		}
 
+		const int EdgeWidth = 4;
+		bool dragging;
+		Point dragFrom;
+		Size dragSize, dragNextSize;
+		DockPanel dragNext;
+
+		/// <summary>The side on which the panel is resized by dragging: the inner side of a docked panel, and of a split
+		/// panel the side it shares with the next one shown; None for a tab and the last of a split.</summary>
+		DockStyle Edge
+		{
+			get
+			{
+				if (parentPanel == null)
+					return dock == DockingStyle.Left ? DockStyle.Right : dock == DockingStyle.Right ? DockStyle.Left : dock == DockingStyle.Top ? DockStyle.Bottom : dock == DockingStyle.Bottom ? DockStyle.Top : DockStyle.None;
+				if (inTab || NextSplit() == null)
+					return DockStyle.None;
+				return parentPanel.dock == DockingStyle.Top || parentPanel.dock == DockingStyle.Bottom ? DockStyle.Right : DockStyle.Bottom;
+			}
+		}
+
+		DockPanel NextSplit()
+		{
+			if (parentPanel == null || inTab)
+				return null;
+			for (int i = parentPanel.ChildPanels.IndexOf(this) + 1; i < parentPanel.ChildPanels.Count; i++)
+			{
+				DockPanel p = (DockPanel)parentPanel.ChildPanels[i];
+				if (p.Visible && p.Parent == parentPanel)
+					return p;
+			}
+			return null;
+		}
+
+		/// <summary>The edge by which the panel is resized is kept free of its contents.</summary>
+		public override Rectangle DisplayRectangle
+		{
+			get
+			{
+				Rectangle r = base.DisplayRectangle;
+				switch (Edge)
+				{
+					case DockStyle.Left:
+						return new Rectangle(r.X + EdgeWidth, r.Y, r.Width - EdgeWidth, r.Height);
+					case DockStyle.Right:
+						return new Rectangle(r.X, r.Y, r.Width - EdgeWidth, r.Height);
+					case DockStyle.Top:
+						return new Rectangle(r.X, r.Y + EdgeWidth, r.Width, r.Height - EdgeWidth);
+					case DockStyle.Bottom:
+						return new Rectangle(r.X, r.Y, r.Width, r.Height - EdgeWidth);
+				}
+				return r;
+			}
+		}
+
+		bool OnEdge(Point p)
+		{
+			switch (Edge)
+			{
+				case DockStyle.Left:
+					return p.X < EdgeWidth;
+				case DockStyle.Right:
+					return p.X >= Width - EdgeWidth;
+				case DockStyle.Top:
+					return p.Y < EdgeWidth;
+				case DockStyle.Bottom:
+					return p.Y >= Height - EdgeWidth;
+			}
+			return false;
+		}
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			if (e.Button != MouseButtons.Left || !OnEdge(e.Location))
+				return;
+			dragging = true;
+			dragFrom = Control.MousePosition;
+			dragSize = Size;
+			dragNext = NextSplit();
+			dragNextSize = dragNext != null ? dragNext.Size : Size.Empty;
+		}
+
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			base.OnMouseMove(e);
+			if (!dragging)
+			{
+				Cursor = !OnEdge(e.Location) ? Cursors.Default : Edge == DockStyle.Left || Edge == DockStyle.Right ? Cursors.VSplit : Cursors.HSplit;
+				return;
+			}
+			Point at = Control.MousePosition;
+			bool across = Edge == DockStyle.Left || Edge == DockStyle.Right;
+			int move = across ? at.X - dragFrom.X : at.Y - dragFrom.Y;
+			if (Edge == DockStyle.Left || Edge == DockStyle.Top)
+				move = -move;
+			int size = across ? dragSize.Width : dragSize.Height;
+			// A split panel takes its room from the next one; a docked one from the form, each keeping some.
+			int room = dragNext != null ? size + (across ? dragNextSize.Width : dragNextSize.Height) : across ? Parent.ClientSize.Width : Parent.ClientSize.Height;
+			int length = Math.Max(EdgeWidth * 4, Math.Min(room - EdgeWidth * 4, size + move));
+			if (dragNext != null)
+			{
+				int nextLength = (across ? dragNextSize.Width : dragNextSize.Height) - (length - size);
+				dragNext.Size = across ? new Size(nextLength, dragNext.Height) : new Size(dragNext.Width, nextLength);
+			}
+			Size = across ? new Size(length, Height) : new Size(Width, length);
+			if (dragNext != null)
+				parentPanel.PerformLayout();
+		}
+
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			base.OnMouseUp(e);
+			dragging = false;
+		}
+
 		protected override void OnLayout(LayoutEventArgs e)
 		{
 			base.OnLayout(e);
@@ -271,6 +386,8 @@ namespace DevExpress.XtraBars.Docking
 				int length = (vertical ? r.Height : r.Width);
 				int size = i == shown.Count - 1 ? length - at : length * Math.Max(1, vertical ? p.Height : p.Width) / total;
 				p.SetBounds(vertical ? r.X : r.X + at, vertical ? r.Y + at : r.Y, vertical ? r.Width : size, vertical ? size : r.Height);
+				// Whether it is the last shown, so without a resizing edge, may have changed.
+				p.PerformLayout();
 				at += size;
 			}
 		}
