@@ -120,7 +120,7 @@ namespace DevExpress.XtraBars.Docking
 				{
 					TabPage page = (TabPage)base.Parent;
 					if (!show)
-						parentPanel.tabs.TabPages.Remove(page);
+						parentPanel.RemoveTab(page);
 					else if (!parentPanel.tabs.TabPages.Contains(page))
 						parentPanel.tabs.TabPages.Add(page);
 				}
@@ -138,6 +138,21 @@ namespace DevExpress.XtraBars.Docking
 				if (inTab)
 					Parent.Text = string.IsNullOrEmpty(TabText) ? value : TabText;
 			}
+		}
+
+		/// <summary>Shows the panel and makes it the active one; in a tab container its tab is selected.</summary>
+		public new void Show()
+		{
+			Visibility = DockVisibility.Visible;
+			if (inTab && parentPanel != null)
+				parentPanel.ActiveChild = this;
+			if (Manager != null)
+				Manager.SetActivePanel(this);
+		}
+
+		public new void Hide()
+		{
+			Visibility = DockVisibility.Hidden;
 		}
 
 		/// <summary>Closes the panel unless DockManager.ClosingPanel cancels it.</summary>
@@ -197,13 +212,25 @@ namespace DevExpress.XtraBars.Docking
 			{
 				parentPanel.ChildPanels.Remove(this);
 				if (inTab)
-					parentPanel.tabs.TabPages.Remove((TabPage)base.Parent);
+					parentPanel.RemoveTab((TabPage)base.Parent);
 				parentPanel = null;
 			}
 			if (Parent != null)
 				Parent.Controls.Remove(this);
 			inTab = false;
 			caption.Visible = true;
+		}
+
+		/// <summary>Takes a tab out; when it was the selected one, the tab beside it is selected anew, as Mono shows its page only then.</summary>
+		void RemoveTab(TabPage page)
+		{
+			bool selected = tabs.SelectedTab == page;
+			int index = tabs.SelectedIndex;
+			tabs.TabPages.Remove(page);
+			if (!selected || tabs.TabCount == 0)
+				return;
+			tabs.SelectedIndex = -1;
+			tabs.SelectedIndex = Math.Min(index, tabs.TabCount - 1);
 		}
 
 		void PutInTab(DockPanel p)
