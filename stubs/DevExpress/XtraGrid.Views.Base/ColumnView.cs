@@ -195,6 +195,12 @@ namespace DevExpress.XtraGrid.Views.Base
 					}
 				foreach (GridColumn c in shown)
 					g.Columns.Add(c.CreateGridColumn(Editable));
+				// The columns share the view's width in proportion to their widths, as DevExpress's do by default (ColumnAutoWidth).
+				foreach (DataGridViewColumn dc in g.Columns)
+				{
+					dc.FillWeight = Math.Max(1, dc.Width);
+					dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+				}
 			}
 			GridControl.BindData();
 			foreach (GridColumn c in columns)
