@@ -126,7 +126,13 @@ namespace DevExpress.XtraEditors
 				if (!(Inner is TextBoxBase) && (b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.Down))
 					continue;
 				Button button = new Button();
-				button.Text = ButtonText(b.Kind);
+				string text = ButtonText(b.Kind);
+				// Mono draws no text on a button lower than about 24 pixels: the editor draws it.
+				button.Paint += delegate(object s, PaintEventArgs e)
+				{
+					Control c = (Control)s;
+					TextRenderer.DrawText(e.Graphics, text, c.Font, c.ClientRectangle, c.Enabled ? c.ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+				};
 				button.Size = new Size(22, Math.Max(18, Height));
 				button.Margin = Padding.Empty;
 				button.Tag = b;
@@ -192,7 +198,6 @@ namespace DevExpress.XtraEditors
 		public HyperLinkEdit()
 		{
 			LinkLabel link = (LinkLabel)Inner;
-			link.TextAlign = ContentAlignment.MiddleLeft;
 			link.ImageAlign = ContentAlignment.MiddleLeft;
 			link.LinkClicked += delegate
 			{
@@ -231,11 +236,24 @@ namespace DevExpress.XtraEditors
 		protected override void ApplyProperties()
 		{
 			LinkLabel link = (LinkLabel)Inner;
-			// The image is drawn in the editor's own left padding: on the link label it covered the text's start.
-			Padding = new Padding(Properties.Image != null ? Properties.Image.Width + 2 : 0, 0, 0, 0);
 			if (!Properties.LinkColor.IsEmpty)
 				link.LinkColor = Properties.LinkColor;
 			base.ApplyProperties();
+			SetPadding();
+		}
+
+		/// <summary>The image is drawn in the editor's own left padding (on the link label it covered the text's start);
+		/// Mono draws a link label's text only when it stands at the top left, so the top padding centres it.</summary>
+		void SetPadding()
+		{
+			Padding = new Padding(Properties.Image != null ? Properties.Image.Width + 2 : 0, Math.Max(0, (Height - Inner.PreferredSize.Height) / 2), 0, 0);
+		}
+
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			base.OnSizeChanged(e);
+			if (Inner != null)
+				SetPadding();
 		}
 
 		protected override void ShowValue()
