@@ -232,6 +232,13 @@ namespace DevExpress.XtraVerticalGrid
 				if (records == 1)
 					grid.Columns[i + 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			}
+			// In a single record view the header and value widths are proportions of the grid's width.
+			if (LayoutStyle == LayoutViewStyle.SingleRecordView && records == 1)
+			{
+				grid.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+				grid.Columns[0].FillWeight = Math.Max(1, rowHeaderWidth);
+				grid.Columns[1].FillWeight = Math.Max(1, recordWidth);
+			}
 			foreach (DataGridViewColumn c in grid.Columns)
 				c.SortMode = DataGridViewColumnSortMode.NotSortable;
 			List<DataGridViewRow> shown = new List<DataGridViewRow>();
