@@ -176,6 +176,7 @@ namespace DevExpress.XtraBars
 					continue;
 				}
 				link.ToolItem = item.CreateToolItem(link, inMenu);
+				link.ToolItem.Tag = link;
 				item.Apply(link.ToolItem, link);
 				target.Add(link.ToolItem);
 			}
@@ -278,6 +279,32 @@ namespace DevExpress.XtraBars
 			}
 		}
 
+		/// <summary>The bar showing this one's links: a hidden bar whose links were all merged into a bar of another
+		/// manager (a panel's tool bar) is shown by that bar.</summary>
+		internal Bar ShownBy()
+		{
+			if (visible || linksPersistInfo.Count == 0 || linksPersistInfo[0].Item == null)
+				return this;
+			foreach (BarItemLink candidate in linksPersistInfo[0].Item.Links)
+			{
+				Bar other = candidate.Bar;
+				if (other == null || other.Manager == Manager)
+					continue;
+				bool all = true;
+				foreach (LinkPersistInfo info in linksPersistInfo)
+				{
+					bool found = info.Item == null;
+					if (!found)
+						foreach (BarItemLink l in info.Item.Links)
+							found |= l.Bar == other;
+					all &= found;
+				}
+				if (all)
+					return other;
+			}
+			return this;
+		}
+
 		internal void Build(BarManager manager)
 		{
 			if (Strip != null)
@@ -286,12 +313,13 @@ namespace DevExpress.XtraBars
 					Strip.Parent.Controls.Remove(Strip);
 				Strip.Dispose();
 			}
-			Strip = manager.MainMenu == this ? new MenuStrip() : manager.StatusBar == this ? new StatusStrip() : new ToolStrip();
+			bool vertical = Side == System.Windows.Forms.DockStyle.Left || Side == System.Windows.Forms.DockStyle.Right;
+			Strip = manager.MainMenu == this ? new MenuStrip() : manager.StatusBar == this ? new BarStatusStrip() : vertical ? new VerticalBarStrip() : new ToolStrip();
 			Strip.Dock = Side;
 			Strip.Text = text;
 			Strip.Enabled = enabled;
 			Strip.Visible = visible && !optionsBar.Hidden;
-			if (Side == System.Windows.Forms.DockStyle.Left || Side == System.Windows.Forms.DockStyle.Right)
+			if (vertical)
 				Strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
 			// The old strip's links go, also from items of another manager merged into this bar.
 			foreach (BarItemLink link in itemLinks)
@@ -299,6 +327,61 @@ namespace DevExpress.XtraBars
 			itemLinks.ClearLinks();
 			Strip.Tag = this;
 			manager.Fill(Strip.Items, linksPersistInfo, itemLinks, this, Strip is MenuStrip);
+			if (!(Strip is MenuStrip || Strip is StatusStrip))
+				AddMoreButton();
+		}
+
+		/// <summary>As DevExpress does, the links that don't fit are hidden and a "»" button at the bar's end shows them as a menu (Mono's own overflow paints them over the bar).</summary>
+		void AddMoreButton()
+		{
+			ToolStripDropDownButton more = new ToolStripDropDownButton("»");
+			more.Overflow = ToolStripItemOverflow.Never;
+			more.ShowDropDownArrow = false;
+			more.AutoToolTip = false;
+			Strip.CanOverflow = false;
+			Strip.Items.Add(more);
+			Strip.LayoutCompleted += delegate
+			{
+				bool hidden = HiddenItems(more).Count > 0;
+				if (more.Available != hidden)
+					more.Available = hidden;
+			};
+			more.DropDownOpening += delegate
+			{
+				more.DropDownItems.Clear();
+				foreach (ToolStripItem t in HiddenItems(more))
+					if (!(t is ToolStripSeparator && more.DropDownItems.Count == 0))
+						more.DropDownItems.Add(MenuCopy(t));
+			};
+		}
+
+		ArrayList HiddenItems(ToolStripItem more)
+		{
+			ArrayList hidden = new ArrayList();
+			foreach (ToolStripItem t in Strip.Items)
+				if (t != more && t.Available && t.Placement != ToolStripItemPlacement.Main)
+					hidden.Add(t);
+			return hidden;
+		}
+
+		/// <summary>A menu item doing what the tool item t of a link does; a drop-down's items are copied with it.</summary>
+		static ToolStripItem MenuCopy(ToolStripItem t)
+		{
+			BarItemLink link = t.Tag as BarItemLink;
+			if (link == null)
+				return new ToolStripSeparator();
+			ToolStripItem copy;
+			if (t is ToolStripDropDownItem)
+			{
+				ToolStripMenuItem menu = new ToolStripMenuItem();
+				foreach (ToolStripItem sub in ((ToolStripDropDownItem)t).DropDownItems)
+					menu.DropDownItems.Add(MenuCopy(sub));
+				copy = menu;
+			}
+			else
+				copy = link.Item.CreateToolItem(link, true);
+			link.Item.Apply(copy, link);
+			return copy;
 		}
 	}
 
@@ -390,6 +473,84 @@ namespace DevExpress.XtraBars
 				Height = size;
 			else
 				Width = size;
+		}
+	}
+
+	/// <summary>The status bar is one line high (Mono's status strip adds up its items' heights as if they stood one above the other).</summary>
+	class BarStatusStrip : StatusStrip
+	{
+		public override Size GetPreferredSize(Size proposedSize)
+		{
+			int height = 0;
+			foreach (ToolStripItem t in Items)
+				if (t.Available)
+					height = Math.Max(height, t.GetPreferredSize(Size.Empty).Height + t.Margin.Vertical);
+			return new Size(base.GetPreferredSize(proposedSize).Width, height + Padding.Vertical);
+		}
+	}
+
+	/// <summary>A bar docked left or right draws its links' captions turned by 90 degrees, as DevExpress does (Mono's own vertical text is unreadable).</summary>
+	class VerticalBarStrip : ToolStrip
+	{
+		public VerticalBarStrip()
+		{
+			Renderer = new TurnedTextRenderer();
+		}
+
+		protected override void OnLayout(LayoutEventArgs e)
+		{
+			foreach (ToolStripItem t in Items)
+				if (Turned(t))
+				{
+					t.AutoSize = false;
+					t.Size = TurnedSize(t);
+				}
+			base.OnLayout(e);
+		}
+
+		/// <summary>As wide as its widest link (Mono adds a drop-down's arrow to its width).</summary>
+		public override Size GetPreferredSize(Size proposedSize)
+		{
+			int width = 0;
+			foreach (ToolStripItem t in Items)
+				if (t.Available)
+					width = Math.Max(width, Turned(t) ? TurnedSize(t).Width : t.GetPreferredSize(Size.Empty).Width);
+			return new Size(width + Padding.Horizontal, base.GetPreferredSize(proposedSize).Height);
+		}
+
+		static Size TurnedSize(ToolStripItem t)
+		{
+			Size text = TextRenderer.MeasureText(t.Text, t.Font);
+			return new Size(text.Height + 8, text.Width + 8 + (t is ToolStripDropDownItem ? 10 : 0));
+		}
+
+		static bool Turned(ToolStripItem t)
+		{
+			return !t.IsOnDropDown && !(t is ToolStripSeparator || t is ToolStripControlHost) && t.DisplayStyle != ToolStripItemDisplayStyle.Image;
+		}
+
+		class TurnedTextRenderer : ToolStripProfessionalRenderer
+		{
+			protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
+			{
+				if (!Turned(e.Item))
+				{
+					base.OnRenderItemText(e);
+					return;
+				}
+				System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
+				e.Graphics.TranslateTransform((e.Item.Width + e.TextFont.Height) / 2, 4);
+				e.Graphics.RotateTransform(90);
+				TextRenderer.DrawText(e.Graphics, e.Text, e.TextFont, Point.Empty, e.TextColor);
+				e.Graphics.Restore(state);
+			}
+
+			protected override void OnRenderArrow(ToolStripArrowRenderEventArgs e)
+			{
+				if (e.Item != null && Turned(e.Item))
+					e.ArrowRectangle = new Rectangle(0, e.Item.Height - 12, e.Item.Width, 8);
+				base.OnRenderArrow(e);
+			}
 		}
 	}
 
