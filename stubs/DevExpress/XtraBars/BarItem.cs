@@ -294,7 +294,8 @@ namespace DevExpress.XtraBars
 		{
 			ToolStripDropDownItem t = inMenu || link.Bar == null || link.Bar.Strip is MenuStrip ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
 			itemLinks.ClearLinks();
-			link.Manager.Fill(t.DropDownItems, linksPersistInfo, itemLinks, link.Bar, true);
+			// The links of a sub menu belong to no bar.
+			link.Manager.Fill(t.DropDownItems, linksPersistInfo, itemLinks, null, true);
 			t.Click += delegate { OnClick(link); };
 			return t;
 		}
