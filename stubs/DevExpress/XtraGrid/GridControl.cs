@@ -139,10 +139,46 @@ namespace DevExpress.XtraGrid
 					Grid.DataSource = dataSource;
 				if (Grid.DataMember != dataMember)
 					Grid.DataMember = dataMember;
+				WatchTable();
 			}
 			catch (ArgumentException)
 			{
 			}
+		}
+
+		// DevExpress closes the editor of a row that leaves the data source; Mono's DataGridView leaves
+		// it shown and loses the rows that follow, so the edit is cancelled before the table's rows go.
+		System.Data.DataTable watched;
+
+		void WatchTable()
+		{
+			System.Data.DataView view = dataSource == null ? null : ListBindingHelper.GetList(dataSource, dataMember) as System.Data.DataView;
+			System.Data.DataTable table = view != null ? view.Table : null;
+			if (table == watched)
+				return;
+			if (watched != null)
+			{
+				watched.TableClearing -= Table_Clearing;
+				watched.RowDeleting -= Table_RowDeleting;
+			}
+			watched = table;
+			if (table != null)
+			{
+				table.TableClearing += Table_Clearing;
+				table.RowDeleting += Table_RowDeleting;
+			}
+		}
+
+		void Table_Clearing(object sender, System.Data.DataTableClearEventArgs e)
+		{
+			if (Grid.IsCurrentCellInEditMode)
+				Grid.CancelEdit();
+		}
+
+		void Table_RowDeleting(object sender, System.Data.DataRowChangeEventArgs e)
+		{
+			if (Grid.IsCurrentCellInEditMode && Item(Grid.CurrentRow.DataBoundItem) == e.Row)
+				Grid.CancelEdit();
 		}
 
 		void Relayout()
