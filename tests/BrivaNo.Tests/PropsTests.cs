@@ -62,8 +62,9 @@ namespace BrivaNo.Tests
 		[Fact]
 		public void ClearTakesTheSelectedDependencyOffTheHost()
 		{
-			long id = Filters.AddBlocker("Host rule");
+			long id = Filters.AddBlocker("Host rule"), group = Communication.Functions.Blockers.Dispatcher.ruleDispatcher.AddBlocker("Host rule group");
 			Filters.AddBlockerToHost(12, id);
+			Communication.Functions.Blockers.Dispatcher.ruleDispatcher.AddBlockerToHost(12, group);
 			Main_Begin.AddPropertiesWindow(12, MainDatabase.Types.Host);
 			PropertyWindowBase window = (PropertyWindowBase)Main_Begin.main.MY_dP_Properties.view_Properties_onPanels1.Controls[0];
 			window.ShowWindow(PropertyWindowBase.SubItems.Dependency);
@@ -75,8 +76,11 @@ namespace BrivaNo.Tests
 			BarItemLink link = clear.Links.Cast<BarItemLink>().First(l => l.Bar == Main_Begin.main.bar_MB_Properties || l.Bar == Main_Begin.main.MY_dP_Properties.bar_DPProp_ToolBar);
 			typeof(Main_Begin).GetMethod("barButtonItem_MBME_Clear_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main_Begin.main, new object[] { clear, new ItemClickEventArgs(clear, link) });
 			Assert.DoesNotContain(id, Filters.GetBlockerListOfHost(12));
+			// The rule group stays, listed by the name rule groups have.
+			Assert.Equal("Rule Groups", rows.GetDataRow(Enumerable.Range(0, rows.RowCount).Single(r => (long)rows.GetDataRow(r)["ID"] == group))["Type"]);
 			PropertyWindowBase.CloseAll();
 			Filters.DeleteBlocker(id);
+			Communication.Functions.Blockers.Dispatcher.ruleDispatcher.DeleteBlocker(group);
 		}
 
 		[Fact]

@@ -57,7 +57,7 @@ namespace BrivaNo.Communication.Functions.Dependencies
 
 		protected void Add(long id, MainDatabase.Types type, string name)
 		{
-			dataTableDependencies.Rows.Add(new object[] {id, MainDatabase.GetString(type.ToString()), name, type});
+			dataTableDependencies.Rows.Add(new object[] {id, MainDatabase.GetString(MainDatabase.StringTypes.Type, (int)type), name, type});
 		}
 
 		/// <summary>
