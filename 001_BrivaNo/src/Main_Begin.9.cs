@@ -394,6 +394,7 @@ namespace BrivaNo
 		{
 			tabImageSetting();
 			tabButtonShowHide();
+			SetDeleteButtonState(dockManager_MB.ActivePanel);
 
 			barButtonItem_MBPF_FLTCreate.Enabled=false;
 			barButtonItem_MBPF_OriginFLT_New.Enabled=false;

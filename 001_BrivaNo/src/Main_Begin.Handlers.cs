@@ -84,7 +84,7 @@ namespace BrivaNo
 		{
 			while (panel!=null && panel.ActiveControl is DockPanel)
 				panel=panel.ActiveControl as DockPanel;
-			bool deletable=false;
+			bool deletable=xtraTabControl_MT.SelectedTabPageIndex==(int)tabPageIndex.autoreport || xtraTabControl_MT.SelectedTabPageIndex==(int)tabPageIndex.alert;
 			if (panel!=null)
 				foreach (Control c in panel.Controls)
 					deletable|=c is BrivaNo.Dock_Panels.IDeletableDockPanel || c is DockPanel==false && c.Controls.Count>0 && c.Controls[0] is BrivaNo.Dock_Panels.IDeletableDockPanel;

@@ -110,5 +110,21 @@ namespace BrivaNo.Tests
 			}
 			Assert.DoesNotContain(id, Communication.Functions.AutoReport.Dispatcher.GetAutoReports());
 		}
+
+		[Fact]
+		public void DeleteIsEnabledOnTheAutoReportsAndAlertsTabs()
+		{
+			Main_Begin main = Main_Begin.main;
+			// The main tabs' pages 5 and 6, whose lists Edit > Delete and the tab bar's Delete act on.
+			foreach (int page in new[] { 5, 6 })
+			{
+				main.xtraTabControl_MT.SelectedTabPageIndex = 0;
+				main.SetDeleteButtonState(null);
+				main.xtraTabControl_MT.SelectedTabPageIndex = page;
+				// As the tab control does on a change of page (the window is not shown).
+				typeof(Main_Begin).GetMethod("xtraTabControl_MT_SelectedPageChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, new object[] { main.xtraTabControl_MT, null });
+				Assert.True(main.barButtonItem_MBME_Delete.Enabled);
+			}
+		}
 	}
 }
