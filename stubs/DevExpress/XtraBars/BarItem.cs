@@ -390,6 +390,13 @@ namespace DevExpress.XtraBars
 			InnerList.Clear();
 		}
 
+		// The owner shows its persisted links: they go with the links.
+		protected override void OnClear()
+		{
+			if (Owner != null)
+				Owner.LinksPersistInfo.Clear();
+		}
+
 		/// <summary>Takes off the links of one manager's bars, leaving those of others (merged tool bars).</summary>
 		internal void ClearLinks(BarManager manager)
 		{
@@ -460,6 +467,11 @@ namespace DevExpress.XtraBars
 		}
 
 		protected override void OnRemoveComplete(int index, object value)
+		{
+			OnChanged();
+		}
+
+		protected override void OnClearComplete()
 		{
 			OnChanged();
 		}
