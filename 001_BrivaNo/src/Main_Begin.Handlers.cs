@@ -100,6 +100,7 @@ namespace BrivaNo
 		{
 			BrivaNo.Communication.Authentication.Auth_Component_Changer.Change_According_Auth();
 			writeWelcomeText();
+			dP_Servers1.serverInfo1.RefreshList();
 			if (RegistryHandler.RunMonitor)
 				MonitorCollector.StartCollecting();
 		}
@@ -113,7 +114,7 @@ namespace BrivaNo
 		/// <summary>
 		/// File > Connect to lists the known servers; a click connects to that server.
 		/// </summary>
-		void buildConnectTo()
+		internal void buildConnectTo()
 		{
 			barSubItem_MBMF_Connectto.ItemLinks.Clear();
 			foreach (string server in RegistryHandler.ServerList)

@@ -76,6 +76,7 @@ namespace BrivaNo.Tests
 				server.BlockerSave();
 				Assert.Equal(before.Concat(new[] { "backup:4870" }), RegistryHandler.ServerList);
 				Assert.Contains("backup:4870", Main_Begin.main.dP_Servers1.serverInfo1.Controls.OfType<ListBox>().First().Items.Cast<string>());
+				Assert.Contains("backup:4870", Main_Begin.main.barSubItem_MBMF_Connectto.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item.Caption));
 			}
 			finally
 			{

@@ -134,8 +134,12 @@ namespace BrivaNo.Tests
 			Assert.Equal(new[] { "FILESERVER", "PC-ANNA", "PC-BELA" }, hosts.Nodes.Cast<TreeListNode>().Select(n => (string)n[name]).OrderBy(n => n));
 			Assert.All(main.dockPanel_MB_Operators.Controls.Cast<Control>(), c => Assert.False(c.Enabled));
 
+			// The Servers panel, showing another server in use, marks the one logged in to.
+			RegistryHandler.ServerName = "elsewhere";
+			main.dP_Servers1.serverInfo1.RefreshList();
 			Switch("admin", "admin");
 			Assert.All(main.dockPanel_MB_Operators.Controls.Cast<Control>(), c => Assert.True(c.Enabled));
+			Assert.Contains(server + " *", main.dP_Servers1.serverInfo1.Controls.OfType<ListBox>().First().Items.Cast<string>());
 		}
 	}
 

@@ -339,6 +339,7 @@ namespace BrivaNo.Communication.Functions.Properties
 				servers[(int)MyID] = name;
 			RegistryHandler.ServerList = (string[])servers.ToArray(typeof(string));
 			Main_Begin.main.dP_Servers1.serverInfo1.RefreshList();
+			Main_Begin.main.buildConnectTo();
 		}
 	}
 
