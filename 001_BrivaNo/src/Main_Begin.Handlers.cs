@@ -84,7 +84,7 @@ namespace BrivaNo
 		{
 			while (panel!=null && panel.ActiveControl is DockPanel)
 				panel=panel.ActiveControl as DockPanel;
-			bool deletable=false;
+			bool deletable=xtraTabControl_MT.SelectedTabPageIndex==(int)tabPageIndex.autoreport || xtraTabControl_MT.SelectedTabPageIndex==(int)tabPageIndex.alert;
 			if (panel!=null)
 				foreach (Control c in panel.Controls)
 					deletable|=c is BrivaNo.Dock_Panels.IDeletableDockPanel || c is DockPanel==false && c.Controls.Count>0 && c.Controls[0] is BrivaNo.Dock_Panels.IDeletableDockPanel;
@@ -100,6 +100,7 @@ namespace BrivaNo
 		{
 			BrivaNo.Communication.Authentication.Auth_Component_Changer.Change_According_Auth();
 			writeWelcomeText();
+			dP_Servers1.serverInfo1.RefreshList();
 			if (RegistryHandler.RunMonitor)
 				MonitorCollector.StartCollecting();
 		}
@@ -113,7 +114,7 @@ namespace BrivaNo
 		/// <summary>
 		/// File > Connect to lists the known servers; a click connects to that server.
 		/// </summary>
-		void buildConnectTo()
+		internal void buildConnectTo()
 		{
 			barSubItem_MBMF_Connectto.ItemLinks.Clear();
 			foreach (string server in RegistryHandler.ServerList)

@@ -301,7 +301,8 @@ namespace DevExpress.XtraBars
 		{
 			ToolStripDropDownItem t = inMenu || link.Bar == null || link.Bar.Strip is MenuStrip ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
 			itemLinks.ClearLinks();
-			link.Manager.Fill(t.DropDownItems, linksPersistInfo, itemLinks, link.Bar, true);
+			// The links of a sub menu belong to no bar.
+			link.Manager.Fill(t.DropDownItems, linksPersistInfo, itemLinks, null, true);
 			t.Click += delegate { OnClick(link); };
 			return t;
 		}
@@ -398,6 +399,13 @@ namespace DevExpress.XtraBars
 			InnerList.Clear();
 		}
 
+		// The owner shows its persisted links: they go with the links.
+		protected override void OnClear()
+		{
+			if (Owner != null)
+				Owner.LinksPersistInfo.Clear();
+		}
+
 		/// <summary>Takes off the links of one manager's bars, leaving those of others (merged tool bars).</summary>
 		internal void ClearLinks(BarManager manager)
 		{
@@ -468,6 +476,11 @@ namespace DevExpress.XtraBars
 		}
 
 		protected override void OnRemoveComplete(int index, object value)
+		{
+			OnChanged();
+		}
+
+		protected override void OnClearComplete()
 		{
 			OnChanged();
 		}
