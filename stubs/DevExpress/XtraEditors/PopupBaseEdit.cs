@@ -36,7 +36,13 @@ namespace DevExpress.XtraEditors
 				if (SelectedIndexChanged != null)
 					SelectedIndexChanged(this, EventArgs.Empty);
 			};
-			combo.TextUpdate += delegate { UserEdit(combo.Text); };
+			// Typed text that equals an item selects that item, which selects the whole text: the caret stays where the typing left it.
+			combo.TextUpdate += delegate
+			{
+				int caret = combo.SelectionStart;
+				UserEdit(combo.Text);
+				combo.Select(caret, 0);
+			};
 		}
 
 		public new RepositoryItemComboBox Properties
