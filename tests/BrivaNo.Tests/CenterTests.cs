@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -8,8 +9,10 @@ using BrivaNo.Communication.Functions.Blockers;
 using BrivaNo.Communication.Functions.Licences;
 using BrivaNo.Communication.PositionLoader;
 using BrivaNo.Communication.Printing;
+using BrivaNo.Communication.PropertyWindows;
 using BrivaNo.Communication.ServerCommunication;
 using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
 
@@ -64,6 +67,18 @@ namespace BrivaNo.Tests
 			WaitFor(() => PrintEnum.Printers.Length > 0);
 			MainDatabase.RefreshPrinterTargets();
 			Assert.Equal(1, MainDatabase.MainData.dataTablePrinters.Select(MainDatabase.MainData.dataColumnPrinterName.ColumnName + "='\\\\PC-ANNA\\Laser'").Length);
+		}
+
+		[Fact]
+		public void PrintersPanelOpensTheListOfThePrintersFound()
+		{
+			WaitFor(() => Communication.Functions.Blockers.Dispatcher.printerDispatcher.GetSpecialDevices().Length > 0);
+			// The panel's Printer List entry, opened as a double-click on it does.
+			DataRowView entry = Main_Begin.main.dP_Printers1.PrinterGrid.BlockerDataView.Cast<DataRowView>().Single(r => (short)r["Type"] == (short)MainDatabase.Types.PrinterList);
+			Main_Begin.AddPropertiesWindow((long)entry["ID"], MainDatabase.Types.PrinterList);
+			System.Windows.Forms.Control window = (System.Windows.Forms.Control)((PropertyWindowBase)Main_Begin.main.MY_dP_Properties.view_Properties_onPanels1.Controls[0]).getPropertiesWindow();
+			DataTable printers = (DataTable)window.Controls.OfType<GridControl>().Single().DataSource;
+			Assert.Contains(printers.Rows.Cast<DataRow>(), r => (string)r["Name"] == "\\\\PC-ANNA\\Laser");
 		}
 
 		[Fact]

@@ -40,6 +40,8 @@ namespace BrivaNo.Dock_Panels
 			// Must follow InitializeComponent, which creates PrinterGrid. Binds the grid to the
 			// printer dispatcher and the Printer database type.
 			PrinterGrid.SetDispatcher(Dispatcher.printerDispatcher, MainDatabase.Types.Printer);
+			// The grid also shows the Printer List entry, which opens the list of the printers found.
+			PrinterGrid.BlockerDataView.RowFilter += " or Type=" + (short)MainDatabase.Types.PrinterList;
 		}
 
 		/// <summary>
