@@ -249,6 +249,14 @@ namespace DevExpress.XtraTreeList
 				TreeListNode node = Find(nodes, n => n.Record == list[e.NewIndex]);
 				if (node != null && properties[ImageIndexFieldName] != null)
 					node.ImageIndex = node.SelectImageIndex = Convert.ToInt32(GetRecordValue(node.Record, ImageIndexFieldName));
+				// A changed parent key moves the node under its new parent, as BuildNodes would place it.
+				TreeListNode parent = node == null ? null : FindNodeByKeyID(GetRecordValue(node.Record, ParentFieldName));
+				if (node != null && parent != node.ParentNode && parent != node)
+				{
+					(node.ParentNode == null ? nodes : node.ParentNode.Nodes).List.Remove(node);
+					(parent == null ? nodes : parent.Nodes).List.Add(node);
+					node.ParentNode = parent;
+				}
 				RefreshView();
 			}
 			else
