@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using BrivaNo.Communication;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.Blockers;
 using BrivaNo.Communication.Functions.Properties;
@@ -130,6 +132,21 @@ namespace BrivaNo.Tests
 			Blockers.ruleDispatcher.DeleteBlocker(other);
 			Blockers.ruleDispatcher.DeleteBlocker(group);
 			Blockers.filterDispatcher.DeleteBlocker(filter);
+		}
+
+		[Fact]
+		public void RuleTreeTakesTheDragInProgressOnly()
+		{
+			RuleTree tree = Main_Begin.main.dP_Rules1.ruleTree1;
+			// A filter dragged before; a click on Root starts a drag of its own, which Mono drops at once with the earlier data.
+			object earlier = CDragDropHandler.CreateDragData(new long[] { 1 }, MainDatabase.Types.Filter);
+			object click = CDragDropHandler.CreateDragData(new long[] { 0 }, MainDatabase.Types.Role, CDragDropHandler.Source.RuleGroup);
+			foreach (object data in new[] { earlier, click })
+			{
+				DragEventArgs e = new DragEventArgs((IDataObject)data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+				Call(tree, "ruleTreeBase1_DragEnter", tree, e);
+				Assert.Equal(data == click ? DragDropEffects.Move : DragDropEffects.None, e.Effect);
+			}
 		}
 
 		[Fact]

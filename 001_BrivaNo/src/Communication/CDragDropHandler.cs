@@ -23,6 +23,8 @@ namespace BrivaNo.Communication
 		public Source source;
 
 		private static readonly string Format = typeof(CDragDropHandler).FullName;
+		/// <summary>The payload of the drag started last.</summary>
+		private static CDragDropHandler current;
 
 		public static object CreateDragData(long[] ids, MainDatabase.Types type)
 		{
@@ -35,13 +37,17 @@ namespace BrivaNo.Communication
 			data.id = ids;
 			data.type = type;
 			data.source = src;
+			current = data;
 			return new DataObject(Format, data);
 		}
 
-		/// <summary>True when the drag carries this payload.</summary>
+		/// <summary>
+		/// True when the drag carries the payload of the drag in progress. Under Mono a click that
+		/// starts a drag (no move) is dropped at once with the data of the drag before it.
+		/// </summary>
 		public static bool IsCyvoRaDrag(DragEventArgs e)
 		{
-			return e.Data != null && e.Data.GetDataPresent(Format);
+			return e.Data != null && e.Data.GetDataPresent(Format) && e.Data.GetData(Format) == current;
 		}
 
 		/// <summary>The payload of the drag, or null when it carries none.</summary>
