@@ -599,7 +599,8 @@ namespace Server
 			Add(CMessageDef.GroupBlkrAdd, c =>
 			{
 				long group = c.Q(), blocker = c.Q();
-				if (!c.s.Rows("RuleMember", "group", group).Any(m => (long)m["blocker"] == blocker))
+				// Group 0 is the console's root: a blocker put there is in no group.
+				if (group != 0 && !c.s.Rows("RuleMember", "group", group).Any(m => (long)m["blocker"] == blocker))
 					c.s["RuleMember"].Rows.Add(group, blocker);
 				c.s.Touch(MessageTypes.Updates.RULE_GROUP, group);
 				c.OpenOk(1);
@@ -610,8 +611,13 @@ namespace Server
 				DataRow m = c.s.Rows("RuleMember", "group", group).FirstOrDefault(x => (long)x["blocker"] == blocker);
 				if (m != null)
 					m.Delete();
-				c.s.Touch(MessageTypes.Updates.RULE_GROUP, group);
-				c.OpenOk(m != null ? 1 : 0);
+				// A rule group taken out of its parent goes to the root, as the console moves it there.
+				DataRow b = c.s.Find("Blocker", blocker);
+				bool nested = group != 0 && b != null && (int)b["kind"] == RuleGroup && (long)b["parent"] == group;
+				if (nested)
+					b["parent"] = 0L;
+				c.s.Touch(MessageTypes.Updates.RULE_GROUP, nested ? blocker : group);
+				c.OpenOk(m != null || nested || group == 0 ? 1 : 0);
 			});
 
 			Blockers();
