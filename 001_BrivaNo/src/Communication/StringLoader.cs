@@ -40,19 +40,19 @@ namespace BrivaNo.Communication
 			t[199] = "The report is finished with {0} events.";
 			t[200] = "The report has no result.";
 			t[(int)ixmeniaCommunicationStrings.FirstIndex.Messages] = "Message";
-			t[(int)ixmeniaCommunicationStrings.MessagesIndex.AutoReport_RESTART_AFTER_MODIFY] = "The auto report was modified. Start it again after the change.";
+			t[(int)ixmeniaCommunicationStrings.MessagesIndex.AutoReport_RESTART_AFTER_MODIFY] = "The auto report was modified. Start it again after the change";
 			t[222] = "Licence";
 			t[226] = "The licence was registered.";
-			t[227] = "The licence could not be registered.";
+			t[227] = "The licence could not be registered";
 			t[238] = "Rule Groups";
-			t[239] = "A rule group cannot be moved into its own subgroup.";
+			t[239] = "A rule group cannot be moved into its own subgroup";
 			t[(int)TextId.ProblemHostError] = "Host Error";
-			t[(int)TextId.ProblemHostInternalDelete] = "The host could not be moved; it was deleted on the server.";
+			t[(int)TextId.ProblemHostInternalDelete] = "The host could not be moved; it was deleted on the server";
 			t[264] = "Operator";
 			t[265] = "You are logged in as the sample user. Create your own operator and change the passwords.";
-			t[266] = "The operator could not be created.";
+			t[266] = "The operator could not be created";
 			t[267] = "Auto Report";
-			t[268] = "The type of the auto report differed on the server; the server's type is shown.";
+			t[268] = "The type of the auto report differed on the server; the server's type is shown";
 			t[(int)TextId.Rules] = "Rules";
 			return t;
 		}
