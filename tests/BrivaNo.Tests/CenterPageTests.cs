@@ -59,6 +59,8 @@ namespace BrivaNo.Tests
 
 			center.barEditItemLicenceTransfer.EditValue = 12L;
 			Assert.Equal(0, LicenceDispatcher.GetHostLicence(10));
+			// The pane shows the host without its licence.
+			Assert.DoesNotContain(licence.Controls.OfType<TextEdit>(), t => t.Text == "2026.01.01");
 			long moved = LicenceDispatcher.GetHostLicence(12);
 			tree.treeList_licences_hosts.FocusedNode = Node(tree.treeList_licences_hosts, tree.colHostID, 12L);
 			center.barEditItemLicenceTransfer.EditValue = 10L;

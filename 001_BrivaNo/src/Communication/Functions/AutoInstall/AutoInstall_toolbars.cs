@@ -225,13 +225,16 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 		}
 
 		/// <summary>
-		/// Reloads the licence table and the free licences the look-up offers.
+		/// Reloads the licence table, the free licences the look-up offers and the focused host's
+		/// licence, which only the tree's focus handler shows.
 		/// </summary>
 		public void RefreshLicenceInfo()
 		{
+			Licences_HostTree tree = this.licences_Main1.licences_HostTree1;
 			MainDatabase.RefreshLicences();
 			AvailableItemLookUpEdit.refreshAll();
-			this.licences_Main1.licences_HostTree1.RefreshData();
+			tree.RefreshData();
+			tree.treeList_licences_hosts_AfterFocusNode(tree, new DevExpress.XtraTreeList.NodeEventArgs(tree.treeList_licences_hosts.FocusedNode));
 		}
 
 		private void barButtonItem11_ItemClick(object sender, ItemClickEventArgs e)

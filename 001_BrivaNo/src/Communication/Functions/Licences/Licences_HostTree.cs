@@ -470,7 +470,7 @@ namespace BrivaNo.Communication.Functions.Licences
         /// Fills the licence detail panel for the focused host. This only runs when the tree sits
         /// in a SplitGroupPanel.
         /// </summary>
-        private void treeList_licences_hosts_AfterFocusNode(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
+        internal void treeList_licences_hosts_AfterFocusNode(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
         {
             if (this.Parent is DevExpress.XtraEditors.SplitGroupPanel)
             {
