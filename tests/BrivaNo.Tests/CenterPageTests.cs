@@ -59,12 +59,16 @@ namespace BrivaNo.Tests
 
 			center.barEditItemLicenceTransfer.EditValue = 12L;
 			Assert.Equal(0, LicenceDispatcher.GetHostLicence(10));
-			// The pane shows the host without its licence.
+			// The pane shows the host without its licence, and a message tells how it went.
 			Assert.DoesNotContain(licence.Controls.OfType<TextEdit>(), t => t.Text == "2026.01.01");
+			Assert.Contains("The licence was transferred.", LoginTests.Shown());
+			center.barEditItemLicenceTransfer.EditValue = 12L;
+			Assert.Contains("The licence could not be transferred!", LoginTests.Shown());
 			long moved = LicenceDispatcher.GetHostLicence(12);
 			tree.treeList_licences_hosts.FocusedNode = Node(tree.treeList_licences_hosts, tree.colHostID, 12L);
 			center.barEditItemLicenceTransfer.EditValue = 10L;
 			Assert.Equal(moved, LicenceDispatcher.GetHostLicence(10));
+			LoginTests.Shown();
 		}
 
 		[Fact]

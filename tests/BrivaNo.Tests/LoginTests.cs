@@ -94,7 +94,7 @@ namespace BrivaNo.Tests
 		}
 
 		/// <summary>The texts of the message windows shown, which are closed.</summary>
-		static string Shown()
+		internal static string Shown()
 		{
 			Comm_Window[] windows = Application.OpenForms.OfType<Comm_Window>().ToArray();
 			string text = string.Join("|", windows.Select(w => w.Controls.Find("label1", true)[0].Text));

@@ -42,8 +42,14 @@ namespace BrivaNo.Communication
 			t[(int)ixmeniaCommunicationStrings.FirstIndex.Messages] = "Message";
 			t[(int)ixmeniaCommunicationStrings.MessagesIndex.AutoReport_RESTART_AFTER_MODIFY] = "The auto report was modified. Start it again after the change";
 			t[222] = "Licence";
+			t[223] = "The licence was transferred.";
+			t[224] = "The licence was renewed.";
+			t[225] = "No licence is available for the host";
 			t[226] = "The licence was registered.";
 			t[227] = "The licence could not be registered";
+			t[228] = "The host was given a licence.";
+			t[229] = "The licence could not be renewed";
+			t[230] = "The licence could not be transferred";
 			t[238] = "Rule Groups";
 			t[239] = "A rule group cannot be moved into its own subgroup";
 			t[(int)TextId.ProblemHostError] = "Host Error";

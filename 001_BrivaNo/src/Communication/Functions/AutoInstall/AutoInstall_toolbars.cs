@@ -259,7 +259,12 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			if (host == 0 || this.barEditItem5.EditValue == null)
 				return;
 			if (Licences.Dispatcher.ActivateHost(host, this.availableItemLookUpEdit1.GetInfoByID(Convert.ToInt32(this.barEditItem5.EditValue))))
+			{
 				this.RefreshLicenceInfo();
+				Comm_Window.Message(222, 228, false, Comm_Window.CheckIndexes.No_Check, Comm_Window.MessageType.Success);
+			}
+			else
+				Comm_Window.Message(222, 225, false, Comm_Window.CheckIndexes.No_Licence_Available, Comm_Window.MessageType.Error);
 			this.barEditItem5.EditValue = null;
 		}
 
@@ -270,7 +275,12 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			if (host == 0 || i < 0 || i >= this.renewList.Length)
 				return;
 			if (Licences.Dispatcher.RenewHost(host, this.renewList[i].start, this.renewList[i].end))
+			{
 				this.RefreshLicenceInfo();
+				Comm_Window.Message(222, 224, false, Comm_Window.CheckIndexes.LicenceRenew_Success, Comm_Window.MessageType.Success);
+			}
+			else
+				Comm_Window.Message(222, 229, false, Comm_Window.CheckIndexes.No_Check, Comm_Window.MessageType.Error);
 			this.barEditItem8.EditValue = null;
 		}
 
@@ -280,7 +290,12 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			if (host == 0 || this.barEditItemLicenceTransfer.EditValue == null)
 				return;
 			if (Licences.Dispatcher.TransferLicence(host, Convert.ToInt64(this.barEditItemLicenceTransfer.EditValue)))
+			{
 				this.RefreshLicenceInfo();
+				Comm_Window.Message(222, 223, false, Comm_Window.CheckIndexes.Transfer_Success, Comm_Window.MessageType.Success);
+			}
+			else
+				Comm_Window.Message(222, 230, false, Comm_Window.CheckIndexes.No_Check, Comm_Window.MessageType.Error);
 			this.barEditItemLicenceTransfer.EditValue = null;
 		}
 
