@@ -99,14 +99,18 @@ namespace BrivaNo.Tests
 			TreeListColumn name = center.autoUpdate_HostTree1.treeListColumnName;
 			Assert.Equal("1.1-hotfix#0 first install", Node(tree, name, "PC-ANNA").Nodes[0][name]);
 
-			tree.Selection.Clear();
-			Node(tree, name, "PC-BELA").Selected = true;
 			center.AutoInstall_lookupEdit.EditValue = package[MainDatabase.MainData.dataColumnInstallPackageId];
-			Click(center.barButtonItemInstall);
-			long id = InstallDispatcher.GetTargetInstallation("PC-BELA");
-			Assert.NotEqual(0, id);
-			Assert.NotEqual("", Node(tree, name, "PC-BELA")[2]);
-			InstallDispatcher.DeleteInstallation(id);
+			// A click on a host that has versions, or on one of its versions, picks the host.
+			for (int level = 0; level < 2; level++)
+			{
+				TreeListNode host = Node(tree, name, "PC-ANNA");
+				tree.FocusedNode = level == 0 ? host : host.Nodes[0];
+				Click(center.barButtonItemInstall);
+				long id = InstallDispatcher.GetTargetInstallation("PC-ANNA");
+				Assert.NotEqual(0, id);
+				Assert.NotEqual("", Node(tree, name, "PC-ANNA")[2]);
+				InstallDispatcher.DeleteInstallation(id);
+			}
 		}
 
 		[Fact]

@@ -115,7 +115,8 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 
 		/// <summary>
 		/// The machines the command is for: the typed name, else the selected machines of the
-		/// current page's tree (on the Upgrade page, its selected hosts).
+		/// current page's tree (on the Upgrade page, the hosts of its selected rows, a host or one of
+		/// its versions).
 		/// </summary>
 		private string[] Targets()
 		{
@@ -126,8 +127,7 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			if (this.xtraTabControl_Help.SelectedTabPage == this.xtraTabPage_Upgrade)
 			{
 				foreach (TreeListNode node in this.autoUpdate_HostTree1.treeList_hostTree.Selection)
-					if (node.ParentNode == null)
-						names.Add(Convert.ToString(node[this.autoUpdate_HostTree1.treeListColumnName]));
+					names.Add(Convert.ToString((node.ParentNode ?? node)[this.autoUpdate_HostTree1.treeListColumnName]));
 			}
 			else
 			{
