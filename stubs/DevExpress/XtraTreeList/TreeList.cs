@@ -329,14 +329,13 @@ namespace DevExpress.XtraTreeList
 			((System.Data.DataRowView)node.Record).Row.Delete();
 		}
 
+		// Without MultiSelect the focused node is the selected one, and selecting another does nothing.
 		internal void SetSelected(TreeListNode node, bool selected)
 		{
+			if (!OptionsSelection.MultiSelect)
+				return;
 			if (selected)
-			{
-				if (!OptionsSelection.MultiSelect)
-					selection.Set(new ArrayList());
 				selection.Add(node);
-			}
 			else
 				selection.Remove(node);
 		}
