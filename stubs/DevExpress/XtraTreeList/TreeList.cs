@@ -367,7 +367,7 @@ namespace DevExpress.XtraTreeList
 				dc.HeaderText = c.Caption;
 				dc.Width = Math.Max(c.Width, c.MinWidth);
 				dc.FillWeight = Math.Max(1, dc.Width);
-				dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+				dc.ReadOnly = !c.OptionsColumn.AllowEdit || !c.OptionsColumn.AllowFocus || c.OptionsColumn.ReadOnly;
 				dc.SortMode = DataGridViewColumnSortMode.Programmatic;
 				dc.Tag = c;
 				c.GridColumnControl = dc;
