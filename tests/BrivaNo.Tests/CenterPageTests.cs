@@ -59,10 +59,16 @@ namespace BrivaNo.Tests
 
 			center.barEditItemLicenceTransfer.EditValue = 12L;
 			Assert.Equal(0, LicenceDispatcher.GetHostLicence(10));
+			// The pane shows the host without its licence, and a message tells how it went.
+			Assert.DoesNotContain(licence.Controls.OfType<TextEdit>(), t => t.Text == "2026.01.01");
+			Assert.Contains("The licence was transferred.", LoginTests.Shown());
+			center.barEditItemLicenceTransfer.EditValue = 12L;
+			Assert.Contains("The licence could not be transferred!", LoginTests.Shown());
 			long moved = LicenceDispatcher.GetHostLicence(12);
 			tree.treeList_licences_hosts.FocusedNode = Node(tree.treeList_licences_hosts, tree.colHostID, 12L);
 			center.barEditItemLicenceTransfer.EditValue = 10L;
 			Assert.Equal(moved, LicenceDispatcher.GetHostLicence(10));
+			LoginTests.Shown();
 		}
 
 		[Fact]
@@ -93,14 +99,18 @@ namespace BrivaNo.Tests
 			TreeListColumn name = center.autoUpdate_HostTree1.treeListColumnName;
 			Assert.Equal("1.1-hotfix#0 first install", Node(tree, name, "PC-ANNA").Nodes[0][name]);
 
-			tree.Selection.Clear();
-			Node(tree, name, "PC-BELA").Selected = true;
 			center.AutoInstall_lookupEdit.EditValue = package[MainDatabase.MainData.dataColumnInstallPackageId];
-			Click(center.barButtonItemInstall);
-			long id = InstallDispatcher.GetTargetInstallation("PC-BELA");
-			Assert.NotEqual(0, id);
-			Assert.NotEqual("", Node(tree, name, "PC-BELA")[2]);
-			InstallDispatcher.DeleteInstallation(id);
+			// A click on a host that has versions, or on one of its versions, picks the host.
+			for (int level = 0; level < 2; level++)
+			{
+				TreeListNode host = Node(tree, name, "PC-ANNA");
+				tree.FocusedNode = level == 0 ? host : host.Nodes[0];
+				Click(center.barButtonItemInstall);
+				long id = InstallDispatcher.GetTargetInstallation("PC-ANNA");
+				Assert.NotEqual(0, id);
+				Assert.NotEqual("", Node(tree, name, "PC-ANNA")[2]);
+				InstallDispatcher.DeleteInstallation(id);
+			}
 		}
 
 		[Fact]

@@ -337,14 +337,13 @@ namespace DevExpress.XtraTreeList
 			((System.Data.DataRowView)node.Record).Row.Delete();
 		}
 
+		// Without MultiSelect the focused node is the selected one, and selecting another does nothing.
 		internal void SetSelected(TreeListNode node, bool selected)
 		{
+			if (!OptionsSelection.MultiSelect)
+				return;
 			if (selected)
-			{
-				if (!OptionsSelection.MultiSelect)
-					selection.Set(new ArrayList());
 				selection.Add(node);
-			}
 			else
 				selection.Remove(node);
 		}
@@ -376,7 +375,7 @@ namespace DevExpress.XtraTreeList
 				dc.HeaderText = c.Caption;
 				dc.Width = Math.Max(c.Width, c.MinWidth);
 				dc.FillWeight = Math.Max(1, dc.Width);
-				dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+				dc.ReadOnly = !c.OptionsColumn.AllowEdit || !c.OptionsColumn.AllowFocus || c.OptionsColumn.ReadOnly;
 				dc.SortMode = DataGridViewColumnSortMode.Programmatic;
 				dc.Tag = c;
 				c.GridColumnControl = dc;

@@ -115,7 +115,8 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 
 		/// <summary>
 		/// The machines the command is for: the typed name, else the selected machines of the
-		/// current page's tree (on the Upgrade page, its selected hosts).
+		/// current page's tree (on the Upgrade page, the hosts of its selected rows, a host or one of
+		/// its versions).
 		/// </summary>
 		private string[] Targets()
 		{
@@ -126,8 +127,7 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			if (this.xtraTabControl_Help.SelectedTabPage == this.xtraTabPage_Upgrade)
 			{
 				foreach (TreeListNode node in this.autoUpdate_HostTree1.treeList_hostTree.Selection)
-					if (node.ParentNode == null)
-						names.Add(Convert.ToString(node[this.autoUpdate_HostTree1.treeListColumnName]));
+					names.Add(Convert.ToString((node.ParentNode ?? node)[this.autoUpdate_HostTree1.treeListColumnName]));
 			}
 			else
 			{
@@ -225,13 +225,16 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 		}
 
 		/// <summary>
-		/// Reloads the licence table and the free licences the look-up offers.
+		/// Reloads the licence table, the free licences the look-up offers and the focused host's
+		/// licence, which only the tree's focus handler shows.
 		/// </summary>
 		public void RefreshLicenceInfo()
 		{
+			Licences_HostTree tree = this.licences_Main1.licences_HostTree1;
 			MainDatabase.RefreshLicences();
 			AvailableItemLookUpEdit.refreshAll();
-			this.licences_Main1.licences_HostTree1.RefreshData();
+			tree.RefreshData();
+			tree.treeList_licences_hosts_AfterFocusNode(tree, new DevExpress.XtraTreeList.NodeEventArgs(tree.treeList_licences_hosts.FocusedNode));
 		}
 
 		private void barButtonItem11_ItemClick(object sender, ItemClickEventArgs e)
@@ -256,7 +259,12 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			if (host == 0 || this.barEditItem5.EditValue == null)
 				return;
 			if (Licences.Dispatcher.ActivateHost(host, this.availableItemLookUpEdit1.GetInfoByID(Convert.ToInt32(this.barEditItem5.EditValue))))
+			{
 				this.RefreshLicenceInfo();
+				Comm_Window.Message(222, 228, false, Comm_Window.CheckIndexes.No_Check, Comm_Window.MessageType.Success);
+			}
+			else
+				Comm_Window.Message(222, 225, false, Comm_Window.CheckIndexes.No_Licence_Available, Comm_Window.MessageType.Error);
 			this.barEditItem5.EditValue = null;
 		}
 
@@ -267,7 +275,12 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			if (host == 0 || i < 0 || i >= this.renewList.Length)
 				return;
 			if (Licences.Dispatcher.RenewHost(host, this.renewList[i].start, this.renewList[i].end))
+			{
 				this.RefreshLicenceInfo();
+				Comm_Window.Message(222, 224, false, Comm_Window.CheckIndexes.LicenceRenew_Success, Comm_Window.MessageType.Success);
+			}
+			else
+				Comm_Window.Message(222, 229, false, Comm_Window.CheckIndexes.No_Check, Comm_Window.MessageType.Error);
 			this.barEditItem8.EditValue = null;
 		}
 
@@ -277,7 +290,12 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			if (host == 0 || this.barEditItemLicenceTransfer.EditValue == null)
 				return;
 			if (Licences.Dispatcher.TransferLicence(host, Convert.ToInt64(this.barEditItemLicenceTransfer.EditValue)))
+			{
 				this.RefreshLicenceInfo();
+				Comm_Window.Message(222, 223, false, Comm_Window.CheckIndexes.Transfer_Success, Comm_Window.MessageType.Success);
+			}
+			else
+				Comm_Window.Message(222, 230, false, Comm_Window.CheckIndexes.No_Check, Comm_Window.MessageType.Error);
 			this.barEditItemLicenceTransfer.EditValue = null;
 		}
 
