@@ -69,6 +69,8 @@ namespace BrivaNo.Tests
 			DataRow copy = Assert.Single(rows.Rows.Cast<DataRow>());
 			Assert.Equal(4, copy["Event"]);
 			Assert.Equal("E:\\plan.xls", copy["NewEntry"]);
+			// The tree and its print draw the row's event image from the tree's image list.
+			Assert.InRange((int)copy["ImageIndex"], 0, tree.Controls.OfType<LoadTreeList>().First().SelectImageList.Images.Count - 1);
 		}
 	}
 
