@@ -52,8 +52,17 @@ namespace DevExpress.XtraPrinting
 			{
 				dialog.Document = Document;
 				dialog.UseEXDialog = true;
-				if (dialog.ShowDialog() == DialogResult.OK)
+				if (dialog.ShowDialog() != DialogResult.OK)
+					return;
+				try
+				{
 					Document.Print();
+				}
+				catch (InvalidPrinterException ex)
+				{
+					// As DevExpress does, a system that can't print is told to the user.
+					MessageBox.Show(ex.Message, "Print", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
 			}
 		}
 
