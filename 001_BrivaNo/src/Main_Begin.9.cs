@@ -299,6 +299,7 @@ namespace BrivaNo
 							}
 							break;
 			}
+			tabButtonShowHide();
 		}
 
 		private void timer1_Tick(object sender, System.EventArgs e)

@@ -57,6 +57,11 @@ namespace BrivaNo.Tests
 			ContextMenuBuilder.CreateFLT((int)MonitorPage.FLTType.CraeteAll, new DateTime(2026, 12, 13), 10, "E:\\nothing.doc");
 			Wait(() => !main.barButtonItem_Export.Enabled);
 			Assert.False(main.barButtonItem_MBMF_Print.Enabled || main.barButtonItem_MBMF_PrintPreview.Enabled);
+			// Closing the page without a result shows the one with it; closing every page leaves nothing to print or close.
+			MainWindow.Click("barButtonItem_MBMF_Close_ItemClick", main.barButtonItem_MBMF_Close);
+			Assert.True(main.barButtonItem_Export.Enabled && main.barButtonItem_MBMF_Print.Enabled);
+			MainWindow.Click("barButtonItem_MBMF_CloseAll_ItemClick", main.barButtonItem_MBMF_CloseAll);
+			Assert.False(main.barButtonItem_Export.Enabled || main.barButtonItem_MBMF_Print.Enabled || main.barButtonItem_MBMF_Close.Enabled);
 		}
 
 		[Fact]

@@ -22,9 +22,18 @@ namespace BrivaNo.TAB.Reports
 			this.SuspendLayout();
 			this.xtraTabControl_TAB_Reports.Dock = DockStyle.Fill;
 			this.xtraTabControl_TAB_Reports.Name = "xtraTabControl_TAB_Reports";
+			this.xtraTabControl_TAB_Reports.SelectedPageChanged += new TabPageChangedEventHandler(this.xtraTabControl_TAB_Reports_SelectedPageChanged);
 			this.Controls.Add(this.xtraTabControl_TAB_Reports);
 			this.Name = "TAB_Reports";
 			this.ResumeLayout(false);
+		}
+
+		/// <summary>
+		/// The main window's Print, Export and Close follow the page shown.
+		/// </summary>
+		private void xtraTabControl_TAB_Reports_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
+		{
+			Main_Begin.main.tabButtonShowHide();
 		}
 
 		/// <summary>
