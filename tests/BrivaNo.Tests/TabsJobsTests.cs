@@ -14,6 +14,7 @@ using BrivaNo.Communication.PropertyWindows;
 using BrivaNo.Communication.Functions.Report;
 using BrivaNo.Communication.PositionLoader;
 using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraTreeList;
 using Xunit;
 
@@ -78,6 +79,12 @@ namespace BrivaNo.Tests
 				Wait(() => events.Rows.Cast<DataRow>().Any(r => (string)r["New Entry"] == "C:\\monitored.txt"));
 				Assert.Contains(events.Rows.Cast<DataRow>(), r => (string)r["New Entry"] == "C:\\monitored.txt" && (long)r["ClientID"] == 11);
 				Assert.False(main.barButtonItem_MBPM_Start.Enabled);
+				// The read menu's "FLT from this item" traces a one-path event's own file.
+				MonitorPage monitor = main.taB_Monitors1.monitorPage1;
+				ColumnView view = (ColumnView)monitor.Controls.OfType<LoadGridControl>().First().MainView;
+				view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetDataRow(i)["New Entry"] == "C:\\monitored.txt");
+				typeof(MonitorPage).GetMethod("barButtonItemReadFromThis_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(monitor, new object[] { null, null });
+				Assert.Equal("C:\\monitored.txt", main.taB_FLT_Toolbar1.taB_FLT_DockPanel1.taB_Reports1.xtraTabControl_TAB_Reports.SelectedTabPage.Text);
 			}
 			finally
 			{
@@ -127,8 +134,19 @@ namespace BrivaNo.Tests
 			MainWindow.Click("barButtonItem_MBPAR_RunNow_ItemClick", main.barButtonItem_MBPAR_RunNow);
 			ReportGrid grid = (ReportGrid)main.taB_Reports_ToolBars1.taB_Reports_DockPanels1.taB_Reports1.xtraTabControl_TAB_Reports.SelectedTabPage.Controls[0];
 			Wait(() => grid.isResult);
-			DataTable rows = (DataTable)grid.Controls.OfType<LoadGridControl>().First().DataSource;
+			LoadGridControl control = grid.Controls.OfType<LoadGridControl>().First();
+			DataTable rows = (DataTable)control.DataSource;
 			Assert.Equal(new[] { "E:\\plan.xls", "E:\\report.doc" }, rows.Rows.Cast<DataRow>().Select(r => (string)r["New Entry"]).OrderBy(n => n));
+			// The FLT bar traces a one-path event's own file.
+			ColumnView view = (ColumnView)control.MainView;
+			view.FocusedRowHandle = Enumerable.Range(0, rows.Rows.Count).First(i => (string)view.GetDataRow(i)["New Entry"] == "E:\\report.doc");
+			main.xtraTabControl_MT.SelectedTabPageIndex = 2;
+			MainWindow.Click("barButtonItem_MBPF_FLTCreate_ItemClick", main.barButtonItem_MBPF_FLTCreate);
+			DevExpress.XtraTab.XtraTabPage page = main.taB_FLT_Toolbar1.taB_FLT_DockPanel1.taB_Reports1.xtraTabControl_TAB_Reports.SelectedTabPage;
+			Assert.Equal("E:\\report.doc", page.Text);
+			DataTable traced = (DataTable)page.Controls[0].Controls.OfType<LoadTreeList>().First().DataSource;
+			Wait(() => traced.Rows.Count > 0);
+			Assert.Equal("E:\\report.doc", Assert.Single(traced.Rows.Cast<DataRow>())["NewEntry"]);
 		}
 
 		[Fact]

@@ -879,7 +879,7 @@ namespace BrivaNo.Communication.Functions.Monitor
                 }
                 // Copy events carry two paths, so the copy menu shows both as captions and lets
                 // the user pick which one to trace; other events get the read menu, which traces
-                // the old entry.
+                // the new entry, where such an event has its path (as the FLT bar and tree read it).
                 if (this.IsCopyType(row))
                 {
                     //set the popup items
@@ -984,27 +984,27 @@ namespace BrivaNo.Communication.Functions.Monitor
         //read
         private void barButtonItemReadFromThis_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // The read menu is for non-copy events, so it always traces the old entry; the copy
+            // The read menu is for non-copy events, so it always traces the new entry; the copy
             // menu lets the user choose old or new.
-            this.barButtonItemFromThisOld_ItemClick(sender, e);
+            this.barButtonItemFromThisNew_ItemClick(sender, e);
         }
         private void barButtonItemReadFromCreation_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.barButtonItemCreationOld_ItemClick(sender, e);
+            this.barButtonItemCreationNew_ItemClick(sender, e);
         }
         private void barButtonItemReadOrigin_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // The copy menu's Seek Origin items use these same handlers, so origin searches always
-            // start from the old entry.
-            this.FLTFromFocused_Old(ReportGrid.FLT_TYPES.Origin);
+            // start from the new entry, as the FLT bar's do.
+            this.FLTFromFocused_New(ReportGrid.FLT_TYPES.Origin);
         }
         private void barButtonItemReadOriginAndGenerate_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.FLTFromFocused_Old(ReportGrid.FLT_TYPES.OriginAndFLT);
+            this.FLTFromFocused_New(ReportGrid.FLT_TYPES.OriginAndFLT);
         }
         private void barButtonItemReadCycles_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.barButtonItemLifeOld_ItemClick(sender, e);
+            this.barButtonItemLifeNew_ItemClick(sender, e);
         }
         //copy
         private void barButtonItemFromThisOld_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -125,7 +125,7 @@ namespace BrivaNo.Communication.Functions.Report
 		}
 
 		/// <summary>
-		/// Opens an FLT page in the FLT tab for the focused row's source entry, the way the
+		/// Opens an FLT page in the FLT tab for the focused row's new entry, the way the
 		/// monitor does.
 		/// </summary>
 		public void createFLT(MonitorPage.FLTType type)
@@ -133,7 +133,7 @@ namespace BrivaNo.Communication.Functions.Report
 			DataRow row = this.gridView.GetDataRow(this.gridView.FocusedRowHandle);
 			if (row == null)
 				return;
-			ContextMenuBuilder.CreateFLT((int)type, (DateTime)row["Time"], (long)row["ClientID"], (string)row["Old Entry"]);
+			ContextMenuBuilder.CreateFLT((int)type, (DateTime)row["Time"], (long)row["ClientID"], (string)row["New Entry"]);
 		}
 		#endregion
 
