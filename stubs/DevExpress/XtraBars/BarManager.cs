@@ -170,9 +170,10 @@ namespace DevExpress.XtraBars
 				BarLinkContainerItem container = item as BarLinkContainerItem;
 				if (container != null && !(item is BarSubItem))
 				{
-					// A link container shows its links in place.
+					// A link container shows its links in place; a hidden one shows none.
 					container.ItemLinks.ClearLinks();
-					Fill(target, container.LinksPersistInfo, container.ItemLinks, bar, inMenu);
+					if (item.Visibility == BarItemVisibility.Always || item.Visibility == BarItemVisibility.OnlyInRuntime)
+						Fill(target, container.LinksPersistInfo, container.ItemLinks, bar, inMenu);
 					continue;
 				}
 				link.ToolItem = item.CreateToolItem(link, inMenu);
