@@ -1,6 +1,9 @@
 // Stand-in for DevExpress: DevExpress.XtraGrid.Columns.GridColumn; a visible column (Visible and
 // VisibleIndex >= 0) becomes a DataGridView column of its view's grid, ordered by VisibleIndex.
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -64,6 +67,13 @@ namespace DevExpress.XtraGrid.Columns
 			get { return visible && visibleIndex >= 0; }
 			set
 			{
+				// As DevExpress does, a column shown on a view goes after its visible columns.
+				if (View != null && !View.Initializing)
+				{
+					if (value != Visible)
+						VisibleIndex = value ? int.MaxValue : -1;
+					return;
+				}
 				visible = value;
 				if (value && visibleIndex < 0)
 					visibleIndex = View == null ? 0 : View.Columns.Count;
@@ -76,8 +86,13 @@ namespace DevExpress.XtraGrid.Columns
 			get { return visible ? visibleIndex : -1; }
 			set
 			{
-				visibleIndex = value;
-				visible = value >= 0;
+				if (View != null && !View.Initializing)
+					Place(value);
+				else
+				{
+					visibleIndex = value;
+					visible = value >= 0;
+				}
 				Relayout();
 			}
 		}
@@ -114,6 +129,21 @@ namespace DevExpress.XtraGrid.Columns
 
 		public void UnGroup()
 		{
+		}
+
+		/// <summary>
+		/// Puts the column at index among the view's visible columns (hides it below 0) and numbers
+		/// them again from 0, as DevExpress does.
+		/// </summary>
+		void Place(int index)
+		{
+			List<GridColumn> shown = View.Columns.Cast<GridColumn>().Where(c => c != this && c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+			visible = index >= 0;
+			visibleIndex = -1;
+			if (visible)
+				shown.Insert(Math.Min(index, shown.Count), this);
+			for (int i = 0; i < shown.Count; i++)
+				shown[i].visibleIndex = i;
 		}
 
 		void Relayout()

@@ -143,6 +143,8 @@ namespace DevExpress.XtraGrid.Views.Base
 		{
 			StreamReader r = new StreamReader(stream);
 			string line;
+			// The saved indexes are taken as they stand, all at once.
+			BeginInit();
 			while ((line = r.ReadLine()) != null)
 			{
 				string[] f = line.Split('\t');
@@ -156,6 +158,7 @@ namespace DevExpress.XtraGrid.Views.Base
 						c.Width = width;
 					}
 			}
+			EndInit();
 		}
 
 		internal bool IsValid(int rowHandle)
