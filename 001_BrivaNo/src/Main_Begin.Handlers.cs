@@ -420,7 +420,9 @@ namespace BrivaNo
 
 		private void barButtonItem_MB_DefCol_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			if (xtraTabControl_MT.SelectedTabPageIndex==(int)tabPageIndex.monitor)
+			if (e.Item==barButtonItem_MB_ResetCol)
+				serverConsolePage1.resetColumns();
+			else if (xtraTabControl_MT.SelectedTabPageIndex==(int)tabPageIndex.monitor)
 				taB_Monitors1.monitorPage1.resetColumn();
 			else if (CurrentResult() is BrivaNo.Communication.Functions.FLT.FLTTree)
 				(CurrentResult() as BrivaNo.Communication.Functions.FLT.FLTTree).resetColumn();

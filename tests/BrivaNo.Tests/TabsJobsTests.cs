@@ -119,6 +119,11 @@ namespace BrivaNo.Tests
 			Wait(() => page.ConsoleTable.Rows.Count > 0);
 			DataRow login = page.ConsoleTable.Rows.Cast<DataRow>().Last(r => (string)r["Description"] == "login: admin");
 			Assert.Equal(ServerConsolePage.Categories.AuthSuccess, (ServerConsolePage.Categories)login["Category"]);
+			// Its Reset Column shows a hidden column again.
+			ColumnView view = (ColumnView)page.Controls.OfType<LoadGridControl>().First().MainView;
+			view.Columns["Time"].Visible = false;
+			MainWindow.Click("barButtonItem_MB_DefCol_ItemClick", Main_Begin.main.barButtonItem_MB_ResetCol);
+			Assert.Equal(0, view.Columns["Time"].VisibleIndex);
 		}
 
 		[Fact]
