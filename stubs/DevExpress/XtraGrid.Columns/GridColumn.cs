@@ -146,6 +146,11 @@ namespace DevExpress.XtraGrid.Columns
 				shown[i].visibleIndex = i;
 		}
 
+		internal void SetSortOrder(ColumnSortOrder order)
+		{
+			sortOrder = order;
+		}
+
 		void Relayout()
 		{
 			if (View != null)

@@ -200,6 +200,7 @@ namespace DevExpress.XtraGrid.Views.Base
 					g.Columns.Add(c.CreateGridColumn(Editable));
 			}
 			GridControl.BindData();
+			bool sorted = false;
 			foreach (GridColumn c in columns)
 				if (c.SortOrder != ColumnSortOrder.None && c.GridColumnControl != null && g.DataSource != null)
 				{
@@ -210,10 +211,24 @@ namespace DevExpress.XtraGrid.Views.Base
 					catch (InvalidOperationException)
 					{
 					}
+					sorted = true;
 					break;
 				}
+			// With no column sorted, the rows go back to the data source's order (a header click may have sorted them).
+			IBindingList list = g.DataSource == null || g.BindingContext == null ? null : ((CurrencyManager)g.BindingContext[g.DataSource, g.DataMember]).List as IBindingList;
+			if (!sorted && list != null && list.SupportsSorting && list.IsSorted)
+				list.RemoveSort();
 			GridControl.Updating = false;
 			RaiseFocusedRowChanged();
+		}
+
+		/// <summary>A header click sorts by its column alone, as DevExpress's does.</summary>
+		internal void TakeSort()
+		{
+			DataGridView g = Grid;
+			foreach (GridColumn c in columns)
+				c.SetSortOrder(g.SortedColumn == null || c.GridColumnControl != g.SortedColumn ? ColumnSortOrder.None
+					: g.SortOrder == SortOrder.Descending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending);
 		}
 
 		internal void RaiseFocusedRowChanged()

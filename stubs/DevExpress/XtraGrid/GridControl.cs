@@ -40,6 +40,7 @@ namespace DevExpress.XtraGrid
 			Grid.DoubleClick += delegate(object s, EventArgs e) { OnDoubleClick(e); };
 			Grid.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(e); if (mainView != null) mainView.RaiseMouseDown(e); };
 			Grid.CurrentCellChanged += delegate { if (View != null && !Updating) View.RaiseFocusedRowChanged(); };
+			Grid.Sorted += delegate { if (View != null && !Updating) View.TakeSort(); };
 			Grid.SelectionChanged += delegate { if (View != null && !Updating) View.RaiseSelectionChanged(); };
 			Grid.SelectionChanged += delegate { KeepSelection(); };
 			Grid.RowsRemoved += delegate { RestoreSelection(); };
