@@ -96,6 +96,9 @@ namespace BrivaNo.Tests
 		public void AlertRunsWhenItsEventArrives()
 		{
 			EditableAutoReport page = new EditableAutoReport(0, false);
+			// Its Results popup lists the results of an event, not the events.
+			object results = typeof(AutoReportProperties).GetField("resultEditor1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+			Assert.Contains("Blocked", ((CheckedListBox)typeof(SecurityEditor).GetField("checkedListBoxEvents", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(results)).Items.Cast<object>());
 			page.Set("Storage on PC-BELA", AutoReportDispatcher.BaseInfo.ReportTypes.AlertEvent, 11);
 			page.BlockerSave();
 			long id = page.MyID;

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.Blockers;
 using BrivaNo.Communication.Functions.Properties;
@@ -64,6 +65,23 @@ namespace BrivaNo.Tests
 			Assert.True(window.Modified());
 			window.BlockerSave();
 			Assert.Equal(new[] { "-C:\\Secret\\*" }, Blockers.filterDispatcher.GetFilterInfo(id).Path);
+			Blockers.filterDispatcher.DeleteBlocker(id);
+		}
+
+		[Fact]
+		public void FilterStoresTheTickedEventsAsTheirBits()
+		{
+			IPropertyBase window;
+			long id = Click(Main_Begin.main.barButtonItem_MBTBFI_NewFilter, Blockers.filterDispatcher, out window);
+			// Delete and Copy ticked in the Security popup.
+			CheckedListBox events = (CheckedListBox)Field(Field(window, "securityEditor"), "checkedListBoxEvents");
+			events.SetItemChecked(events.Items.IndexOf("Delete"), true);
+			events.SetItemChecked(events.Items.IndexOf("Copy"), true);
+			window.BlockerSave();
+			Assert.Equal(6, Blockers.filterDispatcher.GetFilterInfo(id).Security);
+			// Opened again, the window shows those two ticked.
+			events = (CheckedListBox)Field(Field(FilterProperties.Create(id), "securityEditor"), "checkedListBoxEvents");
+			Assert.Equal(new object[] { "Delete", "Copy" }, events.CheckedItems.Cast<object>());
 			Blockers.filterDispatcher.DeleteBlocker(id);
 		}
 

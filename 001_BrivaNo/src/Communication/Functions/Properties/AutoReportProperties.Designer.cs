@@ -321,7 +321,7 @@ namespace BrivaNo.Communication.Functions.Properties
 			// The popups: event and result bits, host tree, path tree, list grid and recipients.
 			securityEditor = new SecurityEditor();
 			securityEditor_Editor = new SecurityEditor();
-			resultEditor1 = new SecurityEditor();
+			resultEditor1 = new SecurityEditor(DataBase.MainDatabase.StringTypes.Result);
 			popupContainerControlEvent = NewPopup(securityEditor_Editor, repositoryItemPopupContainerEditEvent);
 			popupContainerControlResult = NewPopup(resultEditor1, repositoryItemPopupContainerEditResult);
 			hostTreeList = new Hostgroup.HostTreeList();

@@ -6,8 +6,8 @@ using BrivaNo.Communication.DataBase;
 namespace BrivaNo.Communication.Functions.Properties
 {
 	/// <summary>
-	/// Popup editor of an event mask: one check box per event of the code-to-text table, the
-	/// event code being the bit number in Attribs.
+	/// Popup editor of an event or result mask: one check box per code of the code-to-text table,
+	/// each code being its own bit in Attribs.
 	/// </summary>
 	public class SecurityEditor : DevExpress.XtraEditors.XtraUserControl
 	{
@@ -18,13 +18,19 @@ namespace BrivaNo.Communication.Functions.Properties
 		private int[] codes = new int[0];
 		private int attribs = 0;
 		private bool setting = false;
+		private MainDatabase.StringTypes strings;
 		/// <summary>
 		/// Raised when the user checks or unchecks an event.
 		/// </summary>
 		public event EventHandler AttribsChanged;
 
-		public SecurityEditor()
+		public SecurityEditor() : this(MainDatabase.StringTypes.Event)
 		{
+		}
+
+		public SecurityEditor(MainDatabase.StringTypes strings)
+		{
+			this.strings = strings;
 			this.checkedListBoxEvents = new System.Windows.Forms.CheckedListBox();
 			this.checkedListBoxEvents.CheckOnClick = true;
 			this.checkedListBoxEvents.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -43,7 +49,7 @@ namespace BrivaNo.Communication.Functions.Properties
 			int mask = attribs;
 			checkedListBoxEvents.Items.Clear();
 			DataRow[] rows = MainDatabase.MainData.dataTableNewDeviceAction.Select(
-				MainDatabase.MainData.dataColumnStringType.ColumnName + " = " + ((int)MainDatabase.StringTypes.Event).ToString(),
+				MainDatabase.MainData.dataColumnStringType.ColumnName + " = " + ((int)strings).ToString(),
 				MainDatabase.MainData.dataColumnNewDeviceActionID.ColumnName);
 			codes = new int[rows.Length];
 			for (int i = 0; i < rows.Length; i++)
@@ -60,9 +66,9 @@ namespace BrivaNo.Communication.Functions.Properties
 		private void checkedListBoxEvents_ItemCheck(object sender, System.Windows.Forms.ItemCheckEventArgs e)
 		{
 			if (e.NewValue == System.Windows.Forms.CheckState.Checked)
-				attribs |= 1 << codes[e.Index];
+				attribs |= codes[e.Index];
 			else
-				attribs &= ~(1 << codes[e.Index]);
+				attribs &= ~codes[e.Index];
 			if (!setting && AttribsChanged != null)
 				AttribsChanged(this, EventArgs.Empty);
 		}
@@ -78,7 +84,7 @@ namespace BrivaNo.Communication.Functions.Properties
 				setting = true;
 				attribs = value;
 				for (int i = 0; i < codes.Length; i++)
-					checkedListBoxEvents.SetItemChecked(i, (value & (1 << codes[i])) != 0);
+					checkedListBoxEvents.SetItemChecked(i, (value & codes[i]) != 0);
 				attribs = value;
 				setting = false;
 			}
