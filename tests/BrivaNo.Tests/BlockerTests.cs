@@ -86,6 +86,27 @@ namespace BrivaNo.Tests
 		}
 
 		[Fact]
+		public void FilterKeepsItsDescriptionAndShowsItsListsWithoutFlags()
+		{
+			long id = Blockers.filterDispatcher.AddBlocker("Imported");
+			CFilterDispatcher.FilterInfo info = new CFilterDispatcher.FilterInfo();
+			info.name = "Imported";
+			info.desctiprion = "From the old server";
+			info.Processes = new[] { "+notepad.exe" };
+			info.Path = new[] { "-E:\\Data" };
+			Blockers.filterDispatcher.SetFilterInfo(id, info);
+			FilterProperties window = FilterProperties.Create(id);
+			DataRow row = ((DataTable)Field(window, "dataTableProperties")).Rows[0];
+			Assert.Equal(new object[] { "", "notepad.exe", "E:\\Data" }, new[] { row["Users"], row["Processes"], row["Paths"] });
+			// A user added to its list shows at once; the save keeps the description.
+			((DataTable)Field(window, "dataTableUsers")).Rows.Add(new object[] { "anna" });
+			Assert.Equal("anna", row["Users"]);
+			window.BlockerSave();
+			Assert.Equal("From the old server", Blockers.filterDispatcher.GetFilterInfo(id).desctiprion);
+			Blockers.filterDispatcher.DeleteBlocker(id);
+		}
+
+		[Fact]
 		public void NewLogFilterSavesItsProcessesWithoutFlags()
 		{
 			IPropertyBase window;

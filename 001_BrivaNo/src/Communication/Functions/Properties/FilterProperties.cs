@@ -28,6 +28,7 @@ namespace BrivaNo.Communication.Functions.Properties
 		protected Blockers.Dispatcher.BlockerTypes MyBlockerType = Blockers.Dispatcher.BlockerTypes.Filter;
 		private bool modified = false;
 		private bool loading = false;
+		private string description = "";
 
 		protected SecurityEditor securityEditor;
 		protected System.Data.DataSet PropertyDataSet;
@@ -291,7 +292,10 @@ namespace BrivaNo.Communication.Functions.Properties
 		private void data_RowChanged(object sender, DataRowChangeEventArgs e)
 		{
 			if (!loading)
+			{
 				modified = true;
+				ShowLists();
+			}
 		}
 
 		public virtual MainDatabase.Types GetMyType()
@@ -326,6 +330,27 @@ namespace BrivaNo.Communication.Functions.Properties
 				list.Add((negated ? "-" : "+") + (string)row[column]);
 			}
 			return (string[])list.ToArray(typeof(string));
+		}
+
+		/// <summary>
+		/// The entries of a list without their flag characters, as its summary cell shows them.
+		/// </summary>
+		private string Summary(DataTable table, string column)
+		{
+			string[] items = ReadList(table, column);
+			for (int i = 0; i < items.Length; i++)
+				items[i] = items[i].Substring(1);
+			return string.Join("; ", items);
+		}
+
+		private void ShowLists()
+		{
+			if (dataTableProperties.Rows.Count == 0)
+				return;
+			DataRow row = dataTableProperties.Rows[0];
+			row["Users"] = Summary(dataTableUsers, "User");
+			row["Processes"] = Summary(dataTableProcess, "Process");
+			row["Paths"] = Summary(dataTablePath, "Path");
 		}
 
 		private void WriteList(DataTable table, string column, string[] items, bool flagged)
@@ -390,6 +415,7 @@ namespace BrivaNo.Communication.Functions.Properties
 			DataRow row = dataTableProperties.Rows[0];
 			CFilterDispatcher.FilterInfo info = new CFilterDispatcher.FilterInfo();
 			info.name = (string)row["Name"];
+			info.desctiprion = description;
 			info.TimeValid = (bool)row["TimeValid"];
 			info.StartTime = (DateTime)row["StartTime"];
 			info.EndTime = (DateTime)row["EndTime"];
@@ -417,11 +443,12 @@ namespace BrivaNo.Communication.Functions.Properties
 			try
 			{
 				dataTableProperties.Rows.Clear();
-				dataTableProperties.Rows.Add(new object[] {info.name, info.TimeValid, info.StartTime, info.EndTime, info.Security,
-					string.Join("; ", info.Users), string.Join("; ", info.Processes), string.Join("; ", info.Path)});
+				dataTableProperties.Rows.Add(new object[] {info.name, info.TimeValid, info.StartTime, info.EndTime, info.Security});
+				description = info.desctiprion;
 				WriteList(dataTableUsers, "User", info.Users, false);
 				WriteList(dataTableProcess, "Process", info.Processes, flagged);
 				WriteList(dataTablePath, "Path", info.Path, flagged);
+				ShowLists();
 				securityEditor.Attribs = info.Security;
 			}
 			finally
