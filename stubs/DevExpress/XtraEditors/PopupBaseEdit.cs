@@ -272,14 +272,19 @@ namespace DevExpress.XtraEditors
 			dropDown.Show(FindForm());
 		}
 
-		// Grids in the popup keep what was typed, the new row too, as when their focus leaves.
+		// Grids in the popup keep what was typed, in their new item row too, as when their focus leaves.
 		static void EndEdits(Control control)
 		{
 			DataGridView grid = control as DataGridView;
+			// A cell's own editor posts its value when the focus leaves it for the grid.
+			if (grid != null && grid.ContainsFocus)
+				grid.Focus();
 			if (grid != null && grid.EndEdit() && grid.DataSource != null)
 				((CurrencyManager)grid.BindingContext[grid.DataSource, grid.DataMember]).EndCurrentEdit();
 			foreach (Control child in control.Controls)
 				EndEdits(child);
+			if (control is XtraGrid.GridControl)
+				((XtraGrid.GridControl)control).PostNewRow();
 		}
 
 		// Closes the popup form on a mouse press outside it; without a window manager it is never deactivated.

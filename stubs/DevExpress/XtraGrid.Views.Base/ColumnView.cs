@@ -168,6 +168,11 @@ namespace DevExpress.XtraGrid.Views.Base
 			get { return true; }
 		}
 
+		internal virtual bool NewItemRow
+		{
+			get { return false; }
+		}
+
 		internal override void LayoutColumns()
 		{
 			DataGridView g = Grid;
@@ -197,6 +202,7 @@ namespace DevExpress.XtraGrid.Views.Base
 					g.Columns.Add(c.CreateGridColumn(Editable));
 			}
 			GridControl.BindData();
+			GridControl.LayoutNewRow(NewItemRow);
 			foreach (GridColumn c in columns)
 				if (c.SortOrder != ColumnSortOrder.None && c.GridColumnControl != null && g.DataSource != null)
 				{

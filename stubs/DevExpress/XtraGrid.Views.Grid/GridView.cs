@@ -103,6 +103,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 			get { return optionsBehavior.Editable; }
 		}
 
+		internal override bool NewItemRow
+		{
+			get { return optionsBehavior.Editable && optionsView.NewItemRowPosition != NewItemRowPosition.None; }
+		}
+
 		internal override void LayoutColumns()
 		{
 			DataGridView g = Grid;
@@ -113,7 +118,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 				g.CellBorderStyle = optionsView.ShowHorzLines ? (optionsView.ShowVertLines ? DataGridViewCellBorderStyle.Single : DataGridViewCellBorderStyle.SingleHorizontal) : (optionsView.ShowVertLines ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None);
 				g.MultiSelect = optionsSelection.MultiSelect;
 				g.ReadOnly = !optionsBehavior.Editable;
-				g.AllowUserToAddRows = optionsBehavior.Editable && optionsView.NewItemRowPosition != NewItemRowPosition.None;
 			}
 			base.LayoutColumns();
 		}

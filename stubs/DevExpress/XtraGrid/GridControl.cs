@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,6 +20,11 @@ namespace DevExpress.XtraGrid
 	public class GridControl : UserControl, ISupportInitialize, IPrintable
 	{
 		internal readonly DataGridView Grid = new DataGridView();
+		// DevExpress's new item row: one unbound row of the grid's columns under its rows. Mono's
+		// DataGridView adds rows to a bound source as soon as its own new row is entered, and
+		// commits them blank; this row adds what was typed when Enter is pressed or it is left.
+		internal readonly DataGridView NewRow = new NewItemRow();
+		bool newRowChanged;
 		internal bool Initializing;
 		internal bool Updating;
 		object dataSource;
@@ -50,7 +56,65 @@ namespace DevExpress.XtraGrid
 			Grid.CellBeginEdit += Grid_CellBeginEdit;
 			Grid.Paint += delegate(object s, PaintEventArgs e) { if (mainView != null) mainView.RaiseDraw(new GraphicsCache(e.Graphics)); };
 			Grid.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+			Grid.ColumnWidthChanged += delegate(object s, DataGridViewColumnEventArgs e) { if (e.Column.Index < NewRow.Columns.Count) NewRow.Columns[e.Column.Index].Width = e.Column.Width; };
 			Controls.Add(Grid);
+			NewRow.Dock = DockStyle.Bottom;
+			NewRow.BackgroundColor = SystemColors.Window;
+			NewRow.AllowUserToAddRows = false;
+			NewRow.AllowUserToDeleteRows = false;
+			NewRow.ColumnHeadersVisible = false;
+			NewRow.ScrollBars = ScrollBars.None;
+			NewRow.Visible = false;
+			NewRow.CellBeginEdit += Grid_CellBeginEdit;
+			NewRow.CellValueChanged += delegate { newRowChanged = true; };
+			NewRow.Leave += delegate { PostNewRow(); };
+			((NewItemRow)NewRow).EnterPressed += delegate { PostNewRow(); };
+			Controls.Add(NewRow);
+		}
+
+		class NewItemRow : DataGridView
+		{
+			public event EventHandler EnterPressed;
+
+			protected override bool ProcessDialogKey(Keys keyData)
+			{
+				bool done = base.ProcessDialogKey(keyData);
+				if (keyData == Keys.Enter && EnterPressed != null)
+					EnterPressed(this, EventArgs.Empty);
+				return done;
+			}
+		}
+
+		/// <summary>Shows the new item row with the grid's columns, or hides it (stand-in helper).</summary>
+		internal void LayoutNewRow(bool shown)
+		{
+			NewRow.Columns.Clear();
+			NewRow.Visible = shown = shown && Grid.Columns.Count > 0;
+			if (!shown)
+				return;
+			foreach (DataGridViewColumn c in Grid.Columns)
+				NewRow.Columns.Add((DataGridViewColumn)c.Clone());
+			NewRow.RowHeadersVisible = Grid.RowHeadersVisible;
+			NewRow.Rows.Add();
+			NewRow.Height = NewRow.Rows[0].Height + 2;
+			newRowChanged = false;
+		}
+
+		/// <summary>Adds what was typed into the new item row to the data source, and empties the row (stand-in helper).</summary>
+		internal void PostNewRow()
+		{
+			DataView view = ListBindingHelper.GetList(dataSource, dataMember) as DataView;
+			if (NewRow.Rows.Count == 0 || !NewRow.EndEdit() || !newRowChanged || view == null)
+				return;
+			DataRow row = view.Table.NewRow();
+			foreach (DataGridViewCell cell in NewRow.Rows[0].Cells)
+			{
+				if (cell.Value != null && cell.Value != DBNull.Value && view.Table.Columns.Contains(cell.OwningColumn.DataPropertyName))
+					row[cell.OwningColumn.DataPropertyName] = cell.Value;
+				cell.Value = null;
+			}
+			newRowChanged = false;
+			view.Table.Rows.Add(row);
 		}
 
 		public object DataSource
@@ -190,6 +254,7 @@ namespace DevExpress.XtraGrid
 		// Repository items other than check boxes edit through their own editor control.
 		void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
 		{
+			DataGridView grid = (DataGridView)sender;
 			GridColumn c = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
 			// The column's options can change after its grid column was made.
 			if (c != null && (!c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly))
@@ -200,8 +265,8 @@ namespace DevExpress.XtraGrid
 			if (c == null || c.ColumnEdit == null || c.ColumnEdit is RepositoryItemCheckEdit || View == null)
 				return;
 			e.Cancel = true;
-			DataGridViewCell cell = Grid[e.ColumnIndex, e.RowIndex];
-			CellEditor.Show(Grid, e.ColumnIndex, e.RowIndex, c.ColumnEdit, cell.Value, delegate(object value)
+			DataGridViewCell cell = grid[e.ColumnIndex, e.RowIndex];
+			CellEditor.Show(grid, e.ColumnIndex, e.RowIndex, c.ColumnEdit, cell.Value, delegate(object value)
 			{
 				cell.Value = value ?? DBNull.Value;
 				return true;
