@@ -39,6 +39,9 @@ namespace DevExpress.XtraEditors
 
 		public event EventHandler EditValueChanged;
 
+		/// <summary>True once the user changed the value; an in-place editor posts its value only then.</summary>
+		public bool IsModified { get; set; }
+
 		protected override Size DefaultSize
 		{
 			get { return new Size(100, 20); }
@@ -115,8 +118,11 @@ namespace DevExpress.XtraEditors
 			Properties.RaiseEditValueChanging(this, e);
 			if (e.Cancel)
 				Show(ShowValue);
-			else
+			else if (!Equals(editValue, e.NewValue))
+			{
 				EditValue = e.NewValue;
+				IsModified = true;
+			}
 		}
 
 		protected virtual void OnEditValueChanged(EventArgs e)

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -266,9 +267,12 @@ namespace DevExpress.XtraGrid
 				return;
 			e.Cancel = true;
 			DataGridViewCell cell = grid[e.ColumnIndex, e.RowIndex];
-			CellEditor.Show(grid, e.ColumnIndex, e.RowIndex, c.ColumnEdit, cell.Value, delegate(object value)
+			BaseEdit editor = null;
+			editor = CellEditor.Show(grid, e.ColumnIndex, e.RowIndex, c.ColumnEdit, cell.Value, delegate(object value)
 			{
-				cell.Value = value ?? DBNull.Value;
+				// As in DevExpress, a value the user did not change is not posted.
+				if (editor.IsModified)
+					cell.Value = value ?? DBNull.Value;
 				return true;
 			});
 			View.RaiseShownEditor();

@@ -216,8 +216,20 @@ namespace DevExpress.XtraVerticalGrid
 		void Rebuild()
 		{
 			refreshPending = false;
+			// While an editor is open the rows keep their places; they show their values and state now.
 			if (activeEditor != null)
+			{
+				foreach (DataGridViewRow r in grid.Rows)
+				{
+					BaseRow row = (BaseRow)r.Tag;
+					if (row is CategoryRow)
+						continue;
+					for (int i = 1; i < r.Cells.Count; i++)
+						r.Cells[i].Value = DisplayText(row, GetValue(row, i - 1));
+					r.DefaultCellStyle.ForeColor = row is EditorRow && !((EditorRow)row).Enabled ? SystemColors.GrayText : Color.Empty;
+				}
 				return;
+			}
 			updating = true;
 			int records = list == null ? 1 : LayoutStyle == LayoutViewStyle.MultiRecordView ? list.Count : Math.Min(1, list.Count);
 			grid.Rows.Clear();
@@ -312,6 +324,14 @@ namespace DevExpress.XtraVerticalGrid
 			RepositoryItem item = row.Properties.RowEdit ?? new RepositoryItemTextEdit();
 			activeEditor = CellEditor.Show(grid, e.ColumnIndex, e.RowIndex, item, GetValue(row, record), delegate(object value)
 			{
+				// As in DevExpress, a value the user did not change is not posted: what a popup's
+				// handler wrote into the row stays.
+				if (!activeEditor.IsModified)
+				{
+					activeEditor = null;
+					RefreshView();
+					return true;
+				}
 				BaseContainerValidateEditorEventArgs args = new BaseContainerValidateEditorEventArgs(value);
 				args.Valid = true;
 				if (ValidatingEditor != null)
