@@ -9,6 +9,8 @@ using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.Operators;
 using BrivaNo.Communication.Functions.Properties;
 using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using AutoReportDispatcher = BrivaNo.Communication.Functions.AutoReport.Dispatcher;
 using Xunit;
 
@@ -31,6 +33,16 @@ namespace BrivaNo.Tests
 				row[dataColumnBaseReportType] = (int)type;
 				row[dataColumnReportID] = host;
 				row[dataColumnScheduleHostID] = host;
+			}
+			/// <summary>Clicks the value cell of the named row, as the user does; the editor that opens there.</summary>
+			public BaseEdit Click(string name)
+			{
+				object row = typeof(AutoReportProperties).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this);
+				DataGridView cells = vGridControlAutoReport.Controls.OfType<DataGridView>().First();
+				DataGridViewRow shown = cells.Rows.Cast<DataGridViewRow>().First(r => r.Tag == row);
+				cells.CurrentCell = shown.Cells[1];
+				typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cells, new object[] { new DataGridViewCellEventArgs(1, shown.Index) });
+				return vGridControlAutoReport.ActiveEditor;
 			}
 		}
 
@@ -76,6 +88,38 @@ namespace BrivaNo.Tests
 			Assert.Equal(2, run[data.dataColumnAutoReportRunElements]);
 			Assert.Equal(1, run[data.dataColumnAutoReportRunBlocks]);
 			AutoReportDispatcher.DeleteAutoReport(new AutoReportDispatcher.OperationResult(id));
+		}
+
+		[Fact]
+		public void ReportPathListTakesAnEntryOnceItsSearchIsSwitchedOn()
+		{
+			EditableAutoReport created = new EditableAutoReport(0, true);
+			created.Set("Work paths", AutoReportDispatcher.BaseInfo.ReportTypes.Report, 10);
+			created.BlockerSave();
+			MainDatabase data = MainDatabase.MainData;
+			WaitFor(data.dataTableAutoReports, data.dataColumnAutoReportID.ColumnName + "=" + created.MyID, 1);
+			// Opened again, it shows an event report's rows.
+			EditableAutoReport page = new EditableAutoReport(created.MyID, true);
+			using (Form form = new Form())
+			{
+				page.Dock = DockStyle.Fill;
+				form.Controls.Add(page);
+				form.Show();
+				Application.DoEvents();
+				// Search path ticked; the Paths row opens.
+				page.Click("editorRowReportSuchPath").Controls.OfType<CheckBox>().First().Checked = true;
+				page.PropertyVGrid.CloseEditor();
+				Application.DoEvents();
+				// A path typed into the new item row of its list.
+				PopupContainerEdit paths = (PopupContainerEdit)page.Click("editorRowReportPaths");
+				paths.ShowPopup();
+				GridControl list = paths.Properties.PopupControl.Controls.OfType<GridControl>().First();
+				list.Controls.OfType<DataGridView>().First(g => g.Dock == DockStyle.Bottom).Rows[0].Cells[0].Value = "C:\\Work";
+				list.FindForm().Close();
+			}
+			page.BlockerSave();
+			Assert.Equal(new[] { "C:\\Work" }, AutoReportDispatcher.QueryAutoReport(page.MyID).parameters.reportPath);
+			AutoReportDispatcher.DeleteAutoReport(new AutoReportDispatcher.OperationResult(page.MyID));
 		}
 
 		[Fact]

@@ -1,4 +1,5 @@
 // Stand-in for DevExpress (DevExpress.XtraEditors.Repository): settings of the text, button, spin, hyperlink and check editors.
+using System;
 using System.Drawing;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -139,9 +140,18 @@ namespace DevExpress.XtraEditors.Repository
 		}
 		public HorzAlignment GlyphAlignment { get; set; }
 
+		public event EventHandler CheckedChanged;
+
 		public override BaseEdit CreateEditor()
 		{
 			return Bind(new CheckEdit());
+		}
+
+		/// <summary>Raises CheckedChanged (stand-in helper).</summary>
+		public void RaiseCheckedChanged(object sender)
+		{
+			if (CheckedChanged != null)
+				CheckedChanged(sender, EventArgs.Empty);
 		}
 	}
 

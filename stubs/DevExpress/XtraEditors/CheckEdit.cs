@@ -13,7 +13,14 @@ namespace DevExpress.XtraEditors
 		{
 			CheckBox box = new CheckBox();
 			Host(box);
-			box.CheckedChanged += delegate { UserEdit(box.Checked); };
+			// CheckedChanged follows the user's clicks, with the new state.
+			box.CheckedChanged += delegate
+			{
+				bool was = Checked;
+				UserEdit(box.Checked);
+				if (Checked != was)
+					Properties.RaiseCheckedChanged(this);
+			};
 			EditValue = false;
 		}
 

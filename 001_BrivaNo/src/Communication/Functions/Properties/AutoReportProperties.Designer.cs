@@ -248,7 +248,7 @@ namespace BrivaNo.Communication.Functions.Properties
 			repositoryItemCheckEditPostEMail = new RepositoryItemCheckEdit();
 			repositoryItemCheckEditPostEMail.EditValueChanging += delegate(object s, ChangingEventArgs e) { repositoryItemCheckEditPostEMail_CheckedChanged(s, e); };
 			repositoryItemCheckEditSuch = new RepositoryItemCheckEdit();
-			repositoryItemCheckEditSuch.EditValueChanging += delegate(object s, ChangingEventArgs e) { repositoryItemCheckEditSuch_CheckedChanged(s, e); };
+			repositoryItemCheckEditSuch.CheckedChanged += new EventHandler(repositoryItemCheckEditSuch_CheckedChanged);
 			repositoryItemTextEdit = new RepositoryItemTextEdit();
 			repositoryItemDateEdit = new RepositoryItemDateEdit();
 			repositoryItemPopupContainerEditFilterPath = new RepositoryItemPopupContainerEdit();
@@ -335,6 +335,7 @@ namespace BrivaNo.Communication.Functions.Properties
 			colEMailUsers = new DevExpress.XtraGrid.Columns.GridColumn();
 			colEMailUsers.Visible = true;
 			gridViewList.Columns.Add(colEMailUsers);
+			gridViewList.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
 			gridViewList.BeforeLeaveRow += new DevExpress.XtraGrid.Views.Base.RowAllowEventHandler(gridViewPath_BeforeLeaveRow);
 			gridControlList.MainView = gridViewList;
 			gridControlList.DataSource = dataSetAutoReport;
@@ -394,7 +395,7 @@ namespace BrivaNo.Communication.Functions.Properties
 			for (int d = 0; d < days.Length; d++)
 			{
 				days[d].Properties.Caption = dayNames[d];
-				days[d].Location = new System.Drawing.Point(8 + (d % 4) * 80, 8 + (d / 4) * 24);
+				days[d].Location = new System.Drawing.Point(8 + (d % 2) * 110, 8 + (d / 2) * 24);
 				panelControl_weekly.Controls.Add(days[d]);
 			}
 			textEditEveryMonth = new TextEdit();
