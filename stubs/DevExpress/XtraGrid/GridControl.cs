@@ -25,7 +25,6 @@ namespace DevExpress.XtraGrid
 		// DataGridView adds rows to a bound source as soon as its own new row is entered, and
 		// commits them blank; this row adds what was typed when Enter is pressed or it is left.
 		internal readonly DataGridView NewRow = new NewItemRow();
-		bool newRowChanged;
 		internal bool Initializing;
 		internal bool Updating;
 		object dataSource;
@@ -67,7 +66,6 @@ namespace DevExpress.XtraGrid
 			NewRow.ScrollBars = ScrollBars.None;
 			NewRow.Visible = false;
 			NewRow.CellBeginEdit += Grid_CellBeginEdit;
-			NewRow.CellValueChanged += delegate { newRowChanged = true; };
 			NewRow.Leave += delegate { PostNewRow(); };
 			((NewItemRow)NewRow).EnterPressed += delegate { PostNewRow(); };
 			Controls.Add(NewRow);
@@ -98,24 +96,29 @@ namespace DevExpress.XtraGrid
 			NewRow.RowHeadersVisible = Grid.RowHeadersVisible;
 			NewRow.Rows.Add();
 			NewRow.Height = NewRow.Rows[0].Height + 2;
-			newRowChanged = false;
 		}
 
-		/// <summary>Adds what was typed into the new item row to the data source, and empties the row (stand-in helper).</summary>
+		/// <summary>Adds what was typed into the new item row to the data source, and empties the row (stand-in helper).
+		/// A row left empty is not added (Mono commits an empty text for a cell it only opened).</summary>
 		internal void PostNewRow()
 		{
 			DataView view = ListBindingHelper.GetList(dataSource, dataMember) as DataView;
-			if (NewRow.Rows.Count == 0 || !NewRow.EndEdit() || !newRowChanged || view == null)
+			if (NewRow.Rows.Count == 0 || !NewRow.EndEdit() || view == null)
 				return;
 			DataRow row = view.Table.NewRow();
+			bool typed = false;
 			foreach (DataGridViewCell cell in NewRow.Rows[0].Cells)
 			{
-				if (cell.Value != null && cell.Value != DBNull.Value && view.Table.Columns.Contains(cell.OwningColumn.DataPropertyName))
-					row[cell.OwningColumn.DataPropertyName] = cell.Value;
+				object value = cell.Value;
+				if (value != null && value != DBNull.Value && !"".Equals(value) && !false.Equals(value) && view.Table.Columns.Contains(cell.OwningColumn.DataPropertyName))
+				{
+					row[cell.OwningColumn.DataPropertyName] = value;
+					typed = true;
+				}
 				cell.Value = null;
 			}
-			newRowChanged = false;
-			view.Table.Rows.Add(row);
+			if (typed)
+				view.Table.Rows.Add(row);
 		}
 
 		public object DataSource
