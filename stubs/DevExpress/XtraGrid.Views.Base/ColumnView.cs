@@ -171,6 +171,11 @@ namespace DevExpress.XtraGrid.Views.Base
 			get { return true; }
 		}
 
+		internal virtual bool NewItemRow
+		{
+			get { return false; }
+		}
+
 		internal override void LayoutColumns()
 		{
 			DataGridView g = Grid;
@@ -206,6 +211,7 @@ namespace DevExpress.XtraGrid.Views.Base
 				}
 			}
 			GridControl.BindData();
+			GridControl.LayoutNewRow(NewItemRow);
 			bool sorted = false;
 			foreach (GridColumn c in columns)
 				if (c.SortOrder != ColumnSortOrder.None && c.GridColumnControl != null && g.DataSource != null)
