@@ -115,10 +115,12 @@ namespace BrivaNo.Tests
 		{
 			ServerConsolePage page = Main_Begin.main.serverConsolePage1;
 			page.ClearData();
+			// The window's own loading after the login logs more lines than the default tail holds.
+			RegistryHandler.TailOfSystemLog = 1000;
 			page.Init();
-			Wait(() => page.ConsoleTable.Rows.Count > 0);
-			DataRow login = page.ConsoleTable.Rows.Cast<DataRow>().Last(r => (string)r["Description"] == "login: admin");
-			Assert.Equal(ServerConsolePage.Categories.AuthSuccess, (ServerConsolePage.Categories)login["Category"]);
+			Func<DataRow> login = () => page.ConsoleTable.Rows.Cast<DataRow>().LastOrDefault(r => (string)r["Description"] == "login: admin");
+			Wait(() => login() != null);
+			Assert.Equal(ServerConsolePage.Categories.AuthSuccess, (ServerConsolePage.Categories)login()["Category"]);
 			// Its Reset Column shows a hidden column again.
 			ColumnView view = (ColumnView)page.Controls.OfType<LoadGridControl>().First().MainView;
 			view.Columns["Time"].Visible = false;
