@@ -491,7 +491,9 @@ namespace BrivaNo.Communication.ServerCommunication
 					continue;
 				try
 				{
+					// Abort only asks the thread to end; the tables are reloaded only once it has.
 					ts.thread.Abort();
+					ts.thread.Join(5000);
 				}
 				catch (Exception ex)
 				{
