@@ -317,22 +317,50 @@ namespace DevExpress.XtraBars
 		internal override ToolStripItem CreateToolItem(BarItemLink link, bool inMenu)
 		{
 			ToolStripMenuItem t = new ToolStripMenuItem();
+			ArrayList shown = new ArrayList();
+			if (link.Bar == null)
+			{
+				// In a sub menu the bars are listed in place of the link, as DevExpress lists them.
+				t.OwnerChanged += delegate
+				{
+					ToolStripDropDown menu = t.Owner as ToolStripDropDown;
+					if (menu != null)
+						menu.Opening += delegate { List(link, menu.Items, menu.Items.IndexOf(t) + 1, shown); };
+				};
+				return t;
+			}
 			t.DropDownItems.Add(new ToolStripSeparator());
 			t.DropDownOpening += delegate
 			{
 				t.DropDownItems.Clear();
-				foreach (Bar bar in link.Manager.Bars)
-				{
-					if (bar.OptionsBar.Hidden)
-						continue;
-					Bar b = bar.ShownBy();
-					ToolStripMenuItem i = new ToolStripMenuItem(bar.Text);
-					i.Checked = b.Visible;
-					i.Click += delegate { b.Visible = !b.Visible; };
-					t.DropDownItems.Add(i);
-				}
+				List(link, t.DropDownItems, 0, shown);
 			};
 			return t;
+		}
+
+		internal override void Apply(ToolStripItem t, BarItemLink link)
+		{
+			base.Apply(t, link);
+			if (link.Bar == null)
+				t.Available = false;
+		}
+
+		void List(BarItemLink link, ToolStripItemCollection items, int at, ArrayList shown)
+		{
+			foreach (ToolStripItem old in shown)
+				items.Remove(old);
+			shown.Clear();
+			foreach (Bar bar in link.Manager.Bars)
+			{
+				if (bar.OptionsBar.Hidden)
+					continue;
+				Bar b = bar.ShownBy();
+				ToolStripMenuItem i = new ToolStripMenuItem(bar.Text);
+				i.Checked = b.Visible;
+				i.Click += delegate { b.Visible = !b.Visible; };
+				items.Insert(at + shown.Count, i);
+				shown.Add(i);
+			}
 		}
 	}
 
