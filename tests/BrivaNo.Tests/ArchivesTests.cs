@@ -93,11 +93,14 @@ namespace BrivaNo.Tests
 				RegistryHandler.ServerList = new[] { RegistryHandler.ServerName, "old-server" };
 				ServerInfo info = Main_Begin.main.dP_Servers1.serverInfo1;
 				info.RefreshList();
+				typeof(Main_Begin).GetMethod("buildConnectTo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Main_Begin.main, null);
 				ListBox list = info.Controls.OfType<ListBox>().First();
 				list.SetSelected(0, true);
 				list.SetSelected(1, true);
 				Main_Begin.main.dP_Servers1.DeleteSelection();
 				Assert.Equal(new[] { RegistryHandler.ServerName }, RegistryHandler.ServerList);
+				// File > Connect to follows the list.
+				Assert.Equal(new[] { RegistryHandler.ServerName }, Main_Begin.main.barSubItem_MBMF_Connectto.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item.Caption));
 			}
 			finally
 			{

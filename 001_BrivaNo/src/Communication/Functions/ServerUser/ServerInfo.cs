@@ -50,6 +50,7 @@ namespace BrivaNo.Communication.Functions.ServerUser
 				servers.Remove(null);
 			RegistryHandler.ServerList = (string[])servers.ToArray(typeof(string));
 			RefreshList();
+			Main_Begin.main.buildConnectTo();
 		}
 	}
 }
