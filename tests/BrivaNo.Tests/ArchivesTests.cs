@@ -73,8 +73,9 @@ namespace BrivaNo.Tests
 				MainWindow.Click("barSubItem_MB_Servers_ItemClick", null);
 				ServerProperties server = Shown<ServerProperties>();
 				((DataTable)server.PropertyVGrid.DataSource).Rows[0]["Name"] = "backup:4870";
-				server.BlockerSave();
+				MainWindow.Click("ButtonSave_ItemClick", Main_Begin.main.ButtonSave);
 				Assert.Equal(before.Concat(new[] { "backup:4870" }), RegistryHandler.ServerList);
+				Assert.Contains("backup:4870", Main_Begin.main.MY_dP_Properties.repositoryItemImageComboBox_DPProp.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().Select(i => i.Description));
 				Assert.Contains("backup:4870", Main_Begin.main.dP_Servers1.serverInfo1.Controls.OfType<ListBox>().First().Items.Cast<string>());
 				Assert.Contains("backup:4870", Main_Begin.main.barSubItem_MBMF_Connectto.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item.Caption));
 			}

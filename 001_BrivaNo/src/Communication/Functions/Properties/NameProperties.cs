@@ -303,8 +303,12 @@ namespace BrivaNo.Communication.Functions.Properties
 	/// </summary>
 	public class ServerProperties : NameProperties
 	{
+		// The server's index in the list; MyID stays the id its window was opened with, which the chooser knows.
+		private long index;
+
 		private ServerProperties(long id) : base(id)
 		{
+			index = id;
 			rowDescription.Properties.Caption = "SMTP";
 			rowDescription.Properties.ReadOnly = true;
 			RefreshData();
@@ -323,22 +327,22 @@ namespace BrivaNo.Communication.Functions.Properties
 		protected override void Read(out string name, out string description)
 		{
 			string[] servers = RegistryHandler.ServerList;
-			name = MyID >= 0 && MyID < servers.Length ? servers[MyID] : "";
+			name = index >= 0 && index < servers.Length ? servers[index] : "";
 			description = name == RegistryHandler.ServerName ? ServerUser.Dispatcher.getEMailParams().SMTP : "";
 		}
 
 		protected override void Write(string name, string description)
 		{
 			System.Collections.ArrayList servers = new System.Collections.ArrayList(RegistryHandler.ServerList);
-			if (MyID >= servers.Count)
+			if (index >= servers.Count)
 				return;
-			if (MyID < 0)
+			if (index < 0)
 			{
-				MyID = servers.Count;
+				index = servers.Count;
 				servers.Add(name);
 			}
 			else
-				servers[(int)MyID] = name;
+				servers[(int)index] = name;
 			RegistryHandler.ServerList = (string[])servers.ToArray(typeof(string));
 			Main_Begin.main.dP_Servers1.serverInfo1.RefreshList();
 			Main_Begin.main.buildConnectTo();
