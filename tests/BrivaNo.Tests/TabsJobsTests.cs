@@ -66,6 +66,25 @@ namespace BrivaNo.Tests
 		}
 
 		[Fact]
+		public void FLTPrintTakesARowWithoutAnEventImage()
+		{
+			// PC-BELA's storage connect on F:\ has no event image (-1); a failed print tells it in a message box.
+			Main_Begin main = Main_Begin.main;
+			ContextMenuBuilder.CreateFLT((int)MonitorPage.FLTType.CraeteAll, new DateTime(2026, 12, 13), 11, "F:\\");
+			FLTTree found = (FLTTree)main.taB_FLT_Toolbar1.taB_FLT_DockPanel1.taB_Reports1.xtraTabControl_TAB_Reports.SelectedTabPage.Controls[0];
+			TreeList tree = found.Controls.OfType<TreeList>().First();
+			Wait(() => tree.Nodes.Count > 0);
+			bool told = false;
+			System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 500 };
+			close.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { told = true; box.Close(); } };
+			close.Start();
+			new DevExpress.XtraPrinting.PrintableComponentLink { Component = (DevExpress.XtraPrinting.IPrintable)tree }.CreateDocument(new DevExpress.XtraPrinting.PrintingSystem());
+			close.Stop();
+			Assert.Contains(((DataTable)tree.DataSource).Rows.Cast<DataRow>(), r => (int)r["ImageIndex"] == -1);
+			Assert.False(told);
+		}
+
+		[Fact]
 		public void StartedMonitorShowsAnEventTheServerGets()
 		{
 			Main_Begin main = Main_Begin.main;

@@ -267,6 +267,9 @@ namespace BrivaNo.Communication.Printing {
                 tr.BackColor = GetBackColor();
                 tr.Sides = BorderSide.None;
                 graph.DrawBrick(tr, new RectangleF(offset, r.Y, il.ImageSize.Width, r.Height));
+                // A row without an image (index -1, as an unknown event gets) keeps the cell blank.
+                if ((int)node[val] < 0)
+                    return;
                 ImageBrick ib = new ImageBrick();
                 ib.Sides = BorderSide.None;
                 ib.Image = il.Images[(int)node[val]];
