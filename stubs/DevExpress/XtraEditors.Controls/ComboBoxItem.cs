@@ -190,6 +190,9 @@ namespace DevExpress.XtraEditors.Controls
 
 	public class EditorButtonCollection : ChangingCollection
 	{
+		/// <summary>The button an editor has by default: as in DevExpress, the buttons the code gives replace it.</summary>
+		internal EditorButton Default;
+
 		public EditorButton this[int index]
 		{
 			get { return (EditorButton)List[index]; }
@@ -197,6 +200,8 @@ namespace DevExpress.XtraEditors.Controls
 
 		public void AddRange(EditorButton[] buttons)
 		{
+			if (List.Contains(Default))
+				List.Remove(Default);
 			foreach (EditorButton b in buttons)
 				List.Add(b);
 		}

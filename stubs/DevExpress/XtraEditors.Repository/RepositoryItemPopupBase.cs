@@ -166,6 +166,7 @@ namespace DevExpress.XtraEditors.Repository
 		public RepositoryItemPopupContainerEdit()
 		{
 			Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
+			Buttons.Default = Buttons[0];
 		}
 
 		public bool CloseOnLostFocus { get; set; }
