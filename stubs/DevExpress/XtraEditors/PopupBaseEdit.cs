@@ -276,6 +276,8 @@ namespace DevExpress.XtraEditors
 					UserEdit(e.Value);
 			};
 			dropDown.Show(FindForm());
+			// Active at once, as the first click into it would activate it and move the focus to its first control.
+			dropDown.Activate();
 		}
 
 		// Grids in the popup keep what was typed, in their new item row too, as when their focus leaves.
