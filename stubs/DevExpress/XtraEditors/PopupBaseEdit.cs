@@ -257,6 +257,9 @@ namespace DevExpress.XtraEditors
 			dropDown.Location = PointToScreen(new System.Drawing.Point(0, Height));
 			dropDown.Size = new System.Drawing.Size(Math.Max(Width, popup.Width), popup.Height);
 			dropDown.Left = Math.Max(0, Math.Min(dropDown.Left, Screen.FromControl(this).WorkingArea.Right - dropDown.Width));
+			// As in DevExpress, a popup without room under its editor opens above it.
+			if (dropDown.Bottom > Screen.FromControl(this).WorkingArea.Bottom)
+				dropDown.Top = Math.Max(0, PointToScreen(System.Drawing.Point.Empty).Y - dropDown.Height);
 			popup.Location = System.Drawing.Point.Empty;
 			dropDown.Controls.Add(popup);
 			dropDown.KeyPreview = true;
