@@ -55,6 +55,7 @@ namespace DevExpress.XtraGrid
 			Grid.RowValidating += delegate(object s, DataGridViewCellCancelEventArgs e) { if (mainView is GridView) e.Cancel = !((GridView)mainView).RaiseBeforeLeaveRow(e.RowIndex); };
 			Grid.CellFormatting += Grid_CellFormatting;
 			Grid.CellBeginEdit += Grid_CellBeginEdit;
+			Grid.KeyPress += Grid_KeyPress;
 			Grid.Paint += delegate(object s, PaintEventArgs e) { if (mainView != null) mainView.RaiseDraw(new GraphicsCache(e.Graphics)); };
 			Grid.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
 			Grid.ColumnWidthChanged += delegate(object s, DataGridViewColumnEventArgs e) { if (e.Column.Index < NewRow.Columns.Count) NewRow.Columns[e.Column.Index].Width = e.Column.Width; };
@@ -67,6 +68,7 @@ namespace DevExpress.XtraGrid
 			NewRow.ScrollBars = ScrollBars.None;
 			NewRow.Visible = false;
 			NewRow.CellBeginEdit += Grid_CellBeginEdit;
+			NewRow.KeyPress += Grid_KeyPress;
 			NewRow.Leave += delegate { PostNewRow(); };
 			((NewItemRow)NewRow).EnterPressed += delegate { PostNewRow(); };
 			Controls.Add(NewRow);
@@ -104,6 +106,9 @@ namespace DevExpress.XtraGrid
 		internal void PostNewRow()
 		{
 			DataView view = ListBindingHelper.GetList(dataSource, dataMember) as DataView;
+			// A cell's own editor posts its value when the focus leaves it for the row.
+			if (NewRow.ContainsFocus)
+				NewRow.Focus();
 			if (NewRow.Rows.Count == 0 || !NewRow.EndEdit() || view == null)
 				return;
 			DataRow row = view.Table.NewRow();
@@ -316,6 +321,20 @@ namespace DevExpress.XtraGrid
 				return true;
 			});
 			View.RaiseShownEditor();
+		}
+
+		// The key that opened a cell's own editor reaches the grid after it: it is typed into the editor, as in DevExpress.
+		static void Grid_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			foreach (BaseEdit editor in ((Control)sender).Controls.OfType<BaseEdit>())
+			{
+				TextBox box = editor.Controls.OfType<TextBox>().FirstOrDefault(b => b.Focused && !b.ReadOnly);
+				if (box != null && !char.IsControl(e.KeyChar))
+				{
+					box.SelectedText = e.KeyChar.ToString();
+					e.Handled = true;
+				}
+			}
 		}
 
 		public void ExportToHtml(string fileName)
