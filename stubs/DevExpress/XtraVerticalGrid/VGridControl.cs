@@ -228,6 +228,8 @@ namespace DevExpress.XtraVerticalGrid
 						r.Cells[i].Value = DisplayText(row, GetValue(row, i - 1));
 					r.DefaultCellStyle.ForeColor = row is EditorRow && !((EditorRow)row).Enabled ? SystemColors.GrayText : Color.Empty;
 				}
+				// Mono repaints no row for a changed style.
+				grid.Invalidate();
 				return;
 			}
 			updating = true;
