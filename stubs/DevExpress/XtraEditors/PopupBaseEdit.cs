@@ -257,6 +257,9 @@ namespace DevExpress.XtraEditors
 			dropDown.Location = PointToScreen(new System.Drawing.Point(0, Height));
 			dropDown.Size = new System.Drawing.Size(Math.Max(Width, popup.Width), popup.Height);
 			dropDown.Left = Math.Max(0, Math.Min(dropDown.Left, Screen.FromControl(this).WorkingArea.Right - dropDown.Width));
+			// As in DevExpress, a popup without room under its editor opens above it.
+			if (dropDown.Bottom > Screen.FromControl(this).WorkingArea.Bottom)
+				dropDown.Top = Math.Max(0, PointToScreen(System.Drawing.Point.Empty).Y - dropDown.Height);
 			popup.Location = System.Drawing.Point.Empty;
 			dropDown.Controls.Add(popup);
 			dropDown.KeyPreview = true;
@@ -276,6 +279,8 @@ namespace DevExpress.XtraEditors
 					UserEdit(e.Value);
 			};
 			dropDown.Show(FindForm());
+			// Active at once, as the first click into it would activate it and move the focus to its first control.
+			dropDown.Activate();
 		}
 
 		// Grids in the popup keep what was typed, in their new item row too, as when their focus leaves.
