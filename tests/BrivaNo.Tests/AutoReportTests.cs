@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using BrivaNo.Communication.DataBase;
 using BrivaNo.Communication.Functions.Operators;
@@ -57,15 +56,8 @@ namespace BrivaNo.Tests
 		/// <summary>The rows of a table that the main window's refresh brings (10 s at most).</summary>
 		static DataRow[] WaitFor(DataTable table, string filter, int count)
 		{
-			DataRow[] rows = table.Select(filter);
-			for (int i = 0; i < 100 && rows.Length < count; i++)
-			{
-				Thread.Sleep(100);
-				MainDatabase.RefreshData();
-				Application.DoEvents();
-				rows = table.Select(filter);
-			}
-			return rows;
+			MainWindow.Refresh(() => table.Select(filter).Length >= count);
+			return table.Select(filter);
 		}
 
 		[Fact]

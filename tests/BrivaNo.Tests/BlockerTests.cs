@@ -155,11 +155,7 @@ namespace BrivaNo.Tests
 		{
 			long filter = Blockers.filterDispatcher.AddBlocker("Member of a group");
 			// The window's refresh thread may be loading the change already; the drop needs the filter's row.
-			for (int i = 0; i < 100 && MainDatabase.MainData.dataTableBlockers.Select(MainDatabase.MainData.dataColumnBlockerID.ColumnName + "=" + filter).Length == 0; i++)
-			{
-				MainDatabase.RefreshData();
-				System.Threading.Thread.Sleep(50);
-			}
+			MainWindow.Refresh(() => MainDatabase.MainData.dataTableBlockers.Select(MainDatabase.MainData.dataColumnBlockerID.ColumnName + "=" + filter).Length > 0);
 			IPropertyBase window;
 			long group = Click(Main_Begin.main.barButtonItem_MBTBRG_NewGroup, Blockers.ruleDispatcher, out window);
 			RuleTree tree = Main_Begin.main.dP_Rules1.ruleTree1;

@@ -165,16 +165,6 @@ namespace BrivaNo.Tests
 		}
 
 		/// <summary>Lets the main window's refresh bring the server's changes, until done.</summary>
-		static void WaitFor(Func<bool> done)
-		{
-			for (int i = 0; i < 100 && !done(); i++)
-			{
-				MainDatabase.RefreshData();
-				Application.DoEvents();
-				System.Threading.Thread.Sleep(50);
-			}
-		}
-
 		[Fact]
 		public void HostGroupTakesAHostOnceAndShowsItInTheTree()
 		{
@@ -182,7 +172,7 @@ namespace BrivaNo.Tests
 			long group = HostGroupDispatcher.CreateHostGroup(name);
 			Assert.Equal((int)ErrorTypes.Err_Success, HostGroupDispatcher.AddHostToHostGroup(group, 12));
 			Assert.Equal((int)ErrorTypes.DB_ExistingBlocker, HostGroupDispatcher.AddHostToHostGroup(group, 12));
-			WaitFor(() => Node(name) != null && Node(name).Nodes.Count > 0);
+			MainWindow.Refresh(() => Node(name) != null && Node(name).Nodes.Count > 0);
 			Assert.Equal(new[] { "FILESERVER" }, Node(name).Nodes.Cast<TreeListNode>().Select(n => (string)n["Name"]));
 			Assert.True(HostGroupDispatcher.DeleteHostGroup(group));
 		}
@@ -194,7 +184,7 @@ namespace BrivaNo.Tests
 			tree.FocusedNode.Selected = true;
 			tree.subitemNewDeviceActionBlocked_Click(null, null);
 			Assert.Equal((int)MainDatabase.Host.NewDevice.Blocked, HostGroupDispatcher.GetHostInfo(11).newDevice);
-			WaitFor(() => Convert.ToInt32(Node("PC-BELA")["NewDevice"]) == (int)MainDatabase.Host.NewDevice.Blocked);
+			MainWindow.Refresh(() => Convert.ToInt32(Node("PC-BELA")["NewDevice"]) == (int)MainDatabase.Host.NewDevice.Blocked);
 			Assert.Equal((int)MainDatabase.Host.NewDevice.Blocked, Convert.ToInt32(Node("PC-BELA")["NewDevice"]));
 			tree.FocusedNode = Node("PC-BELA");
 			tree.FocusedNode.Selected = true;

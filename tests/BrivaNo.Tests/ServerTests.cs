@@ -90,6 +90,19 @@ namespace BrivaNo.Tests
 		}
 
 		/// <summary>
+		/// Loads the server's data into the window, as its refresh thread does, until done holds (10 s at most).
+		/// </summary>
+		public static void Refresh(Func<bool> done)
+		{
+			for (int i = 0; i < 100 && !done(); i++)
+			{
+				Communication.DataBase.MainDatabase.RefreshData();
+				System.Windows.Forms.Application.DoEvents();
+				Thread.Sleep(100);
+			}
+		}
+
+		/// <summary>
 		/// Runs a handler of the main window as a click on its bar item does (no item: no event data).
 		/// </summary>
 		public static void Click(string handler, DevExpress.XtraBars.BarItem item)

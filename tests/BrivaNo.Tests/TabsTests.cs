@@ -93,11 +93,7 @@ namespace BrivaNo.Tests
 			info.baseInfo.startType = Communication.Functions.AutoReport.Dispatcher.ScheduleInfo.ScheduleType.Time;
 			long id = Communication.Functions.AutoReport.Dispatcher.CreateAutoReport(info).id;
 			DataTable table = MainDatabase.MainData.dataTableAutoReports;
-			for (int i = 0; i < 100 && table.Select(MainDatabase.MainData.dataColumnAutoReportID.ColumnName + "=" + id).Length == 0; i++)
-			{
-				Thread.Sleep(100);
-				MainDatabase.RefreshData();
-			}
+			MainWindow.Refresh(() => table.Select(MainDatabase.MainData.dataColumnAutoReportID.ColumnName + "=" + id).Length > 0);
 			using (Form form = new Form())
 			{
 				TAB_Autoreport_Toolbars tab = new TAB_Autoreport_Toolbars();
