@@ -7,6 +7,7 @@ using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors.Controls;
 using BrivaNo.Communication;
 using BrivaNo.Communication.DataBase;
+using BrivaNo.Communication.Functions.Blockers;
 using BrivaNo.Communication.Functions.Monitor;
 
 namespace BrivaNo
@@ -606,9 +607,31 @@ namespace BrivaNo
 
 		#region New objects from the Home links and the device menu
 
+		/// <summary>The items in SpecialDeviceType's order; the new filter blocks the kind's device, or is plain for any other item.</summary>
 		private void newDevice_itemClick(object sender, ItemClickEventArgs e)
 		{
-			barButtonItemNewDeviceFilter_ItemClick(sender, e);
+			int kind=Array.IndexOf(new BarItem[] { barButtonItem_MBTBDE_NewFloppy, barButtonItem__MBTBDE_NewCD, barButtonItem_MBTBDE_NewInfrared,
+				barButtonItem_MBTBDE_NewBluetooth, barButtonItem_MBTBDE_NewFireWire, barButtonItem_MBTBDE_NewWireless, barButtonItem_MBTBDE_NewCOM,
+				barButtonItem_MBTBDE_NewLPT, barButtonItem_MBTBDE_NewDVD, barButtonItem_MBTBDE_NewNetAcc, barButtonItem_MBTBDE_NewUSBcont,
+				barButtonItem_MBTBDE_NewPCMCIAadap }, e.Item);
+			if (kind<0)
+			{
+				barButtonItemNewDeviceFilter_ItemClick(sender, e);
+				return;
+			}
+			long ID=Dispatcher.specialDeviceDispatcher.AddBlocker("New Special Device Filter");
+			if (ID!=0)
+			{
+				CSpecialDeviceDispatcher.SpecialDeviceInfo device=new CSpecialDeviceDispatcher.SpecialDeviceInfo();
+				device.name=CSpecialDeviceContainer.CSpecialDeviceInfo.FindName((CSpecialDeviceContainer.SpecialDeviceType)kind);
+				device.id=MainDatabase.GetDeviceByName(device.name);
+				if (device.id==0)
+					Dispatcher.specialDeviceDispatcher.CreateSpecialDevice(device);
+				if (device.id!=0)
+					Dispatcher.specialDeviceDispatcher.SetFilterSpecialDeviceRule(ID, device.id, (int)MainDatabase.Host.NewDevice.Blocked);
+				ShowDockPanel(dockPanel_MB_Devices);
+				AddPropertiesWindow(ID, MainDatabase.Types.SpecialDevice);
+			}
 		}
 
 		private void hyperLinkEdit4_OpenLink(object sender, OpenLinkEventArgs e)

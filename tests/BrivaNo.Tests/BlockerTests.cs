@@ -126,6 +126,11 @@ namespace BrivaNo.Tests
 			long id = Click(Main_Begin.main.barButtonItem_MBTBDE_NewUSBcont, Blockers.specialDeviceDispatcher, out window);
 			Assert.IsType<SpecialDeviceProperties>(window);
 			Assert.Equal("New Special Device Filter", Blockers.specialDeviceDispatcher.GetBlockerName(id));
+			// The filter blocks the kind's device.
+			CSpecialDeviceDispatcher.SpecialDeviceInfo device = new CSpecialDeviceDispatcher.SpecialDeviceInfo();
+			device.id = Blockers.specialDeviceDispatcher.GetSpecialDeviceFilterSpecialDeviceList(id).Single();
+			Blockers.specialDeviceDispatcher.GetSpecialDeviceInfo(device);
+			Assert.Equal(@"\Device\USBPDO-0", device.name);
 			Blockers.specialDeviceDispatcher.DeleteBlocker(id);
 		}
 
