@@ -262,9 +262,29 @@ namespace DevExpress.XtraBars
 			BaseEdit editor = edit.CreateEditor();
 			editor.EditValue = editValue;
 			editor.EditValueChanged += delegate { EditValue = editor.EditValue; };
-			ToolStripControlHost host = new ToolStripControlHost(editor);
+			Control shown = editor;
+			BarItemPaintStyle style = link.Info != null && link.Info.UserPaintStyle != BarItemPaintStyle.Standard ? link.Info.UserPaintStyle : PaintStyle;
+			if (style == BarItemPaintStyle.Caption || style == BarItemPaintStyle.CaptionGlyph)
+			{
+				// The caption stands before the editor.
+				Label label = new Label();
+				label.AutoSize = true;
+				label.Dock = DockStyle.Left;
+				label.TextAlign = ContentAlignment.MiddleLeft;
+				label.Padding = new Padding(0, 0, 4, 0);
+				editor.Dock = DockStyle.Fill;
+				shown = new Control();
+				shown.Height = editor.Height;
+				shown.Controls.AddRange(new Control[] { editor, label });
+			}
+			ToolStripControlHost host = new ToolStripControlHost(shown);
 			host.AutoSize = false;
-			host.Width = 100;
+			if (!inMenu)
+				host.OwnerChanged += delegate
+				{
+					if (host.Owner != null)
+						host.Owner.Layout += delegate { Fit(host, link); };
+				};
 			return host;
 		}
 
@@ -272,8 +292,31 @@ namespace DevExpress.XtraBars
 		{
 			base.Apply(t, link);
 			ToolStripControlHost host = t as ToolStripControlHost;
-			if (host != null)
-				((BaseEdit)host.Control).EditValue = editValue;
+			if (host == null)
+				return;
+			Control editor = host.Control;
+			if (!(editor is BaseEdit))
+			{
+				editor.Controls[1].Text = Caption;
+				editor = editor.Controls[0];
+			}
+			((BaseEdit)editor).EditValue = editValue;
+			Fit(host, link);
+		}
+
+		/// <summary>The editor is Width wide (100 by default) after its caption; an AutoFillWidth editor on a bar takes the bar's free width.</summary>
+		void Fit(ToolStripControlHost host, BarItemLink link)
+		{
+			int w = (link.UserWidth > 0 ? link.UserWidth : Width > 0 ? Width : 100) + (host.Control is BaseEdit ? 0 : host.Control.Controls[1].Width);
+			if (AutoFillWidth && host.Owner != null && !host.IsOnDropDown)
+			{
+				int free = host.Owner.DisplayRectangle.Width - host.Margin.Horizontal;
+				foreach (ToolStripItem t in host.Owner.Items)
+					if (t != host && t.Available)
+						free -= t.Width + t.Margin.Horizontal;
+				w = Math.Max(w, free);
+			}
+			host.Width = w;
 		}
 	}
 
