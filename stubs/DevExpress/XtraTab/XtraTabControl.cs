@@ -90,6 +90,9 @@ namespace DevExpress.XtraTab
 				base.TabPages.RemoveAt(shown);
 			if (selected != null && base.TabPages.Contains(selected))
 				base.SelectedTab = selected;
+			// The page that took a removed or hidden page's place: Mono shows a selected page only as it selects it or makes its handle.
+			else if (IsHandleCreated && base.SelectedTab != null)
+				base.SelectedTab.Show();
 		}
 
 		protected override void OnControlAdded(ControlEventArgs e)
