@@ -193,6 +193,8 @@ namespace DevExpress.XtraEditors
 			DateTimePicker picker = (DateTimePicker)Inner;
 			picker.ShowCheckBox = true;
 			picker.Checked = false;
+			// Mono draws the calendar's days in cells one font height high, and skips every one whose line is taller: at the default 8.25 points no day shows, at 8 they all do.
+			picker.CalendarFont = new System.Drawing.Font(picker.CalendarFont.FontFamily, 8);
 			picker.ValueChanged += delegate { UserEdit(picker.Checked ? (object)picker.Value : null); };
 		}
 
