@@ -330,7 +330,8 @@ namespace DevExpress.XtraVerticalGrid
 			int record = e.ColumnIndex - 1;
 			if (record < 0 || activeEditor != null || !OptionsBehavior.Editable || row.Properties.ReadOnly || !row.OptionsRow.AllowFocus || (row is EditorRow && !((EditorRow)row).Enabled))
 				return;
-			RepositoryItem item = row.Properties.RowEdit ?? new RepositoryItemTextEdit();
+			// As in DevExpress, a row without an editor of its own edits a date in a date editor.
+			RepositoryItem item = row.Properties.RowEdit ?? (GetValue(row, record) is DateTime ? (RepositoryItem)new RepositoryItemDateEdit() : new RepositoryItemTextEdit());
 			activeEditor = CellEditor.Show(grid, e.ColumnIndex, e.RowIndex, item, GetValue(row, record), delegate(object value)
 			{
 				// As in DevExpress, a value the user did not change is not posted: what a popup's
