@@ -100,6 +100,26 @@ namespace BrivaNo.Tests
 		}
 
 		[Fact]
+		public void APanelsDeleteDeletesItsOwnSelectionWhileAnotherPanelHasTheFocus()
+		{
+			Main_Begin main = Main_Begin.main;
+			long id = Communication.Functions.Blockers.Dispatcher.filterDispatcher.AddBlocker("Own selection");
+			var rows = main.My_dP_Filters.Controls.OfType<Communication.Functions.Blockers.BlockerGrid>().First().BlockerGridView;
+			Func<int> row = () => Enumerable.Range(0, rows.RowCount).Where(r => (long)rows.GetDataRow(r)[Communication.DataBase.MainDatabase.MainData.dataColumnBlockerID] == id).DefaultIfEmpty(-1).First();
+			MainWindow.Refresh(() => row() >= 0);
+			// The filter selected in the Filters panel, then the Rule Groups tree takes the focus.
+			main.dockPanel_MB_Filters.Show();
+			rows.FocusedRowHandle = row();
+			main.dP_Rules1.Controls.Find("ruleTreeBase1", true)[0].Select();
+			// A click on the Filters panel's own Delete: the mouse goes down on its bar, then the item is clicked.
+			ToolStrip bar = main.My_dP_Filters.Controls.OfType<BarDockControl>().SelectMany(d => d.Controls.OfType<ToolStrip>()).First(s => s.Tag == main.My_dP_Filters.bar_DP_Filter);
+			ToolStripItem delete = bar.Items.Cast<ToolStripItem>().First(i => i.Tag is BarItemLink && ((BarItemLink)i.Tag).Item == main.barButtonItem_MBME_Delete);
+			typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, delete.Bounds.X + 2, delete.Bounds.Y + 2, 0) });
+			delete.PerformClick();
+			Assert.DoesNotContain(id, Communication.Functions.Blockers.Dispatcher.filterDispatcher.GetBlockerIDs());
+		}
+
+		[Fact]
 		public void AboutNamesTheProductVersion()
 		{
 			// The text Help > About shows after the product name (showing the box itself would give the

@@ -266,6 +266,36 @@ namespace DevExpress.XtraBars.Docking
 				e.Control.Dock = DockStyle.Fill;
 				e.Control.BringToFront();
 			}
+			WatchClicks(e.Control);
+		}
+
+		/// <summary>A click anywhere within the panel, its bars included, makes it the active one and moves the focus into it;
+		/// a panel within it and a tab container's tabs see to their own.</summary>
+		void WatchClicks(Control c)
+		{
+			if (c is DockPanel || c == tabs)
+				return;
+			c.MouseDown -= ClickWithin;
+			c.MouseDown += ClickWithin;
+			c.ControlAdded -= AddedWithin;
+			c.ControlAdded += AddedWithin;
+			foreach (Control child in c.Controls)
+				WatchClicks(child);
+		}
+
+		void AddedWithin(object sender, ControlEventArgs e)
+		{
+			WatchClicks(e.Control);
+		}
+
+		void ClickWithin(object sender, MouseEventArgs e)
+		{
+			if (!ContainsFocus)
+				foreach (Control c in Controls)
+					if (c is ControlContainer && c.Controls.Count > 0)
+						c.Controls[0].Select();
+			if (Manager != null)
+				Manager.SetActivePanel(this);
 		}
 
 		internal void SetManager(DockManager manager)
