@@ -234,7 +234,7 @@ namespace BrivaNo
 				{
 					try
 					{
-						bool isPastable = Clipboard.GetDataObject().GetDataPresent(stringType);
+						bool isPastable = (bool)this.Invoke(new Func<bool>(() => Clipboard.GetDataObject().GetDataPresent(stringType)));
 						if (barButtonItem1_MBME_Paste.Enabled != isPastable)
 						{
 							if (this.InvokeRequired)

@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
 using System.Windows.Forms;
 using BrivaNo.Communication;
 using BrivaNo.Communication.Localization;
@@ -12,7 +14,7 @@ using Xunit;
 namespace BrivaNo.Tests
 {
 	/// <summary>
-	/// Language, workspace, About and the message window's "don't display again", through the main window.
+	/// Language, workspace, About, the message window's "don't display again" and Paste, through the main window.
 	/// </summary>
 	[Collection("Program")]
 	public class UiTests
@@ -97,6 +99,37 @@ namespace BrivaNo.Tests
 			Assert.False(main.bar_MB_GetStart.Visible);
 			MainWindow.Click("barButtonItem_Workspace_Default_ItemClick", main.barButtonItem_Workspace_Default);
 			main.barCheckItem_MB_ServerLog.Checked = true;
+		}
+
+		/// <summary>Clipboard data that notes each thread that hands it to a reader.</summary>
+		[Serializable]
+		class Probe
+		{
+			public static System.Collections.Generic.List<Thread> Readers = new System.Collections.Generic.List<Thread>();
+
+			[OnSerializing]
+			void Read(StreamingContext context)
+			{
+				lock (Readers)
+					Readers.Add(Thread.CurrentThread);
+			}
+		}
+
+		[Fact]
+		public void PasteFollowsTheClipboardAsTheWindowsThreadReadsIt()
+		{
+			// As in the program, the window has a handle and its thread (the test's) owns the clipboard. That
+			// thread pumps nothing for 4 s, in which the refresh thread's check must not read the clipboard itself.
+			Main_Begin main = Main_Begin.main;
+			IntPtr handle = main.Handle;
+			DataObject data = new DataObject(DataFormats.StringFormat, "BlockUSB");
+			data.SetData("BrivaNo.Tests.Probe", new Probe());
+			Clipboard.SetDataObject(data);
+			main.barButtonItem1_MBME_Paste.Enabled = false;
+			Thread.Sleep(4000);
+			MainWindow.Refresh(() => main.barButtonItem1_MBME_Paste.Enabled);
+			Assert.True(main.barButtonItem1_MBME_Paste.Enabled);
+			Assert.All(Probe.Readers, t => Assert.Same(Thread.CurrentThread, t));
 		}
 
 		[Fact]
