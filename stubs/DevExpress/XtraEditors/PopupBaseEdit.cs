@@ -195,12 +195,28 @@ namespace DevExpress.XtraEditors
 			picker.Checked = false;
 			// Mono draws the calendar's days in cells one font height high, and skips every one whose line is taller: at the default 8.25 points no day shows, at 8 they all do.
 			picker.CalendarFont = new System.Drawing.Font(picker.CalendarFont.FontFamily, 8);
+			// As a DevExpress popup, the calendar stays on the screen: without room on its right it opens to the left.
+			picker.GotFocus += delegate
+			{
+				using (MonthCalendar calendar = new MonthCalendar())
+				{
+					calendar.Font = picker.CalendarFont;
+					picker.DropDownAlign = picker.PointToScreen(System.Drawing.Point.Empty).X + calendar.Width > Screen.FromControl(picker).WorkingArea.Right ? LeftRightAlignment.Right : LeftRightAlignment.Left;
+				}
+			};
 			picker.ValueChanged += delegate { UserEdit(picker.Checked ? (object)picker.Value : null); };
 		}
 
 		public new RepositoryItemDateEdit Properties
 		{
 			get { return (RepositoryItemDateEdit)base.Properties; }
+		}
+
+		// The calendar that a press on the picker drops takes the focus: the edit goes on.
+		protected override void OnLeave(EventArgs e)
+		{
+			if (MouseButtons == MouseButtons.None || !Inner.ClientRectangle.Contains(Inner.PointToClient(MousePosition)))
+				base.OnLeave(e);
 		}
 
 		protected override Control CreateInner()
