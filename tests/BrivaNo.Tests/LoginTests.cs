@@ -164,7 +164,6 @@ namespace BrivaNo.Tests
 			return find(tree.Nodes);
 		}
 
-		/// <summary>Lets the main window's refresh bring the server's changes, until done.</summary>
 		[Fact]
 		public void HostGroupTakesAHostOnceAndShowsItInTheTree()
 		{
