@@ -270,7 +270,8 @@ namespace DevExpress.XtraBars.Docking
 		}
 
 		/// <summary>A click anywhere within the panel, its bars included, makes it the active one and moves the focus into it;
-		/// a panel within it and a tab container's tabs see to their own.</summary>
+		/// a panel within it and a tab container's tabs see to their own. A press in a pop-up that the panel's controls
+		/// lend to a drop-down is no click within it.</summary>
 		void WatchClicks(Control c)
 		{
 			if (c is DockPanel || c == tabs)
@@ -290,6 +291,8 @@ namespace DevExpress.XtraBars.Docking
 
 		void ClickWithin(object sender, MouseEventArgs e)
 		{
+			if (!Contains((Control)sender))
+				return;
 			if (!ContainsFocus)
 				foreach (Control c in Controls)
 					if (c is ControlContainer && c.Controls.Count > 0)
