@@ -22,6 +22,7 @@ namespace DevExpress.XtraVerticalGrid
 		readonly DataGridView grid = new DataGridView();
 		readonly VGridRows rows;
 		readonly RepositoryItemCollection repositoryItems = new RepositoryItemCollection();
+		readonly ToolTip errorTip = new ToolTip();
 		object dataSource;
 		string dataMember = "";
 		IList list;
@@ -204,6 +205,13 @@ namespace DevExpress.XtraVerticalGrid
 				edit.EndEdit();
 		}
 
+		// True when a typed value converts to the type of the row's field, as SetValue stores it.
+		bool Converts(BaseRow row, object value)
+		{
+			PropertyDescriptor pd = properties == null ? null : properties[row.Properties.FieldName];
+			return pd == null || !(value is string) || pd.PropertyType == typeof(string) || TypeDescriptor.GetConverter(pd.PropertyType).IsValid(value);
+		}
+
 		// Rebuilds the rows later on the control's thread.
 		void RefreshView()
 		{
@@ -346,9 +354,18 @@ namespace DevExpress.XtraVerticalGrid
 				args.Valid = true;
 				if (ValidatingEditor != null)
 					ValidatingEditor(this, args);
+				// As in DevExpress, a value that doesn't convert to the field's type is refused.
+				if (args.Valid && !Converts(row, args.Value))
+				{
+					args.Valid = false;
+					args.ErrorText = Localizer.Active.GetLocalizedString(StringId.InvalidValueText);
+				}
 				grid.Rows[e.RowIndex].ErrorText = args.Valid ? "" : args.ErrorText;
 				if (!args.Valid)
+				{
+					errorTip.Show(args.ErrorText, activeEditor, 0, activeEditor.Height);
 					return false;
+				}
 				activeEditor = null;
 				SetValue(row, record, args.Value);
 				// Shown at once: the rebuild waits while the editor of the next clicked cell is open.
@@ -356,6 +373,9 @@ namespace DevExpress.XtraVerticalGrid
 				RefreshView();
 				return true;
 			});
+			// As in DevExpress, Escape closes the editor with the old value.
+			activeEditor.KeyDown += delegate(object s, KeyEventArgs k) { if (k.KeyCode == Keys.Escape) { activeEditor.IsModified = false; grid.Focus(); } };
+			activeEditor.Disposed += delegate { errorTip.Hide(grid); };
 		}
 
 		public void BeginInit()
