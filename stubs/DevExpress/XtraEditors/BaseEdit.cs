@@ -103,7 +103,8 @@ namespace DevExpress.XtraEditors
 		{
 		}
 
-		void Show(MethodInvoker m)
+		/// <summary>Runs m as the editor showing its value, which is no edit of the user's.</summary>
+		protected void Show(MethodInvoker m)
 		{
 			bool was = showing;
 			showing = true;

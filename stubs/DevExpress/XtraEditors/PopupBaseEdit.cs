@@ -22,6 +22,29 @@ namespace DevExpress.XtraEditors
 			if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.Down)
 				ShowPopup();
 		}
+
+		/// <summary>As in DevExpress, keys in the combo box's open list only move its highlight: Enter or a click chooses as the list closes, Escape leaves the value; Enter and Escape close only the list, not the form.</summary>
+		protected void ListChooses(ComboBox combo, EventHandler choose)
+		{
+			bool chosen = false;
+			combo.PreviewKeyDown += delegate(object s, PreviewKeyDownEventArgs e)
+			{
+				if (combo.DroppedDown && (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape))
+				{
+					e.IsInputKey = true;
+					chosen = e.KeyCode == Keys.Enter;
+				}
+			};
+			combo.SelectionChangeCommitted += delegate { chosen = combo.DroppedDown; };
+			combo.DropDownClosed += delegate
+			{
+				if (chosen)
+					choose(combo, EventArgs.Empty);
+				else
+					Show(ShowValue);
+				chosen = false;
+			};
+		}
 	}
 
 	public class ComboBoxEdit : PopupBaseEdit
@@ -29,13 +52,17 @@ namespace DevExpress.XtraEditors
 		public ComboBoxEdit()
 		{
 			ComboBox combo = (ComboBox)Inner;
-			combo.SelectedIndexChanged += delegate
+			EventHandler changed = delegate
 			{
+				if (combo.DroppedDown)
+					return;
 				if (combo.SelectedIndex >= 0)
 					UserEdit(ValueOf(combo.SelectedItem));
 				if (SelectedIndexChanged != null)
 					SelectedIndexChanged(this, EventArgs.Empty);
 			};
+			combo.SelectedIndexChanged += changed;
+			ListChooses(combo, changed);
 			// Typed text that equals an item selects that item, which selects the whole text: the caret stays where the typing left it.
 			combo.TextUpdate += delegate
 			{
@@ -136,11 +163,13 @@ namespace DevExpress.XtraEditors
 		{
 			ComboBox combo = (ComboBox)Inner;
 			combo.DropDownStyle = ComboBoxStyle.DropDownList;
-			combo.SelectedIndexChanged += delegate
+			EventHandler changed = delegate
 			{
-				if (combo.SelectedIndex >= 0)
+				if (combo.SelectedIndex >= 0 && !combo.DroppedDown)
 					UserEdit(RepositoryItemLookUpEditBase.GetMember(Properties.GetRows()[combo.SelectedIndex], Properties.ValueMember));
 			};
+			combo.SelectedIndexChanged += changed;
+			ListChooses(combo, changed);
 			// The list shows the data source's rows as they are when it opens.
 			combo.DropDown += delegate { ApplyProperties(); };
 		}
