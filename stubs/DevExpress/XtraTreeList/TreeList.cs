@@ -408,6 +408,9 @@ namespace DevExpress.XtraTreeList
 			grid.AllowUserToResizeColumns = OptionsView.ShowColumns;
 			grid.RowHeadersVisible = OptionsView.ShowIndicator;
 			grid.CellBorderStyle = OptionsView.ShowHorzLines ? (OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.Single : DataGridViewCellBorderStyle.SingleHorizontal) : (OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None);
+			// An open edit ends unsaved with its row, as in DevExpress when its node goes.
+			if (grid.IsCurrentCellInEditMode)
+				grid.CancelEdit();
 			grid.Rows.Clear();
 			List<DataGridViewRow> rows = new List<DataGridViewRow>();
 			if (grid.Columns.Count > 0)
