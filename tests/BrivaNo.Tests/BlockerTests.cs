@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using BrivaNo.Communication;
 using BrivaNo.Communication.DataBase;
+using BrivaNo.Communication.Export;
 using BrivaNo.Communication.Functions.Blockers;
 using BrivaNo.Communication.Functions.Properties;
 using BrivaNo.Communication.PropertyWindows;
@@ -132,6 +133,37 @@ namespace BrivaNo.Tests
 			Blockers.specialDeviceDispatcher.GetSpecialDeviceInfo(device);
 			Assert.Equal(@"\Device\USBPDO-0", device.name);
 			Blockers.specialDeviceDispatcher.DeleteBlocker(id);
+		}
+
+		static string DeviceName(long device)
+		{
+			CSpecialDeviceDispatcher.SpecialDeviceInfo info = new CSpecialDeviceDispatcher.SpecialDeviceInfo();
+			info.id = device;
+			Blockers.specialDeviceDispatcher.GetSpecialDeviceInfo(info);
+			return info.name;
+		}
+
+		[Fact]
+		public void ImportedDeviceFiltersBlockTheDeviceThatIsThere()
+		{
+			IPropertyBase window;
+			long id = Click(Main_Begin.main.barButtonItem_MBTBDE_NewUSBcont, Blockers.specialDeviceDispatcher, out window);
+			// The import looks the device up among those the window has loaded.
+			MainWindow.Refresh(() => MainDatabase.GetDeviceByName(@"\Device\USBPDO-0") != 0);
+			long[] devices = Blockers.specialDeviceDispatcher.GetSpecialDevices();
+			long[] filters = Blockers.specialDeviceDispatcher.GetBlockerIDs();
+			for (int i = 0; i < 2; i++)
+			{
+				Export export = new Export();
+				Assert.True(Blockers.specialDeviceDispatcher.ExportToExport(export, 1, id, -1));
+				new ImportHandler().Import(export);
+			}
+			Assert.Equal(devices, Blockers.specialDeviceDispatcher.GetSpecialDevices());
+			long[] imported = Blockers.specialDeviceDispatcher.GetBlockerIDs().Except(filters).ToArray();
+			Assert.Equal(2, imported.Length);
+			Assert.All(imported, f => Assert.Equal(@"\Device\USBPDO-0", DeviceName(Blockers.specialDeviceDispatcher.GetSpecialDeviceFilterSpecialDeviceList(f).Single())));
+			foreach (long f in imported.Concat(new[] { id }))
+				Blockers.specialDeviceDispatcher.DeleteBlocker(f);
 		}
 
 		[Fact]

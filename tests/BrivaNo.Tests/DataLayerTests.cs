@@ -26,6 +26,8 @@ namespace BrivaNo.Tests
 			new Thread(Serve) { IsBackground = true }.Start();
 			// The main window's refresh thread, where a test built it, would poll this server too.
 			BrivaNo.Communication.ServerCommunication.Dispatcher.CloseServerDependentThreads();
+			// These tests talk to their server without a session; one left by another test would go on.
+			typeof(BrivaNo.Communication.ServerCommunication.Dispatcher).GetField("session", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0L);
 			BrivaNo.Communication.ServerCommunication.Dispatcher.SetConnectInfo("127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
 		}
 

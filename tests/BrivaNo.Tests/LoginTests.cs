@@ -8,6 +8,7 @@ using BrivaNo.Communication.Functions.Hostgroup;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
+using Filters = BrivaNo.Communication.Functions.Blockers.Dispatcher;
 using Operators = BrivaNo.Communication.Functions.Operators.Dispatcher;
 
 namespace BrivaNo.Tests
@@ -54,6 +55,12 @@ namespace BrivaNo.Tests
 		/// <summary>The main window's switch to a server, logging in with the dialog it opens.</summary>
 		void Switch(string user, string password)
 		{
+			Switch(screen => Fill(screen, server, user, password));
+		}
+
+		/// <summary>The main window's switch to a server, its dialog handed to use once it is open.</summary>
+		void Switch(Action<LoginScreen> use)
+		{
 			Main_Begin main = Main_Begin.main;
 			if (progressBar.progress == null)
 				new progressBar();
@@ -65,7 +72,7 @@ namespace BrivaNo.Tests
 				if (screen == null)
 					return;
 				timer.Stop();
-				Fill(screen, server, user, password);
+				use(screen);
 			};
 			timer.Start();
 			main.imageComboBoxEdit2.EditValue = server;
@@ -118,6 +125,33 @@ namespace BrivaNo.Tests
 				screen.Close();
 			}
 			// Left without logging in, the admin's session still answers.
+			Assert.Contains("admin", Operators.GetIDs().Select(Operators.GetName));
+		}
+
+		[Fact]
+		public void SwitchingServerKeepsTheSessionAndItsDataWhileTheDialogIsOpen()
+		{
+			MainDatabase db = MainDatabase.MainData;
+			long filter = Filters.filterDispatcher.AddBlocker("Kept over a switch");
+			string row = db.dataColumnBlockerID.ColumnName + "=" + filter;
+			// The window holds it, and the notices of earlier changes are closed.
+			MainDatabase.RefreshData();
+			Application.DoEvents();
+			Shown();
+			bool kept = false;
+			string shown = null;
+			Switch(delegate(LoginScreen screen)
+			{
+				// A refused try, then a load as the window's refresh thread does, and Cancel.
+				Fill(screen, server, "admin", "wrong");
+				MainDatabase.RefreshData();
+				kept = db.dataTableBlockers.Select(row).Length == 1;
+				shown = Shown();
+				screen.Close();
+			});
+			Filters.filterDispatcher.DeleteBlocker(filter);
+			Assert.True(kept);
+			Assert.DoesNotContain("'Kept over a switch' was deleted", shown);
 			Assert.Contains("admin", Operators.GetIDs().Select(Operators.GetName));
 		}
 

@@ -21,6 +21,8 @@ namespace BrivaNo.Tests
 			listener.Start();
 			// The main window's refresh thread, where a test built it, would poll this server too.
 			Dispatcher.CloseServerDependentThreads();
+			// These tests talk to their server without a session; one left by another test would go on.
+			typeof(Dispatcher).GetField("session", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0L);
 			Dispatcher.SetConnectInfo("127.0.0.1:"+((IPEndPoint)listener.LocalEndpoint).Port);
 			new Thread(delegate()
 			{

@@ -206,7 +206,7 @@ namespace BrivaNo.Communication.Export
 						Dispatcher.specialDeviceDispatcher.SetBlockerDescription(newid,row.description);
 						// The device rule is set only when a device id is known, either found or
 						// newly created.
-						long devid=DataBase.MainDatabase.GetDeviceByName(row.name);
+						long devid=DataBase.MainDatabase.GetDeviceByName(row.device);
 						if(devid==0)
 						{
 							CSpecialDeviceDispatcher.SpecialDeviceInfo spdi=new CSpecialDeviceDispatcher.SpecialDeviceInfo();

@@ -48,6 +48,7 @@ namespace BrivaNo.Communication.ServerCommunication
 
 		private static object commLock = new object();
 		private static string serverName;
+		private static string loginServer;
 		private static TcpClient control;
 		private static Stream controlStream;
 		private static long session;
@@ -61,15 +62,19 @@ namespace BrivaNo.Communication.ServerCommunication
 
 		//-------------- CONNECTION -----------
 		/// <summary>
-		/// Sets the server for the next connection and drops the current one with its session.
+		/// Sets the server for the next login. An open session goes on until that login succeeds;
+		/// without one, the next connection goes to that server.
 		/// </summary>
 		public static void SetConnectInfo(string name)
 		{
 			lock (commLock)
 			{
-				serverName = name;
-				closeControl();
-				session = 0;
+				loginServer = name;
+				if (session==0)
+				{
+					serverName = name;
+					closeControl();
+				}
 			}
 		}
 
@@ -97,6 +102,7 @@ namespace BrivaNo.Communication.ServerCommunication
 			lock (commLock)
 			{
 				closeControl();
+				serverName = loginServer;
 				session = 0;
 				try
 				{
@@ -122,8 +128,13 @@ namespace BrivaNo.Communication.ServerCommunication
 				catch (Exception ex)
 				{
 					Logger.DoLog(ex);
-					closeControl();
 					return LoginResult.NoConnection;
+				}
+				finally
+				{
+					// A login refused or cut off leaves the session before it as it was.
+					if (session==0 && loggedSession!=0)
+						RestoreConnectInfo();
 				}
 			}
 		}
