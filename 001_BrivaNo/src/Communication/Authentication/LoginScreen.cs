@@ -106,16 +106,6 @@ namespace BrivaNo.Communication.Authentication
 			return true;
 		}
 
-		/// <summary>
-		/// Left without logging in, the session of the last login goes on.
-		/// </summary>
-		protected override void OnClosed(EventArgs e)
-		{
-			if (DialogResult != DialogResult.OK)
-				Dispatcher.RestoreConnectInfo();
-			base.OnClosed(e);
-		}
-
 		private void simpleButton_Ok_Click(object sender, EventArgs e)
 		{
 			if (DoLogin())

@@ -79,10 +79,9 @@ namespace BrivaNo.Communication.ServerCommunication
 		}
 
 		/// <summary>
-		/// Goes back to the server and session of the last successful login (a login dialog left
-		/// without logging in).
+		/// Goes back to the server and session of the last successful login (a login refused or cut off).
 		/// </summary>
-		public static void RestoreConnectInfo()
+		private static void RestoreConnectInfo()
 		{
 			lock (commLock)
 			{
