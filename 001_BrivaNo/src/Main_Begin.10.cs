@@ -427,7 +427,9 @@ namespace BrivaNo
         private void simpleButton2_Click(object sender, EventArgs e)
         {
             // The selected server is stored in the registry settings before the login dialog
-            // opens, so it persists even if the login is cancelled.
+            // opens, so the dialog offers it; a login that does not succeed puts the server in use
+            // back.
+            string serverInUse = BrivaNo.Communication.RegistryHandler.ServerName;
             BrivaNo.Communication.RegistryHandler.ServerName = (string)imageComboBoxEdit2.EditValue;
             BrivaNo.Communication.ServerCommunication.Dispatcher.SetConnectInfo(BrivaNo.Communication.RegistryHandler.ServerName);
             BrivaNo.Communication.Authentication.LoginScreen ls = new BrivaNo.Communication.Authentication.LoginScreen();
@@ -440,6 +442,8 @@ namespace BrivaNo
                 BrivaNo.Communication.ServerCommunication.Dispatcher.CloseServerDependentThreads();
                 RefreshWholeData();
             }
+            else
+                BrivaNo.Communication.RegistryHandler.ServerName = serverInUse;
             try
             {
                 

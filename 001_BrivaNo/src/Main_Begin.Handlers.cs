@@ -683,6 +683,8 @@ namespace BrivaNo
 			if (localrefreshing || imageComboBoxEdit3.EditValue==null || (string)imageComboBoxEdit3.EditValue==RegistryHandler.LocalFile)
 				return;
 			RegistryHandler.LocalFile=(string)imageComboBoxEdit3.EditValue;
+			// A text that the chosen file lacks shows its default, not the last file's.
+			MainDatabase.SetDefaultLanguage();
 			LoadLocalFile();
 			RefreshLocal();
 		}

@@ -239,5 +239,20 @@ namespace BrivaNo.Tests
 			tree.DeleteSelection();
 			Assert.DoesNotContain(group, Blockers.ruleDispatcher.GetBlockerIDs());
 		}
+
+		[Fact]
+		public void DeletingTheNewestGroupLeavesItsSubgroupAtRoot()
+		{
+			MainDatabase db = MainDatabase.MainData;
+			Func<long, DataRow[]> group = id => db.dataTableRuleGroups.Select(db.dataColumnRealID.ColumnName + "=" + id + " and " + db.dataColumnRuleGroupType.ColumnName + "=" + (short)MainDatabase.Types.Role);
+			long sub = Blockers.ruleDispatcher.AddBlocker("GrpSub");
+			long newest = Blockers.ruleDispatcher.AddBlocker("GrpTemp");
+			Assert.True(Blockers.ruleDispatcher.SetParent(newest, sub));
+			MainWindow.Refresh(() => group(sub).Any(r => (long)r[db.dataColumnRuleGroupParentID] == MainDatabase.GetRuleID(newest, true)));
+			Assert.True(Blockers.ruleDispatcher.DeleteBlocker(newest));
+			MainWindow.Refresh(() => group(newest).Length == 0);
+			Assert.Equal(new[] { 0L }, group(sub).Select(r => (long)r[db.dataColumnRuleGroupParentID]));
+			Blockers.ruleDispatcher.DeleteBlocker(sub);
+		}
 	}
 }

@@ -56,11 +56,12 @@ namespace BrivaNo.Tests
 			PanelControl licence = center.licences_Main1.panelControl3;
 			Assert.Equal(0, licence.Parent.Controls.GetChildIndex(licence));
 			Assert.Contains(licence.Controls.OfType<TextEdit>(), t => t.Text == "2026.01.01");
+			Assert.Contains(licence.Controls.OfType<TextEdit>(), t => t.Text == "Full");
 
 			center.barEditItemLicenceTransfer.EditValue = 12L;
 			Assert.Equal(0, LicenceDispatcher.GetHostLicence(10));
-			// The pane shows the host without its licence, and a message tells how it went.
-			Assert.DoesNotContain(licence.Controls.OfType<TextEdit>(), t => t.Text == "2026.01.01");
+			// The pane shows the host without its licence or a licence type, and a message tells how it went.
+			Assert.DoesNotContain(licence.Controls.OfType<TextEdit>(), t => t.Text == "2026.01.01" || t.Text == "Full");
 			Assert.Contains("The licence was transferred.", LoginTests.Shown());
 			center.barEditItemLicenceTransfer.EditValue = 12L;
 			Assert.Contains("The licence could not be transferred!", LoginTests.Shown());

@@ -55,11 +55,11 @@ namespace BrivaNo.Tests
 		/// <summary>The main window's switch to a server, logging in with the dialog it opens.</summary>
 		void Switch(string user, string password)
 		{
-			Switch(screen => Fill(screen, server, user, password));
+			Switch(server, screen => Fill(screen, server, user, password));
 		}
 
-		/// <summary>The main window's switch to a server, its dialog handed to use once it is open.</summary>
-		void Switch(Action<LoginScreen> use)
+		/// <summary>The main window's switch to the server chosen, its dialog handed to use once it is open.</summary>
+		void Switch(string chosen, Action<LoginScreen> use)
 		{
 			Main_Begin main = Main_Begin.main;
 			if (progressBar.progress == null)
@@ -75,7 +75,7 @@ namespace BrivaNo.Tests
 				use(screen);
 			};
 			timer.Start();
-			main.imageComboBoxEdit2.EditValue = server;
+			main.imageComboBoxEdit2.EditValue = chosen;
 			main.imageComboBoxEdit2.Properties.RaiseButtonClick(main.imageComboBoxEdit2, new ButtonPressedEventArgs(main.imageComboBoxEdit2.Properties.Buttons[1]));
 			timer.Dispose();
 		}
@@ -140,9 +140,10 @@ namespace BrivaNo.Tests
 			Shown();
 			bool kept = false;
 			string shown = null;
-			Switch(delegate(LoginScreen screen)
+			string inUse = RegistryHandler.ServerName;
+			Switch("127.0.0.1:1", delegate(LoginScreen screen)
 			{
-				// A refused try, then a load as the window's refresh thread does, and Cancel.
+				// Another server chosen; a refused try, then a load as the window's refresh thread does, and Cancel.
 				Fill(screen, server, "admin", "wrong");
 				MainDatabase.RefreshData();
 				kept = db.dataTableBlockers.Select(row).Length == 1;
@@ -152,6 +153,8 @@ namespace BrivaNo.Tests
 			Filters.filterDispatcher.DeleteBlocker(filter);
 			Assert.True(kept);
 			Assert.DoesNotContain("'Kept over a switch' was deleted", shown);
+			// The server in use stays the one stored, which the Servers panel marks and Exit writes.
+			Assert.Equal(inUse, RegistryHandler.ServerName);
 			Assert.Contains("admin", Operators.GetIDs().Select(Operators.GetName));
 		}
 

@@ -25,31 +25,41 @@ namespace BrivaNo.Tests
 		}
 
 		[Fact]
-		public void LanguageComboRelabelsTheWindowAndEnglishBringsTheDefaultBack()
+		public void LanguageComboRelabelsTheWindowAndAnotherFileOrEnglishBringsTheDefaultBack()
 		{
 			Main_Begin main = Main_Begin.main;
-			string file = RegistryHandler.GetLocalPath() + "Languages" + Path.DirectorySeparatorChar + "EEOSLangde.xml";
-			language la = new language();
-			language.headerRow header = la.header.NewheaderRow();
-			header.language = "Deutsch";
-			header.version = 1;
-			la.header.AddheaderRow(header);
-			la._string.Add_stringRow("Home", "Startseite", "0");
-			Directory.CreateDirectory(Path.GetDirectoryName(file));
-			using (XMLRegistry.MyStream stream = new XMLRegistry.MyStream(file, false))
-				la.WriteXml(stream);
+			Func<string, string, string, string, string> write = (two, name, id, text) =>
+			{
+				string file = RegistryHandler.GetLocalPath() + "Languages" + Path.DirectorySeparatorChar + "EEOSLang" + two + ".xml";
+				language la = new language();
+				language.headerRow header = la.header.NewheaderRow();
+				header.language = name;
+				header.version = 1;
+				la.header.AddheaderRow(header);
+				la._string.Add_stringRow(id, text, "0");
+				Directory.CreateDirectory(Path.GetDirectoryName(file));
+				using (XMLRegistry.MyStream stream = new XMLRegistry.MyStream(file, false))
+					la.WriteXml(stream);
+				return file;
+			};
+			string german = write("de", "Deutsch", "Home", "Startseite"), french = write("fr", "Francais", "Help", "Aide");
 			try
 			{
 				main.LoadLanguageFiles();
-				main.imageComboBoxEdit3.EditValue = file;
+				main.imageComboBoxEdit3.EditValue = german;
 				Assert.Equal("Startseite", main.xtraTabPage_MT_Home.Text);
+				// A file without a text for Home shows the default one.
+				main.imageComboBoxEdit3.EditValue = french;
+				Assert.Equal("Home", main.xtraTabPage_MT_Home.Text);
+				main.imageComboBoxEdit3.EditValue = german;
 				main.imageComboBoxEdit3.EditValue = "";
 				Assert.Equal("Home", main.xtraTabPage_MT_Home.Text);
 			}
 			finally
 			{
 				RegistryHandler.LocalFile = "";
-				File.Delete(file);
+				File.Delete(german);
+				File.Delete(french);
 			}
 		}
 

@@ -190,26 +190,7 @@ namespace BrivaNo.Communication.DataBase
 							try
 							{
 								if ((short) rows [j] [MainData.dataColumnRuleGroupType] >= (short) ServerCommunication.MessageTypes.Header.EOSCCSERVER)
-								{
-									// Before the group row goes, its non-group children are
-									// deleted, and its child groups are moved to root (parent 0)
-									// rather than deleted. Only the local group ID is matched
-									// here, not the real ID.
-									DeleteCondition (MainData.dataTableRuleGroups, "(" + MainData.dataColumnRuleGroupParentID.ColumnName + " = " + ((long) rows [j] [MainData.dataColumnRuleGroupID]).ToString ( ) + ")and(" +
-																					MainData.dataColumnRuleGroupType.ColumnName + " <> " + ((short) (MainDatabase.Types.Role)).ToString ( ) + ")");
-									// Here the lock is taken on the table itself, not on
-									// Rows.SyncRoot as elsewhere in this class.
-									lock (MainData.dataTableRuleGroups)
-									{
-										System.Data.DataRow [] children = MainData.dataTableRuleGroups.Select ("(" + MainData.dataColumnRuleGroupParentID.ColumnName + " = " + ((long) rows [j] [MainData.dataColumnRuleGroupID]).ToString ( ) + ")and(" +
-																												MainData.dataColumnRuleGroupType.ColumnName + " = " + ((short) (MainDatabase.Types.Role)).ToString ( ) + ")");
-										foreach (System.Data.DataRow child in children)
-										{
-											child [MainData.dataColumnRuleGroupParentID] = 0;   // root node
-										}
-									}
-									RemoveRow (MainData.dataTableRuleGroups, rows [j]);
-								}
+									RemoveRuleGroup (rows [j]);
 							}
 							catch (System.Data.RowNotInTableException e)
 							{
@@ -240,13 +221,7 @@ namespace BrivaNo.Communication.DataBase
 					try
 					{
 						if ((short) rows [j] [MainData.dataColumnRuleGroupType] >= (short) ServerCommunication.MessageTypes.Header.EOSCCSERVER)
-						{
-							// In this trailing pass, every child with this parent is deleted,
-							// including child groups, unlike the re-parenting in the merge loop
-							// above.
-							DeleteCondition (MainData.dataTableRuleGroups, MainData.dataColumnRuleGroupParentID.ColumnName + " = " + ((long) rows [j] [MainData.dataColumnRuleGroupID]).ToString ( ));
-							RemoveRow (MainData.dataTableRuleGroups, rows [j]);
-						}
+							RemoveRuleGroup (rows [j]);
 					}
 					catch (System.Data.RowNotInTableException e)
 					{
@@ -254,6 +229,30 @@ namespace BrivaNo.Communication.DataBase
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// Removes a group row that the server no longer has.
+		/// </summary>
+		static void RemoveRuleGroup (System.Data.DataRow group)
+		{
+			// Before the group row goes, its non-group children are deleted, and its child groups
+			// are moved to root (parent 0) rather than deleted. Only the local group ID is matched
+			// here, not the real ID.
+			DeleteCondition (MainData.dataTableRuleGroups, "(" + MainData.dataColumnRuleGroupParentID.ColumnName + " = " + ((long) group [MainData.dataColumnRuleGroupID]).ToString ( ) + ")and(" +
+															MainData.dataColumnRuleGroupType.ColumnName + " <> " + ((short) (MainDatabase.Types.Role)).ToString ( ) + ")");
+			// Here the lock is taken on the table itself, not on Rows.SyncRoot as elsewhere in
+			// this class.
+			lock (MainData.dataTableRuleGroups)
+			{
+				System.Data.DataRow [] children = MainData.dataTableRuleGroups.Select ("(" + MainData.dataColumnRuleGroupParentID.ColumnName + " = " + ((long) group [MainData.dataColumnRuleGroupID]).ToString ( ) + ")and(" +
+																						MainData.dataColumnRuleGroupType.ColumnName + " = " + ((short) (MainDatabase.Types.Role)).ToString ( ) + ")");
+				foreach (System.Data.DataRow child in children)
+				{
+					child [MainData.dataColumnRuleGroupParentID] = 0;   // root node
+				}
+			}
+			RemoveRow (MainData.dataTableRuleGroups, group);
 		}
 
 		/// <summary>

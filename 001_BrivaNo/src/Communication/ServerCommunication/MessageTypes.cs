@@ -124,10 +124,11 @@ namespace BrivaNo.Communication.ServerCommunication
 			ServerAgent = 0x20F02
 		}
 
+		/// <summary>0 names no licence type, as it names no client type.</summary>
 		public enum LicenceTypes : int
 		{
-			Full = 0,
-			Remain = 1
+			Full = 1,
+			Remain = 2
 		}
 
 		/// <summary>Date: the second time is the end; Duration: it is a day count.</summary>
