@@ -746,8 +746,8 @@ namespace Server
 				DateTime start = Time.toDateTime(c.Q());
 				long end = c.Q();
 				DataRow p = c.s.Rows("LicencePool", "ctype", ctype).FirstOrDefault();
-				// A free licence (host -1) of the type and start day is given first, else one of the pool.
-				DataRow free = c.s.Rows("Licence", "host", -1L).FirstOrDefault(l => (long)l["ctype"] == ctype && ((DateTime)l["start"]).Date == start.Date);
+				// A free licence (host -1) of the client type, licence type and start day is given first, else one of the pool.
+				DataRow free = c.s.Rows("Licence", "host", -1L).FirstOrDefault(l => (long)l["ctype"] == ctype && (long)l["ltype"] == ltype && ((DateTime)l["start"]).Date == start.Date);
 				bool ok = c.s.Find("Host", host) != null && Licence(c, host) == 0 && (free != null || p != null && c.s.Rows("Licence", "ctype", ctype).Count(l => (long)l["host"] > 0) < (long)p["total"]);
 				if (ok && free != null)
 				{

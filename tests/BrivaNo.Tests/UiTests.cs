@@ -28,7 +28,7 @@ namespace BrivaNo.Tests
 		public void LanguageComboRelabelsTheWindowAndAnotherFileOrEnglishBringsTheDefaultBack()
 		{
 			Main_Begin main = Main_Begin.main;
-			Func<string, string, string, string, string> write = (two, name, id, text) =>
+			Func<string, string, string[], string> write = (two, name, texts) =>
 			{
 				string file = RegistryHandler.GetLocalPath() + "Languages" + Path.DirectorySeparatorChar + "EEOSLang" + two + ".xml";
 				language la = new language();
@@ -36,24 +36,27 @@ namespace BrivaNo.Tests
 				header.language = name;
 				header.version = 1;
 				la.header.AddheaderRow(header);
-				la._string.Add_stringRow(id, text, "0");
+				for (int i = 0; i < texts.Length; i += 2)
+					la._string.Add_stringRow(texts[i], texts[i + 1], "0");
 				Directory.CreateDirectory(Path.GetDirectoryName(file));
 				using (XMLRegistry.MyStream stream = new XMLRegistry.MyStream(file, false))
 					la.WriteXml(stream);
 				return file;
 			};
-			string german = write("de", "Deutsch", "Home", "Startseite"), french = write("fr", "Francais", "Help", "Aide");
+			string german = write("de", "Deutsch", new[] { "Home", "Startseite", "Licence", "Lizenz" }), french = write("fr", "Francais", new[] { "Help", "Aide" });
 			try
 			{
 				main.LoadLanguageFiles();
 				main.imageComboBoxEdit3.EditValue = german;
 				Assert.Equal("Startseite", main.xtraTabPage_MT_Home.Text);
+				Assert.Equal("Lizenz", main.autoInstall_toolbars1.xtraTabPage_Licence.Text);
 				// A file without a text for Home shows the default one.
 				main.imageComboBoxEdit3.EditValue = french;
 				Assert.Equal("Home", main.xtraTabPage_MT_Home.Text);
 				main.imageComboBoxEdit3.EditValue = german;
 				main.imageComboBoxEdit3.EditValue = "";
 				Assert.Equal("Home", main.xtraTabPage_MT_Home.Text);
+				Assert.Equal("Licence", main.autoInstall_toolbars1.xtraTabPage_Licence.Text);
 			}
 			finally
 			{

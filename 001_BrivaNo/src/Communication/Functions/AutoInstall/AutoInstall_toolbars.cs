@@ -27,7 +27,7 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 		public LoadBarManager barManager_AutoInstall;
 		public LoadBar bar_AutoInstall, barLicence, bar_AutoUpdate, bar_SearchUpdates;
 		private BarDockControl barDockControlTop;
-		public XtraTabControl xtraTabControl_Help;
+		public LoadTabControl xtraTabControl_Help;
 		public LoadXtraTabPage xtraTabPage_Install, xtraTabPage_Upgrade, xtraTabPage_Licence, xtraTabPage_Update, xtraTabPage_About;
 		public AutoInstall_ComputerTree autoInstall_ComputerTree1;
 		public AutoUpdate_HostTree autoUpdate_HostTree1;
@@ -440,7 +440,7 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			this.xtraTabPage_Licence = NewPage("Licence", this.licences_Main1);
 			this.xtraTabPage_Update = NewPage("Update", new Panel());
 			this.xtraTabPage_About = NewPage("About", this.help_About1);
-			this.xtraTabControl_Help = new XtraTabControl();
+			this.xtraTabControl_Help = new LoadTabControl();
 			this.xtraTabControl_Help.Dock = DockStyle.Fill;
 			this.xtraTabControl_Help.Name = "xtraTabControl_Help";
 			this.xtraTabControl_Help.TabPages.AddRange(new XtraTabPage[] { this.xtraTabPage_Install, this.xtraTabPage_Upgrade,

@@ -87,8 +87,8 @@ namespace BrivaNo.Communication.Functions.Licences
 		private void InitializeComponent()
 		{
 			this.licences_HostTree1 = new Licences_HostTree();
-			this.splitContainerControl1 = new SplitContainerControl();
-			this.panelControl3 = new PanelControl();
+			this.splitContainerControl1 = new LocalizableSplitContainerControl();
+			this.panelControl3 = new LocalizablePanelControl();
 			this.panelControlProduct = new PanelControl();
 			this.labelProduct = new LocalizableLabel();
 			this.labelOwner = new LocalizableLabel();
