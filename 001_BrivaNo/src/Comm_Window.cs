@@ -440,6 +440,7 @@ namespace BrivaNo
 			{
 				Location = new Point ( Screen.PrimaryScreen.WorkingArea.Width - Width, Screen.PrimaryScreen.WorkingArea.Height );
 				posY = Screen.PrimaryScreen.WorkingArea.Height;
+				posXcoord = Screen.PrimaryScreen.WorkingArea.Width - Width;
 			}
 			else
 			{
@@ -977,6 +978,11 @@ namespace BrivaNo
 		private void localizableSimpleButton2_Click(object sender, System.EventArgs e)
 		{
 			Main_Begin.main.Focus ();
+			if ( tabcontrol == null )
+			{
+				Button_CW_Ok_Click ( sender, e );
+				return;
+			}
 			tabcontrol.SelectedTabPage = tabpage;
 			tabcontrol.Visible = true;
 			System.Windows.Forms.Control pControl = tabcontrol.Parent;
