@@ -314,7 +314,7 @@ namespace BrivaNo.Communication.DataBase
                     foreach (System.Data.DataRow HostGroupRow in HostGroupRows)
                     {
                         // Each copy takes its data from ServiceRow but keeps its own values at
-                        // positions 1 and 6 to 10, so its tree ID and its place under the group
+                        // positions 1, 6 and 7, so its tree ID and its place under the group
                         // stay as they were.
                         HostGroupRow.ItemArray = new object[]{
                                 ServiceRow[0],
@@ -325,9 +325,9 @@ namespace BrivaNo.Communication.DataBase
                                 ServiceRow[5],
                                 HostGroupRow[6],
                                 HostGroupRow[7],
-                                HostGroupRow[8],
-                                HostGroupRow[9],
-                                HostGroupRow[10],
+                                ServiceRow[8],
+                                ServiceRow[9],
+                                ServiceRow[10],
                                 ServiceRow[11],
                                 ServiceRow[12]
                             };
@@ -381,9 +381,9 @@ namespace BrivaNo.Communication.DataBase
                                 ServiceRow[5],
                                 HostGroupRow[6],
                                 HostGroupRow[7],
-                                HostGroupRow[8],
-                                HostGroupRow[9],
-                                HostGroupRow[10],
+                                ServiceRow[8],
+                                ServiceRow[9],
+                                ServiceRow[10],
                                 ServiceRow[11],
                                 ServiceRow[12]
                             };
