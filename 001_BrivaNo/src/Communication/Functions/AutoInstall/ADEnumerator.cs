@@ -175,6 +175,8 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 		public void Enumerate()
 		{
 			
+			try
+			{
 			DirectoryEntry de = new DirectoryEntry("GC:");
 			IEnumerator enu = de.Children.GetEnumerator();
 			// Uses only the first child of the "GC:" root as the search base.
@@ -188,14 +190,21 @@ namespace BrivaNo.Communication.Functions.AutoInstall
 			foreach(SearchResult result in results)
 			{
 				String _path = result.Path;
-				// Node adds are queued to the UI thread, so they can still be pending when
-				// OnItemSearchFinished runs on this thread.
+				// Node adds are queued to the UI thread, and OnItemSearchFinished is queued
+				// after them.
 				if(list.InvokeRequired)
 					list.BeginInvoke(new TreeListStringAdder(AddTreeNode),new object[]{_path});
 				else
 					AddTreeNode(_path);
 			}
-			OnItemSearchFinished();
+			}
+			catch(Exception)
+			{
+			}
+			if(list.InvokeRequired)
+				list.BeginInvoke(new MethodInvoker(OnItemSearchFinished));
+			else
+				OnItemSearchFinished();
 		}
 		private TreeListNode AppendNodeWithCheck(object data,TreeListNode node,
 												 		  PositionLoader.LoadTreeList list)
