@@ -572,7 +572,7 @@ namespace BrivaNo.Communication.Functions.AutoReport
 
 		/// <summary>
 		/// Turns the selected row handles of the report grid into the runs filter. The handles are
-		/// used as indexes into dataViewAutoReports.
+		/// resolved to data rows through gridViewAutoReports.
 		/// </summary>
 		private void ChangeCondition(int[] rows)
 		{
@@ -601,13 +601,13 @@ namespace BrivaNo.Communication.Functions.AutoReport
 					// column name.
 					dataViewSelectedReportRuns.RowFilter = "("+MainDatabase.MainData.dataColumnAutoReportReportID.ColumnName + 
 						" = " + 
-						((System.Int64) dataViewAutoReports[rows[0]].Row[MainDatabase.MainData.dataColumnAutoReportID]).ToString() +
+						((System.Int64) gridViewAutoReports.GetDataRow(rows[0])[MainDatabase.MainData.dataColumnAutoReportID]).ToString() +
 						")";
 					for (int i = 1; i < rows.Length; i++)
 					{
 						dataViewSelectedReportRuns.RowFilter += "or("+MainDatabase.MainData.dataColumnAutoReportReportID.ColumnName + 
 							" = " + 
-							((System.Int64) dataViewAutoReports[rows[i]].Row[MainDatabase.MainData.dataColumnAutoReportID]).ToString() +
+							((System.Int64) gridViewAutoReports.GetDataRow(rows[i])[MainDatabase.MainData.dataColumnAutoReportID]).ToString() +
 							")";
 					}
 					// The mode filter is ANDed last, so selecting a report can never show runs
@@ -652,14 +652,14 @@ namespace BrivaNo.Communication.Functions.AutoReport
 			for (int i = 0; i < selectedRows.Length; i++)
 			{
 				Dispatcher.OperationResult operationResult = new Dispatcher.OperationResult();
-				operationResult.id = (System.Int64) dataViewAutoReports[selectedRows[i]].Row[MainDatabase.MainData.dataColumnAutoReportID];
+				operationResult.id = (System.Int64) gridViewAutoReports.GetDataRow(selectedRows[i])[MainDatabase.MainData.dataColumnAutoReportID];
 				operationResult = Dispatcher.DeleteAutoReport(operationResult);
 				// The local row is removed only for results 1 and 2. The value -16777213 stops the
 				// loop, so later selected reports are not deleted. Any other result skips the row
 				// and continues.
 				if (operationResult.result == 1 || operationResult.result == 2)
 				{
-					MainDatabase.RemoveAutoReportRow(dataViewAutoReports[selectedRows[i]].Row);
+					MainDatabase.RemoveAutoReportRow(gridViewAutoReports.GetDataRow(selectedRows[i]));
 				}
 				else if (operationResult.result == -16777213)
 				{
@@ -764,7 +764,7 @@ namespace BrivaNo.Communication.Functions.AutoReport
 			int[] selected_rows=gridViewAutoReports.GetSelectedRows();
 			for(int i=0;i < selected_rows.Length ; i++)
 			{
-				RunAutoReport((System.Int64) dataViewAutoReports[selected_rows[i]].Row[MainDatabase.MainData.dataColumnAutoReportID]);
+				RunAutoReport((System.Int64) gridViewAutoReports.GetDataRow(selected_rows[i])[MainDatabase.MainData.dataColumnAutoReportID]);
 			}
 		}
 
