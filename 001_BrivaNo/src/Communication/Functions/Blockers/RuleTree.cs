@@ -404,11 +404,9 @@ namespace BrivaNo.Communication.Functions.Blockers
                         {
                             DataRow newRow = MainDatabase.MainData.dataTableRuleGroups.NewRow();
 
-                            newRow.ItemArray = new object[] { MainDatabase.GetRuleID(blocker, false), groupi
-                                                            , rows[0][MainDatabase.MainData.dataColumnBlockerName]
-                                                            , rows[0][MainDatabase.MainData.dataColumnBlockerType]
-                                                            , rows[0][MainDatabase.MainData.dataColumnBlockerLastUpdate]
-                                                            , RuleTree.IDToRealID(blocker) };
+                            newRow.ItemArray = rows[0].ItemArray;
+                            newRow[MainDatabase.MainData.dataColumnRuleGroupID] = MainDatabase.GetRuleID(blocker, false);
+                            newRow[MainDatabase.MainData.dataColumnRuleGroupParentID] = groupi;
                             MainDatabase.MainData.dataTableRuleGroups.Rows.Add(newRow);
                         }
                     }
@@ -541,7 +539,12 @@ namespace BrivaNo.Communication.Functions.Blockers
             else if (dragstuff.source == CDragDropHandler.Source.Role)
             {
                 // Dropping on a non-group node from a role source adds the blockers to that node's
-                // parent group; this assumes the node has a parent.
+                // parent group; a node without a parent rejects the drop.
+                if (node.ParentNode == null)
+                {
+                    e.Effect = DragDropEffects.Scroll;
+                    return;
+                }
                 long parentid = (long)node.ParentNode[colID];
                 for (int i = 0; i < dragstuff.id.Length; i++)
                 {
