@@ -827,6 +827,9 @@ namespace BrivaNo.Communication.Functions.FLT
                 lock (this.flts.SyncRoot)
                 {
                     this.flts.RemoveActual();
+
+                    if (this.flts.Count > 0)
+                        this.Generate_NetworkFLT();
                 }
             }
             loadFinished = true;
