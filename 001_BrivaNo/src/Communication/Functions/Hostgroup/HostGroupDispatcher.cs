@@ -744,6 +744,10 @@ namespace BrivaNo.Communication.Functions.Hostgroup
 		{
 			Data_GetHostGroupList getList = new Data_GetHostGroupList();
 			Dispatcher.Communicate(getList, getList);
+			if (getList.grouplist.data == null)
+			{
+				return new long[0];
+			}
 			long[] ret = new long[getList.grouplist.data.Length];
 			for (int i = 0; i < ret.Length; i++)
 			{
@@ -769,8 +773,8 @@ namespace BrivaNo.Communication.Functions.Hostgroup
 
 			public void UnPackFrom(CMessage message)
 			{
-				// Unlike GetHostList, the caller does not check for a null list, so this branch
-				// and the parse below have to leave data set.
+				// As in GetHostList, the caller turns a null list into an empty array; this
+				// branch and the parse below leave data set.
 				if (message.Size == CCommunicationCommands.MSGMINSIZE + 4)
 				{
 					grouplist.data = new Message_DWord[0];
@@ -975,6 +979,10 @@ namespace BrivaNo.Communication.Functions.Hostgroup
 			Data_GetHostListOfHostGroup dGetList = new Data_GetHostListOfHostGroup(id);
 			Dispatcher.Communicate(dGetList, dGetList);
 
+			if (dGetList.hostlist.data == null)
+			{
+				return new long[0];
+			}
 			long[] ret = new long[dGetList.hostlist.data.Length];
 			for (int i = 0; i < ret.Length; i++)
 			{
