@@ -62,6 +62,8 @@ namespace BrivaNo.Communication.Functions.Monitor
 				// True when the buffer held rows, so the caller knows whether to auto-scroll. The
 				// name suggests the opposite.
 				bool emptyList= rows.Count>0;
+				lock(table.Rows.SyncRoot)
+				{
 				foreach(DataRow row in rows)
 				{
 					// A failed add is swallowed and the row dropped, so one bad row cannot stop
@@ -70,6 +72,7 @@ namespace BrivaNo.Communication.Functions.Monitor
 					table.Rows.Add(row);
 					}
 					catch{}
+				}
 				}
 				// The buffer is cleared even when some adds failed. Those rows are never retried.
 				rows.Clear();
@@ -251,9 +254,12 @@ namespace BrivaNo.Communication.Functions.Monitor
 				
 				// Drops the oldest rows from the front until Count equals num. For example, 120
 				// rows with num 100 removes 20. A num of zero or less leaves the table unchanged.
+				lock(MonitorCollector.Collector.dataTable.Rows.SyncRoot)
+				{
 				while(MonitorCollector.Collector.dataTable.Rows.Count>num)
 				{
 					MonitorCollector.Collector.dataTable.Rows.RemoveAt(0);
+				}
 				}
 			}
 		}
@@ -446,12 +452,16 @@ namespace BrivaNo.Communication.Functions.Monitor
 
 		void BuildRowFromEvent(Event _event)
 		{
-			DataRow newrow=dataTable.NewRow();
+			string hostName=DataBase.MainDatabase.GetHostName(_event.id);
+			string descriptionString=DataBase.MainDatabase.findIDName(_event.descriptionID);
+			DataRow newrow;
+			lock(dataTable.Rows.SyncRoot)
+			{
+			newrow=dataTable.NewRow();
 			
-			newrow[dataColumnClient]=DataBase.MainDatabase.GetHostName(_event.id);
+			newrow[dataColumnClient]=hostName;
 			newrow[dataColumnClientID]=_event.id;
 			newrow[dataColumnDescription]=_event.descr;
-			string descriptionString=DataBase.MainDatabase.findIDName(_event.descriptionID);
 			newrow[dataColumnDescriptionID]=descriptionString;
 			// Description ID 0 means there is no lookup name, so only the raw description is
 			// shown.
@@ -468,6 +478,7 @@ namespace BrivaNo.Communication.Functions.Monitor
 			newrow[dataColumnToProcess]=_event.toprocess;
 			newrow[dataColumnToProcessID]=_event.toprocessid;
 			newrow[dataColumnUser]=_event.user;
+			}
 
 			collectedItems.AddItem(newrow);
 		}
