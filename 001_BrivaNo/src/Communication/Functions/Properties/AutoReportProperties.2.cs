@@ -311,9 +311,10 @@ namespace BrivaNo.Communication.Functions.Properties
 
             isNewAutoReport = rows.Length == 0;
 
-            // Both report times default to now. A loaded Report or other type overwrites them
-            // below.
-            row[dataColumnReportEndTime] = row[dataColumnReportStartTime] = DateTime.Now;
+            // Both report times default to now for a new definition and at each server load. A
+            // loaded Report or other type overwrites them below.
+            if (isNewAutoReport)
+                row[dataColumnReportEndTime] = row[dataColumnReportStartTime] = DateTime.Now;
 
             // A new definition gets a numbered default name, every-host filters and the server's
             // mail settings, then returns before any server query. Each new page raises the shared
@@ -343,6 +344,7 @@ namespace BrivaNo.Communication.Functions.Properties
             if(newTimeStamp != TimeStamp) 
             {
                 TimeStamp = newTimeStamp;
+                row[dataColumnReportEndTime] = row[dataColumnReportStartTime] = DateTime.Now;
                 AutoReportInfo ari = Communication.Functions.AutoReport.Dispatcher.QueryAutoReport(MyID);
                 // An invalid answer stops the load with an exception; the row has already been
                 // created but holds no loaded values.
