@@ -392,9 +392,9 @@ namespace BrivaNo.Communication.Functions.Properties
 					}
 					catch{}
 					SetRange_NoDec(ref dayOM, 1, 32);
-					// This stores a long here, while the "every N months" case stores an int. The
+					// This stores an int, the same as the "every N months" case. The
 					// Popup reader casts this column to int.
-					this.dataTable.Rows[0][dataColumnScheduleDayOfMonth] = 1L<<dayOM;
+					this.dataTable.Rows[0][dataColumnScheduleDayOfMonth] = 1<<dayOM;
 					break;
 			}
 		}
