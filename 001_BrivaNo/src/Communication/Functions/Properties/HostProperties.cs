@@ -995,9 +995,9 @@ namespace BrivaNo.Communication.Functions.Properties
 			// LoadItems must run before CurrentStorage is set to the new value, because it uses
 			// lastval to find the drive being left. Swapping these two steps would write the old
 			// drive's edits into the newly chosen drive.
-			LoadItems((int)e.NewValue);
+			LoadItems(e.NewValue is int ? (int)e.NewValue : 0);
 			e.Cancel = false;
-			this.dataTableProperties.Rows[0][this.dataColumnCurrentStorage] = e.NewValue;
+			this.dataTableProperties.Rows[0][this.dataColumnCurrentStorage] = e.NewValue == null ? DBNull.Value : e.NewValue;
 		}
 
 	}
