@@ -43,7 +43,7 @@ namespace BrivaNo.Communication.Localization
             for (i = 0; i < Properties.Items.Count; i++)
             {
                 // Finds the selection before that item's text is replaced.
-                if ((string)Properties.Items[i] == (string)EditValue)
+                if (Properties.Items[i] is string && (string)Properties.Items[i] == (EditValue as string))
                     index = i;
                 if (i < localstring.Length && localstring[i] != null && Properties.Items[i] is string)
                 {
