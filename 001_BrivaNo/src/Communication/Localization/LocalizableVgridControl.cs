@@ -40,8 +40,9 @@ namespace BrivaNo.Communication.Localization
             int index = 0;
             // Keys are collected in the same depth-first order the refresh loop below reads them:
             // each top category, then its child categories.
-            if (localstring.Length == 0)
+            if (localstring.Length == 0 || (localstring.Length == 1 && localstring[0] == ""))
             {
+                localstring = new string[0];
                 for (int i = 0; i < this.Rows.Count; i++)
                     if (Rows[i] is BaseCategoryRow)
                     {
@@ -70,6 +71,8 @@ namespace BrivaNo.Communication.Localization
                 {
                     // index moves forward only for categories, so rows must keep the order they
                     // had when captured.
+                    if (index == localstring.Length)
+                        localstring = AddOneItem(row.Properties.Caption);
                     row.Properties.Caption = MainDatabase.GetString(localstring[index++]);
                     foreach (BaseRow row2 in row.ChildRows)
                     {
@@ -77,6 +80,8 @@ namespace BrivaNo.Communication.Localization
                             (row2 as ILocalizable).RefreshLocal();
                         else if (row2 is BaseCategoryRow)
                         {
+                            if (index == localstring.Length)
+                                localstring = AddOneItem(row2.Properties.Caption);
                             row2.Properties.Caption = MainDatabase.GetString(localstring[index++]);
                         }
                     }
