@@ -93,7 +93,7 @@ namespace BrivaNo.Communication.Printing {
             // The widths are computed on the control's thread.
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(new MethodInvoker(InitColumnWidths));
+                this.Invoke(new MethodInvoker(InitColumnWidths));
                 return;
             }
 
@@ -362,7 +362,7 @@ namespace BrivaNo.Communication.Printing {
                     // The vertical connector is drawn after the children, because only then is the
                     // middle of the last child's row known. At the top level it starts below the
                     // node's image, which has no button.
-                    SetLineProperties((graph as BrickGraphics).DrawLine(new PointF(offset + offsetgr / 2, offset == 0 ? r.Y + r.Height / 2 + SelectImageList.ImageSize.Height / 2 : r.Y + r.Height / 2), new PointF(offset + offsetgr / 2, lineY), Color.Gray, 1));
+                    SetLineProperties((graph as BrickGraphics).DrawLine(new PointF(offset + offsetgr / 2, offset == 0 ? r.Y + r.Height / 2 + (SelectImageList != null ? SelectImageList.ImageSize.Height / 2 : 0) : r.Y + r.Height / 2), new PointF(offset + offsetgr / 2, lineY), Color.Gray, 1));
                     // Child buttons are drawn after the connector so they sit on top of it.
                     ic1.Draw();
                 }
@@ -385,9 +385,9 @@ namespace BrivaNo.Communication.Printing {
                 if (rep.DataSource is DataTable)
                 {
                     // A lookup column prints its display text. The raw value is put into the
-                    // filter as written. If no row matches, or the source is another type, the raw
+                    // filter as a quoted literal. If no row matches, or the source is another type, the raw
                     // text is printed.
-                    DataRow[] dr = (rep.DataSource as DataTable).Select(rep.ValueMember + "=" + node[col].ToString());
+                    DataRow[] dr = (rep.DataSource as DataTable).Select(rep.ValueMember + "='" + node[col].ToString().Replace("'", "''") + "'");
 
                     if (dr.Length > 0)
                     {
@@ -398,7 +398,7 @@ namespace BrivaNo.Communication.Printing {
                 {
                     DataView dv = rep.DataSource as DataView;
                     // The view's own filter is kept, and the key match is added with "and".
-                    string flt = "(" + dv.RowFilter + ") and (" + rep.ValueMember + "=" + node[col].ToString() + ")";
+                    string flt = (String.IsNullOrEmpty(dv.RowFilter) ? "" : "(" + dv.RowFilter + ") and ") + "(" + rep.ValueMember + "='" + node[col].ToString().Replace("'", "''") + "')";
                     DataRow[] dr = dv.Table.Select(flt);
 
                     if (dr.Length > 0)
