@@ -141,6 +141,7 @@ namespace BrivaNo.Communication {
 			this.listBoxControlRangeSelect.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 			this.listBoxControlRangeSelect.Size = new System.Drawing.Size(176, 18);
 			this.listBoxControlRangeSelect.TabIndex = 2;
+			this.listBoxControlRangeSelect.SelectedIndexChanged += new System.EventHandler( this.listBoxControlRangeSelect_Click );
 			// 
 			// panelControl1
 			// 
