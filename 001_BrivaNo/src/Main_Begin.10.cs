@@ -353,19 +353,29 @@ namespace BrivaNo
         public override void RefreshLocal()
         {
             // The flag guards against re-entry while a refresh is already running; when the call
-            // is marshalled with BeginInvoke, the flag is cleared before the queued refresh
-            // actually runs on the UI thread.
+            // is marshalled with BeginInvoke, the flag is cleared after the queued refresh
+            // runs on the UI thread.
             if (localrefreshing) return;
             localrefreshing = true;
             if (base.InvokeRequired)
             {
-                BeginInvoke(new MethodInvoker(RefreshLocalInvoke));
-
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    try
+                    {
+                        RefreshLocalInvoke();
+                        this.Text = BrivaNo.Communication.DataBase.MainDatabase.GetString(this.titleString);
+                    }
+                    finally
+                    {
+                        localrefreshing = false;
+                    }
+                }));
+                return;
             }
             else
                 RefreshLocalInvoke();
-            // The window title is set after the refresh, on whichever thread called, and may run
-            // before a queued refresh has finished.
+            // The window title is set after the refresh, on the UI thread.
             this.Text = BrivaNo.Communication.DataBase.MainDatabase.GetString(this.titleString);
             localrefreshing = false;
         }
