@@ -44,11 +44,18 @@ namespace BrivaNo
 			if (File.Exists("c:\\alma.txt"))
 			{
 				byte[] read = new byte[AlmaStart.Length];
-				FileStream FS = new FileStream("c:\\alma.txt",FileMode.Open,FileAccess.ReadWrite);
+				FileStream FS = new FileStream("c:\\alma.txt",FileMode.Open,FileAccess.Read);
 				if (FS != null)
 				{
-					int readlength = FS.Read(read,0,AlmaStart.Length);
-					FS.Close();
+					int readlength;
+					try
+					{
+						readlength = FS.Read(read,0,AlmaStart.Length);
+					}
+					finally
+					{
+						FS.Close();
+					}
 					if (readlength == AlmaStart.Length)
 					{
 						bool stillgood = true;
