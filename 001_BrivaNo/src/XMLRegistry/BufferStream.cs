@@ -52,7 +52,7 @@ namespace XMLRegistry{
 					this.position=(int)offset;
 					break;
 				case SeekOrigin.End:
-					this.position=this.buffer.Length-(int)offset;
+					this.position=this.buffer.Length+(int)offset;
 					break;
 				case SeekOrigin.Current:
 					this.position+=(int)offset;
