@@ -267,7 +267,7 @@ namespace BrivaNo.Communication.Functions.Blockers
 			}
 			while (BlockerGridView.SelectedRowsCount > security) {
 				int[]    selection = BlockerGridView.GetSelectedRows();
-				DataRow  row       = (BlockerDataView[selection[security]]).Row;
+				DataRow  row       = BlockerGridView.GetDataRow(selection[security]);
 				long     package   = (long)row[BrivaNo.Communication.DataBase.MainDatabase.MainData.dataColumnBlockerID];
 				if (package != 0) {
 					if (dispatcher.DeleteBlocker(package)) {

@@ -38,7 +38,7 @@ namespace BrivaNo.Communication.Functions.Operators
 			while(this.gridView.SelectedRowsCount>0)
 			{
 				int[] s = this.gridView.GetSelectedRows();
-				DataRow r = this.dataView[s[0]].Row;
+				DataRow r = this.gridView.GetDataRow(s[0]);
 				long id = (long)r[MainData.dataColumnOperatorID];
 				if(Dispatcher.DeleteUser(id)) {
 					try {
@@ -166,7 +166,7 @@ namespace BrivaNo.Communication.Functions.Operators
 
 		private void gridControl_DoubleClick(object sender, EventArgs e) {
 			try {
-				DataRow row = this.dataView[this.gridView.FocusedRowHandle].Row;
+				DataRow row = this.gridView.GetDataRow(this.gridView.FocusedRowHandle);
 				long id = (long)row[MainData.dataColumnOperatorID];
 				Main_Begin.AddPropertiesWindow(id,Types.Operator);
 			}
