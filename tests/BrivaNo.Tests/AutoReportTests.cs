@@ -33,6 +33,7 @@ namespace BrivaNo.Tests
 				row[dataColumnReportID] = host;
 				row[dataColumnScheduleHostID] = host;
 			}
+			public object StartTime { get { return dataTable.Rows[0][dataColumnReportStartTime]; } }
 			/// <summary>Clicks the value cell of the named row, as the user does; the editor that opens there.</summary>
 			public BaseEdit Click(string name)
 			{
@@ -92,6 +93,10 @@ namespace BrivaNo.Tests
 			WaitFor(data.dataTableAutoReports, data.dataColumnAutoReportID.ColumnName + "=" + created.MyID, 1);
 			// Opened again, it shows an event report's rows.
 			EditableAutoReport page = new EditableAutoReport(created.MyID, true);
+			// Shown again, as a switch to its dependencies and back does, it keeps its times.
+			object start = page.StartTime;
+			page.RefreshData();
+			Assert.Equal(start, page.StartTime);
 			using (Form form = new Form())
 			{
 				page.Dock = DockStyle.Fill;

@@ -210,6 +210,11 @@ namespace BrivaNo.Tests
 			Assert.Equal((int)ErrorTypes.DB_ExistingBlocker, HostGroupDispatcher.AddHostToHostGroup(group, 12));
 			MainWindow.Refresh(() => Node(name) != null && Node(name).Nodes.Count > 0);
 			Assert.Equal(new[] { "FILESERVER" }, Node(name).Nodes.Cast<TreeListNode>().Select(n => (string)n["Name"]));
+			// Its agent's new revision shows under the group too.
+			string revision = MainDatabase.MainData.dataColumnHostTreeListRevision.ColumnName, before = (string)Node("FILESERVER")[revision];
+			Assert.True(BrivaNo.Communication.Functions.AutoUpdate.Dispatcher.SetHostRevision(12, 16908288, "upgrade"));
+			MainWindow.Refresh(() => (string)Node("FILESERVER")[revision] != before);
+			Assert.Equal(Node("FILESERVER")[revision], Node(name).Nodes[0][revision]);
 			Assert.True(HostGroupDispatcher.DeleteHostGroup(group));
 		}
 

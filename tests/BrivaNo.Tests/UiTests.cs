@@ -181,6 +181,9 @@ namespace BrivaNo.Tests
 			{
 				Comm_Window.Message(222, 226, false, Comm_Window.CheckIndexes.LicenceMerge_Success, Comm_Window.MessageType.Success);
 				Comm_Window window = Application.OpenForms.OfType<Comm_Window>().Last();
+				// With no saved place it rises at the right-hand side of the screen.
+				for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+				Assert.InRange(window.Left, Screen.PrimaryScreen.WorkingArea.Width / 2, Screen.PrimaryScreen.WorkingArea.Width);
 				((DevExpress.XtraEditors.CheckEdit)window.Controls.Find("checkEdit_CW_HideThis", true)[0]).Checked = true;
 				window.Close();
 				RegistryHandler.reg.SaveToFile();
