@@ -20,14 +20,14 @@ namespace BrivaNo
 		{
 			barButtonItem_MBTBDE_NewUSBcont.DefaultString = "USB Storages";
 			barButtonItem_MBTBDE_NewUSBcont.Id = 95;
-			barButtonItem_MBTBDE_NewUSBcont.ImageIndex = LocalCheckTime;
+			barButtonItem_MBTBDE_NewUSBcont.ImageIndex = 17;
 			barButtonItem_MBTBDE_NewUSBcont.Name = "barButtonItem_MBTBDE_NewUSBcont";
 			barButtonItem_MBTBDE_NewUSBcont.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.newDevice_itemClick);
 			barButtonItem_MBMD_USB2.Caption = "USB 2.0 Controller";
 			barButtonItem_MBMD_USB2.CategoryGuid = new System.Guid("aa4c891c-5dca-4c64-86d0-8532c0fe64c3");
 			barButtonItem_MBMD_USB2.DefaultString = "USB 2.0 Controller";
 			barButtonItem_MBMD_USB2.Id = 384;
-			barButtonItem_MBMD_USB2.ImageIndex = LocalCheckTime;
+			barButtonItem_MBMD_USB2.ImageIndex = 17;
 			barButtonItem_MBMD_USB2.Name = "barButtonItem_MBMD_USB2";
 			barButtonItem_MBMD_USB2.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 			barButtonItem_MBTBDE_NewPCMCIAadap.Caption = "PCMCIA Adapter";

@@ -242,7 +242,7 @@ namespace BrivaNo
 			this.taB_Alert_Toolbars1.TabIndex = 0;
 			this.xtraTabPage_MT_Help.Controls.Add(this.panelControl_TABHELP_Border);
 			this.xtraTabPage_MT_Help.DockPadding.All = 8;
-			this.xtraTabPage_MT_Help.ImageIndex = LocalCheckTime;
+			this.xtraTabPage_MT_Help.ImageIndex = 17;
 			this.xtraTabPage_MT_Help.Name = "xtraTabPage_MT_Help";
 			this.xtraTabPage_MT_Help.Size = new System.Drawing.Size(653, 362);
 			this.xtraTabPage_MT_Help.Text = "Center";
