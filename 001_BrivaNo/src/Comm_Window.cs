@@ -439,24 +439,24 @@ namespace BrivaNo
 			if ( RegistryHandler.CommWindowPosition.X == 5000 )
 			{
 				Location = new Point ( Screen.PrimaryScreen.WorkingArea.Width - Width, Screen.PrimaryScreen.WorkingArea.Height );
-				posY = Screen.PrimaryScreen.WorkingArea.Height;
+				riseTop = Screen.PrimaryScreen.WorkingArea.Height;
 				posXcoord = Screen.PrimaryScreen.WorkingArea.Width - Width;
 			}
 			else
 			{
 				Location = RegistryHandler.CommWindowPosition;
-				posY = RegistryHandler.CommWindowPosition.Y + Height;
+				riseTop = RegistryHandler.CommWindowPosition.Y + Height;
 				posXcoord = RegistryHandler.CommWindowPosition.X;
 			}
 			// The rise starts in the constructor, before Show. Timer ticks only run once the
 			// message loop is pumping.
 			timer_verticalPos.Start ();
-			// posX is reused as the current top for the fade-out phase, and posYVeg is the top
-			// where the rise ends. For example, with a height of 1040 and a window of 120: posY =
-			// 1040, posYVeg = posX = 920, and posXVeg = 820. The fade-out lifts the window 100 px
+			// fadeTop is the current top for the fade-out phase, and riseEndTop is the top
+			// where the rise ends. For example, with a height of 1040 and a window of 120: riseTop =
+			// 1040, riseEndTop = fadeTop = 920, and fadeEndTop = 820. The fade-out lifts the window 100 px
 			// more.
-			posYVeg = posX = posY - Height;
-			posXVeg = posX - 100;
+			riseEndTop = fadeTop = riseTop - Height;
+			fadeEndTop = fadeTop - 100;
 			RefreshLocal ();
 		}
 
@@ -861,15 +861,15 @@ namespace BrivaNo
 			// The fade-out moves the window 3 px up and lowers mainOp by 3 per tick, so 100 px
 			// takes 34 ticks. When it finishes, the stored result becomes DialogResult and the
 			// window closes.
-			if ( posX > posXVeg )
+			if ( fadeTop > fadeEndTop )
 			{
-				posX -= 3;
+				fadeTop -= 3;
 				mainOp -= 3;
 				// After a drag, posNewX keeps the window at the X where it was dropped.
 				if ( ! moved )
-					Location = new Point ( posXcoord, posX );
+					Location = new Point ( posXcoord, fadeTop );
 				else
-					Location = new Point ( posNewX, posX );
+					Location = new Point ( posNewX, fadeTop );
 				Opacity = ( 1 + mainOp ) / 100.0;
 				timer_positioning.Start ();
 			}
@@ -902,7 +902,7 @@ namespace BrivaNo
 			{
 				// Clicking re-targets the fade-out to 100 px above the current top, so a fade
 				// already under way runs its full distance again.
-				posXVeg = posX - 100;
+				fadeEndTop = fadeTop - 100;
 			}
 		}
 
@@ -911,24 +911,24 @@ namespace BrivaNo
 			timer_positioning.Start ();
 		}
 
-		public int posX;
-		public int posXVeg;
+		public int fadeTop;
+		public int fadeEndTop;
 
-		public int posY;
-		public int posYVeg;
+		public int riseTop;
+		public int riseEndTop;
 		private void timer_verticalPos_Tick(object sender, System.EventArgs e)
 		{
 			// The rise moves 4 px per tick. For example, 120 px takes 30 ticks. Opacity grows by 5
 			// per tick until (1 + mainOp) / 100 reaches 1, which is mainOp 99, about 20 ticks.
-			if ( posY > posYVeg )
+			if ( riseTop > riseEndTop )
 			{
-				posY -= 4;
+				riseTop -= 4;
 				if ( Opacity < 1 )
 				{
 					mainOp += 5;
 					Opacity = ( 1 + mainOp ) / 100.0;
 				}
-				Location = new Point ( posXcoord, posY );
+				Location = new Point ( posXcoord, riseTop );
 				timer_verticalPos.Start ();
 			}
 			else if ( ! klikked )
