@@ -271,15 +271,15 @@ namespace BrivaNo
 
 		string[] messageText = new string[] {"Error", "Info", "OK", "Warning"};
 
-		private static DialogResult Message ( string title, string mmessage, CheckIndexes ckeckindex, MessageType type )
+		private static DialogResult Message ( string title, string mmessage, CheckIndexes checkindex, MessageType type )
 		{
-			// ckeckindex > 0 is the same test as != No_Check, because No_Check is 0.
-			if ( (int ) ckeckindex > 0 && RegistryHandler.IsCheckBoxSet ( (int ) ckeckindex ) )
+			// checkindex > 0 is the same test as != No_Check, because No_Check is 0.
+			if ( (int ) checkindex > 0 && RegistryHandler.IsCheckBoxSet ( (int ) checkindex ) )
 				return DialogResult.OK;
 			
 			// A suppressed or already-open dialog returns OK without showing, so callers go ahead
 			// as if it were confirmed.
-			if ( IsShown ( ckeckindex ) ) return DialogResult.OK;
+			if ( IsShown ( checkindex ) ) return DialogResult.OK;
 
 			string message = MainDatabase.GetString ( mmessage ).Trim ();
 			
@@ -290,7 +290,7 @@ namespace BrivaNo
 			}
 
 			Comm_Window cw = new Comm_Window ();
-			cw.myIndex = ckeckindex;
+			cw.myIndex = checkindex;
 			cw.Label_CW_Title.Text = MainDatabase.GetString ( title );
 			cw.label1.Text = message;
 			cw.timer_infoDelay.Stop ();
@@ -298,8 +298,8 @@ namespace BrivaNo
 			// File has no image of its own here and uses the Success image. The overload that
 			// takes parameters indexes by (int)type directly.
 			cw.panelControl_CW_LeftPic.Appearance.Image = cw.imageCollection_CW_StatusPic.Images[ ( type == MessageType.File ) ? (int ) MessageType.Success : ( int ) type ];
-			cw.checkEdit_CW_HideThis.Visible = ckeckindex != CheckIndexes.No_Check;
-			cw.hasHideCheck ( ckeckindex != CheckIndexes.No_Check );
+			cw.checkEdit_CW_HideThis.Visible = checkindex != CheckIndexes.No_Check;
+			cw.hasHideCheck ( checkindex != CheckIndexes.No_Check );
 
 			switch ( type ) 
 			{
@@ -309,7 +309,7 @@ namespace BrivaNo
 					cw.Button_CW_Ok.Visible = false;
 					break;
 				case MessageType.Success:
-					if ( ckeckindex == CheckIndexes.Report_Finished ) {
+					if ( checkindex == CheckIndexes.Report_Finished ) {
 						cw.Button_CW_Ok.Visible = false;
 						cw.panelControl2.Visible = true;
 					}
@@ -334,9 +334,9 @@ namespace BrivaNo
 			return cw.ShowDialog ();
 		}
 
-		public static DialogResult Message ( int title, int mmessage, CheckIndexes ckeckindex, MessageType type )
+		public static DialogResult Message ( int title, int mmessage, CheckIndexes checkindex, MessageType type )
 		{
-			return Message ( StringLoader.DefaultStringTable.items[ title ], StringLoader.DefaultStringTable.items[ mmessage], ckeckindex, type );
+			return Message ( StringLoader.DefaultStringTable.items[ title ], StringLoader.DefaultStringTable.items[ mmessage], checkindex, type );
 		}
 
 		private static void Message (string title, string mmessage, object[] message_param, bool forceclick, CheckIndexes checkindex, MessageType type )
@@ -378,12 +378,12 @@ namespace BrivaNo
 			Message ( StringLoader.DefaultStringTable.items[ title], StringLoader.DefaultStringTable.items[ mmessage], message_param, forceclick, checkindex, type );
 		}
 
-		private static DialogResult Message ( string title, string mmessage, object[] message_param, CheckIndexes ckeckindex, MessageType type )
+		private static DialogResult Message ( string title, string mmessage, object[] message_param, CheckIndexes checkindex, MessageType type )
 		{
-			if ( (int ) ckeckindex > 0 && RegistryHandler.IsCheckBoxSet ( (int ) ckeckindex ) )
+			if ( (int ) checkindex > 0 && RegistryHandler.IsCheckBoxSet ( (int ) checkindex ) )
 				return DialogResult.OK;
 			
-			if ( IsShown ( ckeckindex ) ) return DialogResult.OK;
+			if ( IsShown ( checkindex ) ) return DialogResult.OK;
 
 			string message = MainDatabase.GetStringWithData ( mmessage, message_param ).Trim ();
 			
@@ -394,27 +394,27 @@ namespace BrivaNo
 			}
 
 			Comm_Window cw = new Comm_Window ();
-			cw.myIndex = ckeckindex;
+			cw.myIndex = checkindex;
 			cw.Label_CW_Title.Text = MainDatabase.GetString ( title );
 			cw.label1.Text = message;
 			cw.timer_infoDelay.Stop ();
 			cw.klikked = true;
 			cw.panelControl_CW_LeftPic.Appearance.Image = cw.imageCollection_CW_StatusPic.Images[(int ) type];
-			cw.checkEdit_CW_HideThis.Visible = ckeckindex != CheckIndexes.No_Check;
+			cw.checkEdit_CW_HideThis.Visible = checkindex != CheckIndexes.No_Check;
 			if ( type == MessageType.File )
 			{
 				cw.panelControl_fileButtons.Visible = true;
 				cw.checkEdit_CW_HideThis.Visible = false;
 				cw.Button_CW_Ok.Visible = false;
 			}
-			cw.hasHideCheck ( ckeckindex != CheckIndexes.No_Check );
+			cw.hasHideCheck ( checkindex != CheckIndexes.No_Check );
 
 			return cw.ShowDialog ();
 		}
 
-		public static DialogResult Message ( int title, int mmessage, object[] message_param, CheckIndexes ckeckindex, MessageType type )
+		public static DialogResult Message ( int title, int mmessage, object[] message_param, CheckIndexes checkindex, MessageType type )
 		{
-			return Message ( StringLoader.DefaultStringTable.items[ title], StringLoader.DefaultStringTable.items[ mmessage], message_param, ckeckindex, type );
+			return Message ( StringLoader.DefaultStringTable.items[ title], StringLoader.DefaultStringTable.items[ mmessage], message_param, checkindex, type );
 		}
 
 		private Comm_Window()

@@ -59,9 +59,8 @@ namespace BrivaNo.Communication.Functions.Monitor
 			{
 				
 				mutex.WaitOne();
-				// True when the buffer held rows, so the caller knows whether to auto-scroll. The
-				// name suggests the opposite.
-				bool emptyList= rows.Count>0;
+				// True when the buffer held rows, so the caller knows whether to auto-scroll.
+				bool hadRows= rows.Count>0;
 				lock(table.Rows.SyncRoot)
 				{
 				foreach(DataRow row in rows)
@@ -78,7 +77,7 @@ namespace BrivaNo.Communication.Functions.Monitor
 				rows.Clear();
 				mutex.ReleaseMutex();
 			
-				return emptyList;
+				return hadRows;
 			}
 
 		}
