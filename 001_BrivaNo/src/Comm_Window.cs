@@ -208,11 +208,11 @@ namespace BrivaNo
 			cw.label1.Text = message;
 			cw.panelControl_CW_LeftPic.Appearance.Image = cw.imageCollection_CW_StatusPic.Images[(int ) type];
 
-			// A forced click keeps the window open until OK is pressed. klikked stops
+			// A forced click keeps the window open until OK is pressed. clicked stops
 			// timer_verticalPos from starting the auto-fade and makes hovering do nothing.
 			if ( forceclick )
 			{
-				cw.klikked = true;
+				cw.clicked = true;
 				cw.timer_infoDelay.Stop ();
 			}
 			cw.checkEdit_CW_HideThis.Visible = checkindex != CheckIndexes.No_Check;
@@ -252,7 +252,7 @@ namespace BrivaNo
 
 			if ( forceclick )
 			{
-				cw.klikked = true;
+				cw.clicked = true;
 				cw.timer_infoDelay.Stop ();
 			}
 			cw.checkEdit_CW_HideThis.Visible = checkindex != CheckIndexes.No_Check;
@@ -294,7 +294,7 @@ namespace BrivaNo
 			cw.Label_CW_Title.Text = MainDatabase.GetString ( title );
 			cw.label1.Text = message;
 			cw.timer_infoDelay.Stop ();
-			cw.klikked = true;
+			cw.clicked = true;
 			// File has no image of its own here and uses the Success image. The overload that
 			// takes parameters indexes by (int)type directly.
 			cw.panelControl_CW_LeftPic.Appearance.Image = cw.imageCollection_CW_StatusPic.Images[ ( type == MessageType.File ) ? (int ) MessageType.Success : ( int ) type ];
@@ -361,7 +361,7 @@ namespace BrivaNo
 			cw.panelControl_CW_LeftPic.Appearance.Image = cw.imageCollection_CW_StatusPic.Images[(int ) type];
 			if ( forceclick )
 			{
-				cw.klikked = true;
+				cw.clicked = true;
 				cw.timer_infoDelay.Stop ();
 			}
 			cw.checkEdit_CW_HideThis.Visible = checkindex != CheckIndexes.No_Check;
@@ -398,7 +398,7 @@ namespace BrivaNo
 			cw.Label_CW_Title.Text = MainDatabase.GetString ( title );
 			cw.label1.Text = message;
 			cw.timer_infoDelay.Stop ();
-			cw.klikked = true;
+			cw.clicked = true;
 			cw.panelControl_CW_LeftPic.Appearance.Image = cw.imageCollection_CW_StatusPic.Images[(int ) type];
 			cw.checkEdit_CW_HideThis.Visible = checkindex != CheckIndexes.No_Check;
 			if ( type == MessageType.File )
@@ -423,7 +423,7 @@ namespace BrivaNo
 			// Required for Windows Form Designer support
 			//
 			mainOp = 0;
-			klikked = false;
+			clicked = false;
 			moving = false;
 			posupdate = false;
 			moved = false;
@@ -847,11 +847,11 @@ namespace BrivaNo
 
 		public int mainOp;
 
-		public bool klikked;
+		public bool clicked;
 
 		private void Button_CW_Ok_Click(object sender, System.EventArgs e)
 		{
-			klikked = true;
+			clicked = true;
 			result = DialogResult.OK;
 			timer_positioning.Start ();
 		}
@@ -887,7 +887,7 @@ namespace BrivaNo
 		{
 			// Hovering freezes an auto-fading window at full opacity. The 1,000,000 ms interval
 			// keeps the delay timer from firing again soon after a restart.
-			if ( ! klikked )
+			if ( ! clicked )
 			{
 				timer_positioning.Stop ();
 				timer_infoDelay.Stop ();
@@ -898,7 +898,7 @@ namespace BrivaNo
 
 		private void panelControl_CW_Main_Click(object sender, System.EventArgs e)
 		{
-			if ( ! klikked )
+			if ( ! clicked )
 			{
 				// Clicking re-targets the fade-out to 100 px above the current top, so a fade
 				// already under way runs its full distance again.
@@ -931,7 +931,7 @@ namespace BrivaNo
 				Location = new Point ( posXcoord, riseTop );
 				timer_verticalPos.Start ();
 			}
-			else if ( ! klikked )
+			else if ( ! clicked )
 			{
 				// Once the rise ends, a non-forced window waits 2500 ms before fading out.
 				timer_infoDelay.Start ();
