@@ -130,11 +130,11 @@ namespace BrivaNo.Communication.Functions.Properties
 				// means the end date in dateEdit1 applies.
 				if((int)dataTable.Rows[0][dataColumnScheduleMaxRuns]==1)
 				{
-					radioGroup2.EditValue = (int)0;
+					radioGroup2.EditValue = 0;
 				}
 				else if((DateTime)dataTable.Rows[0][dataColumnScheduleEndTime]==Time.toDateTime(0))
 				{
-					radioGroup2.EditValue = (int)1;
+					radioGroup2.EditValue = 1;
 				}
 				else
 				{
@@ -210,7 +210,7 @@ namespace BrivaNo.Communication.Functions.Properties
 							// also the combo box item index.
 							if(ScheduleMonth == (1 << month))
 							{
-								this.radioGroup1.EditValue = (int)3;
+								this.radioGroup1.EditValue = 3;
 								this.textEdit2.EditValue = day.ToString();
 								this.comboBoxEdit1.EditValue = comboBoxEdit1.Properties.Items[month];
 							}
@@ -238,7 +238,7 @@ namespace BrivaNo.Communication.Functions.Properties
 									}
 									if(schedule == ScheduleMonth)
 									{
-										this.radioGroup1.EditValue = (int)2;
+										this.radioGroup1.EditValue = 2;
 										this.textEditEveryMonth.EditValue = rel.ToString();
 										this.textEdit_monthly_day.EditValue = day.ToString();
 									}
