@@ -416,7 +416,7 @@ namespace BrivaNo.Communication.Functions.Blockers
 
         private void AddBlocker(long groupi, long blocker)
         {
-            long gropireal = IDToRealID(groupi);
+            long groupireal = IDToRealID(groupi);
 
             //If the blocker already exists under that group
 
@@ -433,7 +433,7 @@ namespace BrivaNo.Communication.Functions.Blockers
             {
                 // Here the blocker id is used directly as the RealID, unlike MoveBlocker, because
                 // the drop came from outside the rule tree and carries real blocker ids.
-                if (Dispatcher.ruleDispatcher.AddBlocker(gropireal, blocker))
+                if (Dispatcher.ruleDispatcher.AddBlocker(groupireal, blocker))
                 {
                     DataRow newRow = MainDatabase.MainData.dataTableRuleGroups.NewRow();
 
