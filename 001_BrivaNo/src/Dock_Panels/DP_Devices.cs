@@ -33,7 +33,7 @@ namespace BrivaNo.Dock_Panels {
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
 			// This must follow InitializeComponent, because the grid instance is created there.
-			// The grid's Blockers flags limit it to Device and CDRom entries.
+			// The grid's Blockers type limits it to the special-device filters.
 			SpecialDevicesGrid.SetDispatcher( Dispatcher.specialDeviceDispatcher, MainDatabase.Types.SpecialDevice );
 		}
 
